@@ -1,0 +1,556 @@
+using System;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interop;
+using System.Windows.Markup;
+using System.Windows.Media;
+using QuaneniaSoftware.Windows.Controls.Docking.Primitives;
+
+namespace QuaneniaSoftware.Windows.Controls.Docking {
+
+	/// <summary>Represents a site to which <b>DockingWindow</b>'s can be docked, either as document or tool windows.</summary>
+	[SuppressMessage("Microsoft.Design", "CA1001:TypesThatOwnDisposableFieldsShouldBeDisposable")]
+	[ContentProperty("Content")]
+	public partial class DockSite : Control, IDockTarget {
+		
+		internal const int DefaultAutoHideDuration = 250;
+		internal const int MaximumAutoHideDuration = 500;
+		internal const int DefaultAutoHideDelay = 200;
+		internal const SlideAnimations DefaultAutoHideAnimations = SlideAnimations.Slide | SlideAnimations.Fade;
+		internal const double DefaultDockedSize = 42;
+
+		private DockingWindowCollection dockingWindows;
+		private ReadOnlyDockingWindowCollection allDockingWindows;
+		private Canvas overlayCanvas;
+		private QuaneniaSoftware.Products.QuaneniaLicenseToken licenseToken;
+
+		/// <summary>Identifies the <b>WindowActivated</b> routed event.</summary>
+		public static readonly RoutedEvent WindowActivatedEvent;
+		/// <summary>Identifies the <b>WindowClosed</b> routed event.</summary>
+		public static readonly RoutedEvent WindowClosedEvent;
+		/// <summary>Identifies the <b>WindowClosing</b> routed event.</summary>
+		public static readonly RoutedEvent WindowClosingEvent;
+		/// <summary>Identifies the <b>WindowContextMenu</b> routed event.</summary>
+		public static readonly RoutedEvent WindowContextMenuEvent;
+		/// <summary>Identifies the <b>WindowDeactivated</b> routed event.</summary>
+		public static readonly RoutedEvent WindowDeactivatedEvent;
+		/// <summary>Identifies the <b>WindowDragged</b> routed event.</summary>
+		public static readonly RoutedEvent WindowDraggedEvent;
+		/// <summary>Identifies the <b>WindowDragging</b> routed event.</summary>
+		public static readonly RoutedEvent WindowDraggingEvent;
+		/// <summary>Identifies the <b>WindowOpened</b> routed event.</summary>
+		public static readonly RoutedEvent WindowOpenedEvent;
+		/// <summary>Identifies the <b>WindowOpening</b> routed event.</summary>
+		public static readonly RoutedEvent WindowOpeningEvent;
+
+		private void InitializeCollections() {
+			this.dockingWindows = new DockingWindowCollection();
+			this.dockingWindows.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnDockingWindowsChanged);
+			this.allDockingWindows = new ReadOnlyDockingWindowCollection(this.dockingWindows);
+		}
+
+		internal bool ActivateWindow(DockingWindow window) {
+			return this.ActivateWindow(window, true);
+		}
+		internal bool ActivateWindow(DockingWindow window, bool focus) {
+			Window hostWindow = default(Window);
+			DockingWindowState state = default(DockingWindowState);
+			if (((window != null)
+						&& window.IsOpen)) {
+				if ((!(BrowserInteropHelper.IsBrowserHosted))) {
+					hostWindow = Window.GetWindow(window);
+					if (((hostWindow != null)
+								&& (!(hostWindow.IsActive)))) {
+						hostWindow.Activate();
+					}
+				}
+				state = DockingWindow.a(window);
+				switch (state) {
+					case DockingWindowState.Docked:
+					case DockingWindowState.Undocked:
+					case DockingWindowState.Floating:
+						window.IsSelected = true;
+						if (focus) {
+							if ((window.ParentContainer != null)) {
+								return window.ParentContainer.FocusSelectedWindow();
+							}
+							return false;
+						}
+						else {
+							return true;
+						}
+					case DockingWindowState.Document:
+						if ((this.mdiContainer != null)) {
+							return this.mdiContainer.a(window, focus);
+						}
+						return false;
+					case DockingWindowState.AutoHide:
+						return AutoHideHost.Activate(window as ToolWindow, focus);
+					default:
+						if (focus) {
+							return window.m();
+						}
+						return true;
+				}
+			}
+			return false;
+		}
+
+		private void ClearLastActiveWindows() {
+			if (((this.LastActiveDocument != null)
+						&& (!(this.LastActiveDocument.IsOpen)))) {
+				this.LastActiveDocument = null;
+			}
+			if (((this.LastActiveToolWindow != null)
+						&& (!(this.LastActiveToolWindow.IsOpen)))) {
+				this.LastActiveToolWindow = null;
+			}
+			if (((this.ActiveWindow != null)
+						&& ((!(this.ActiveWindow.IsOpen))
+							|| (!(this.ActiveWindow.IsKeyboardFocusWithin))))) {
+				this.ActiveWindow = null;
+			}
+		}
+
+		internal bool CloseWindow(DockingWindow window, DockingWindowCloseReason reason, bool force) {
+			DockingWindowEventArgs eventArgs = default(DockingWindowEventArgs);
+			DocumentWindow document = default(DocumentWindow);
+			DockingWindowState state = default(DockingWindowState);
+			if (((window != null)
+						&& window.IsOpen)) {
+					
+				// Raise WindowClosing event
+				eventArgs = new DockingWindowEventArgs(window, WindowClosingEvent, this);
+				this.RaiseEvent(eventArgs);
+				if (force
+							|| (!(eventArgs.Cancel))) {
+					
+					state = DockingWindow.a(window);
+					
+					// Handle getting the next window to select
+					switch (state) {
+						case DockingWindowState.Document:
+							if ((this.mdiContainer != null)) {
+								this.mdiContainer.b(window);
+							}
+							this.ApplyLayoutChange(window);
+							break;
+						case DockingWindowState.AutoHide:
+							this.ApplyLayoutChange(window);
+							this.ActivatePrimaryDocument();
+							break;
+						default:
+							if (window.IsSelected
+									&& (window.ParentContainer.SelectNextWindow() == null)
+									&& (window.ParentContainer.SelectPreviousWindow() == null)) {
+								this.ActivatePrimaryDocument();
+							}
+							this.ApplyLayoutChange(window);
+							break;
+					}
+					
+					// Raise WindowClosed event
+					this.RaiseEvent(new DockingWindowEventArgs(window, WindowClosedEvent, this));
+					window.LastCloseReason = reason;
+
+					// Check to see if document windows should be destroyed when closed
+					if (this.AreDocumentWindowsDestroyedOnClose) {
+						document = (window as DocumentWindow);
+						if ((document != null)) {
+							this.RemoveWindowFromCollections(document);
+						}
+					}
+					return true;       
+				}
+			}
+			return false;
+		}
+
+		internal bool CloseContainerWindows(DockingWindowContainer container, DockingWindowCloseReason reason, bool force) {
+			bool result = true;
+			foreach (DockingWindow item in container.VisualItems) {
+				result &= this.CloseWindow(item, reason, force);
+			}
+			return result;
+		}
+
+		private void CloseRaftingWindow(RaftingHost host) {
+			IRaftingWindow current = host.RaftingWindow;
+			if ((!(this.FindRaftingWindows(host, true)))
+						&& (current != null)
+						&& (!(current.IsClosing))) {
+				current.Close(DockingWindowCloseReason.RaftingWindowClosed);
+			}
+		}
+
+		private void OnDockingWindowsChanged(object sender, NotifyCollectionChangedEventArgs e) {
+			this.ClearDockingWindows();
+		}
+
+		internal void OpenWindow(DockingWindow window, bool activate) {
+			DockingWindow current = default(DockingWindow);
+			DockingWindowEventArgs eventArgs;
+			if (((window != null)
+						&& (!(window.IsOpen)))) {
+				eventArgs = new DockingWindowEventArgs(window, WindowOpeningEvent, this);
+				this.RaiseEvent(eventArgs);
+				current = this.ActiveWindow;
+				this.DockWindow(window);
+				this.RaiseEvent(new DockingWindowEventArgs(window, WindowOpenedEvent, this));
+				if (activate) {
+					this.ActivateWindow(window);
+				}
+				else if ((current != null)) {
+					this.ActivateWindow(current);
+				}
+			}
+		}
+
+		internal void RebuildWindowList() {
+			this.dockingWindows.BeginUpdate();
+			try {
+				this.dockingWindows.Clear();
+				if ((this.workspace != null)) {
+					this.dockingWindows.AddRange(this.workspace.GetDockingWindows());
+				}
+			}
+			finally {
+				this.dockingWindows.EndUpdate();
+			}
+		}
+
+		/// <summary>Gets a <see cref="ReadOnlyDockingWindowCollection"/> that represents document for the relevant <see cref="DockSite"/>.</summary>
+		public ReadOnlyDockingWindowCollection Documents {
+			get {
+				return this.allDockingWindows;
+			}
+		}
+		
+		/// <summary>Gets whether documents open in the <see cref="DockSite"/>.</summary>
+		public bool HasDocuments {
+			get {
+				return (allDockingWindows.Count > 0);
+			}
+		}
+
+		/// <summary>Gets whether the <see cref="DockSite"/> may focus content if it is activated.</summary>
+		public bool HasFocusableWorkspaceContent {
+			get {
+				if ((workspace != null)) {
+					IInputElement element = workspace.Content as UIElement;
+					if (((element != null)
+								&& element.Focusable)) {
+						return true;
+					}
+				}
+				return (this.HasDocuments);
+			}
+		}
+
+		/// <summary>Activates the active <b>DockingWindow</b>, or else the last active document or tool window, or else the primary document.</summary>
+		/// <returns><c>true</c> if activation succeeded; otherwise, <c>false</c>.</returns>
+		public bool Reactivate() {
+			if ((this.ActiveWindow != null)) {
+				return this.ActivateWindow(this.ActiveWindow);
+			}
+			else if ((this.LastActiveDocument != null)) {
+				return this.ActivateWindow(this.LastActiveDocument);
+			}
+			else if ((this.LastActiveToolWindow != null)) {
+				return this.ActivateWindow(this.LastActiveToolWindow);
+			}
+			return ActivatePrimaryDocument();
+		}
+
+		private void CreateOverlayCanvas() {
+			this.overlayCanvas = new Canvas();
+			this.AddVisualChild(this.overlayCanvas);
+			this.AddLogicalChild(this.overlayCanvas);
+		}
+
+		internal void AddOverlayElement(UIElement element) {
+			if (element is QuaneniaSoftware.Windows.Controls.Docking.Preview.IPreviewWindow) {
+				Canvas.SetZIndex(element, int.MaxValue);
+			}
+			if (!(this.overlayCanvas.Children.Contains(element))) {
+				this.overlayCanvas.Children.Add(element);
+			}
+		}
+		internal void BringOverlayElementToFront(UIElement element) {
+			int num = 0;
+			foreach (UIElement child in this.overlayCanvas.Children) {
+				if ((child is IRaftingWindow)) {
+					num = Math.Max(num, Canvas.GetZIndex(child));
+				}
+			}
+			Canvas.SetZIndex(element, (num + 1));
+		}
+		internal void RemoveOverlayElement(UIElement element) {
+			if (this.overlayCanvas.Children.Contains(element)) {
+				this.overlayCanvas.Children.Remove(element);
+			}
+		}
+
+		/// <summary>When implemented in a derived class, returns class-specific arrangement overrides for a <see cref="T:System.Windows.FrameworkElement"></see> derived class.</summary>
+		/// <param name="finalSize">The final area within the parent that this object should use to arrange itself and its children.</param>
+		/// <returns>The actual size that is used after the element is arranged in layout.</returns>
+		protected override Size ArrangeOverride(Size finalSize) {
+			this.overlayCanvas.Arrange(new Rect(new Point(), finalSize));
+			return base.ArrangeOverride(finalSize);
+		}
+		
+		/// <summary>Overrides <see cref="M:System.Windows.Media.Visual.GetVisualChild(System.Int32)"/>, and returns a child at the specified index from a collection of child elements.</summary>
+		/// <param name="index">The zero-based index of the requested child element in the collection.</param>
+		/// <returns>The child element at the specified index value.</returns>
+		protected override Visual GetVisualChild(int index) {
+			int num = base.VisualChildrenCount;
+			if ((index < num)) {
+				return base.GetVisualChild(index);
+			}
+			return this.overlayCanvas;
+		}
+
+		/// <summary>When overridden in a derived class, returns <see cref="P:System.Windows.Media.VisualCollection.Count"></see>, that represents the number of visual child elements in this <see cref="T:System.Windows.Media.Visual"></see>.</summary>
+		/// <returns>The number of visual child elements for this element.</returns>
+		protected override int VisualChildrenCount {
+			get {
+				return (base.VisualChildrenCount + 1);
+			}
+		}
+
+		/// <summary>Provides the derived class an opportunity to measure and return a size for the control to use prior to arranging it during the <see cref="M:System.Windows.UIElement.Arrange(System.Windows.Rect)"></see> pass.</summary>
+		/// <param name="constraint">A size to constrain the <see cref="T:System.Windows.Controls.Control"></see> to during measure.</param>
+		/// <returns>The computed desired size.</returns>
+		protected override Size MeasureOverride(Size constraint) {
+			this.overlayCanvas.Measure(constraint);
+			return base.MeasureOverride(constraint);
+		}
+
+		#region Events
+
+		/// <summary>Occurs after a <see cref="DockingWindow"/> has been activated.</summary>
+		[Description("Occurs after a DockingWindow has been activated.")]
+		public event EventHandler<DockingWindowEventArgs> WindowActivated {
+			add { this.AddHandler(DockSite.WindowActivatedEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowActivatedEvent, value); }
+		}
+
+		/// <summary>Occurs after a <see cref="DockingWindow"/> has been closed.</summary>
+		[Description("Occurs after a DockingWindow has been closed.")]
+		public event EventHandler<DockingWindowEventArgs> WindowClosed {
+			add { this.AddHandler(DockSite.WindowClosedEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowClosedEvent, value); }
+		}
+
+		/// <summary>Occurs before a <see cref="DockingWindow"/> is closed, allowing for cancellation of the close.</summary>
+		[Description("Occurs before a DockingWindow is closed, allowing for cancellation of the close.")]
+		public event EventHandler<DockingWindowEventArgs> WindowClosing {
+			add { this.AddHandler(DockSite.WindowClosingEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowClosingEvent, value); }
+		}
+
+		/// <summary>Occurs when a <see cref="DockingWindow"/> needs a context menu displayed, allowing for customization before it is displayed.</summary>
+		[Description("Occurs when a DockingWindow needs a context menu displayed, allowing for customization before it is displayed.")]
+		public event EventHandler<DockingWindowContextMenuEventArgs> WindowContextMenu {
+			add { this.AddHandler(DockSite.WindowContextMenuEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowContextMenuEvent, value); }
+		}
+
+		/// <summary>Occurs after a <see cref="DockingWindow"/> has been deactivated.</summary>
+		[Description("Occurs after a DockingWindow has been deactivated.")]
+		public event EventHandler<DockingWindowEventArgs> WindowDeactivated {
+			add { this.AddHandler(DockSite.WindowDeactivatedEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowDeactivatedEvent, value); }
+		}
+
+		/// <summary>Occurs after a <see cref="DockingWindow"/> has been dragged by the end user.</summary>
+		[Description("Occurs after a DockingWindow has been dragged by the end user.")]
+		public event RoutedEventHandler WindowDragged {
+			add { this.AddHandler(DockSite.WindowDraggedEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowDraggedEvent, value); }
+		}
+
+		/// <summary>Occurs before a <see cref="DockingWindow"/> is dragged by the end user.</summary>
+		[Description("Occurs before a DockingWindow is dragged by the end user.")]
+		public event RoutedEventHandler WindowDragging {
+			add { this.AddHandler(DockSite.WindowDraggingEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowDraggingEvent, value); }
+		}
+
+		/// <summary>Occurs after a <see cref="DockingWindow"/> has been opened.</summary>
+		[Description("Occurs after a DockingWindow has been opened.")]
+		public event EventHandler<DockingWindowEventArgs> WindowOpened {
+			add { this.AddHandler(DockSite.WindowOpenedEvent, value); }
+			remove { this.RemoveHandler(DockSite.WindowOpenedEvent, value); }
+		}
+		#endregion
+
+		#region DefineDependencyPropertys
+		// Readonly dependency properties
+		private static readonly DependencyPropertyKey ActiveWindowPropertyKey;
+		private static readonly DependencyPropertyKey LastActiveDocumentPropertyKey;
+		private static readonly DependencyPropertyKey LastActiveToolWindowPropertyKey;
+		internal static readonly DependencyPropertyKey DocumentsPropertyKey;
+		private static readonly DependencyPropertyKey HasDocumentsPropertyKey;
+		private static readonly DependencyPropertyKey HasFocusableWorkspaceContentPropertyKey;
+		internal static readonly DependencyPropertyKey WorkspacePropertyKey;
+		/// <summary>Identifies the <b>ActiveWindow</b> dependency property.</summary>
+		public static readonly DependencyProperty ActiveWindowProperty;
+		
+		/// <summary>Identifies the <see cref="DockSite.AreDocumentWindowsDestroyedOnCloseProperty"/> dependency property.  This field is read-only.</summary>
+		public static readonly DependencyProperty AreDocumentWindowsDestroyedOnCloseProperty;
+		
+		/// <summary>Identifies the <b>AutoHideHost</b> dependency property.</summary>
+		public static readonly DependencyProperty AutoHideHostProperty;
+		private static readonly DependencyProperty AutoHideDockingProperty;
+		/// <summary>Identifies the <b>AutoHidePerContainer</b> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePerContainerProperty;
+		/// <summary>Identifies the <see cref="AutoHidePopupCloseAnimationProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePopupCloseAnimationProperty;
+		/// <summary>Identifies the <see cref="AutoHidePopupCloseAnimationDurationProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePopupCloseAnimationDurationProperty;
+		/// <summary>Identifies the <see cref="DockSite.AutoHidePopupCloseDelayProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePopupCloseDelayProperty;
+		/// <summary>Identifies the <see cref="AutoHidePopupOpenAnimationProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePopupOpenAnimationProperty;
+		/// <summary>Identifies the <see cref="AutoHidePopupOpenAnimationDurationProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePopupOpenAnimationDurationProperty;
+		/// <summary>Identifies the <see cref="AutoHidePopupOpenDelayProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePopupOpenDelayProperty;
+		/// <summary>Identifies the <see cref="AutoHidePopupOpensOnMouseHoverProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty AutoHidePopupOpensOnMouseHoverProperty;
+		/// <summary>Identifies the <b>CanDocumentWindowsClose</b> dependency property.</summary>
+		public static readonly DependencyProperty CanDocumentWindowsCloseProperty;
+		
+		/// <summary>Identifies the <b>QuaneniaSoftware.Windows.Controls.Docking.DockSite.CanDocumentWindowsEditTitles</b> dependency property.</summary>
+		public static readonly DependencyProperty CanDocumentWindowsEditTitlesProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsAttach</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsAttachProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsAutoHide</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsAutoHideProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsBecomeDocuments</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsBecomeDocumentsProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsClose</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsCloseProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsDockBottom</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsDockBottomProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsDockLeft</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsDockLeftProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsDockRight</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsDockRightProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsDockTop</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsDockTopProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsDrag</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsDragProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowsRaft</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowsRaftProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowTabsDrag</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowTabsDragProperty;
+		
+		/// <summary>Identifies the <b>CanToolWindowTabsToggleStateOnDoubleClick</b> dependency property.</summary>
+		public static readonly DependencyProperty CanToolWindowTabsToggleStateOnDoubleClickProperty;
+		
+		/// <summary>Identifies the <b>ClosePerContainer</b> dependency property.</summary>
+		public static readonly DependencyProperty ClosePerContainerProperty;
+		
+		/// <summary>Identifies the <b>Content</b> dependency property.</summary>
+		public static readonly DependencyProperty ContentProperty;
+		
+		/// <summary>Identifies the <b>ContentTemplate</b> dependency property.</summary>
+		public static readonly DependencyProperty ContentTemplateProperty;
+		
+		/// <summary>Identifies the <b>ContentTemplateSelector</b> dependency property.</summary>
+		public static readonly DependencyProperty ContentTemplateSelectorProperty;
+		
+		/// <summary>Identifies the <b>ControlSize</b> dependency property.</summary>
+		public static readonly DependencyProperty ControlSizeProperty;
+		
+		/// <summary>Identifies the <b>DefaultControlSize</b> dependency property.</summary>
+		public static readonly DependencyProperty DefaultControlSizeProperty;
+		private static readonly DependencyProperty DefaultAutoHideAnimationProperty;
+		/// <summary>Identifies the <b>DockHost</b> dependency property.</summary>
+		public static readonly DependencyProperty DockHostProperty;
+		private static readonly DependencyProperty DockingSiteWindowProperty;
+		/// <summary>Identifies the <b>DockSite</b> dependency property.</summary>
+		public static readonly DependencyProperty DockSiteProperty;
+		/// <summary>Identifies the <see cref="FullScreenProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty FullScreenProperty;
+		internal static readonly DependencyProperty SplitterDockProperty;
+		internal static readonly DependencyProperty RaftingHostProperty;
+		/// <summary>Identifies the <see cref="InactiveRaftingWindowFadeDelayProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty InactiveRaftingWindowFadeDelayProperty;
+		/// <summary>Identifies the <see cref="InactiveRaftingWindowFadeDurationProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty InactiveRaftingWindowFadeDurationProperty;
+		/// <summary>Identifies the <see cref="InactiveRaftingWindowFadeOpacityProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty InactiveRaftingWindowFadeOpacityProperty;
+		/// <summary>Identifies the <see cref="IsInactiveRaftingWindowFadeEnabledProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty IsInactiveRaftingWindowFadeEnabledProperty;
+		/// <summary>Identifies the <see cref="LastActiveDocumentProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty LastActiveDocumentProperty;
+		/// <summary>Identifies the <see cref="LastActiveToolWindowProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty LastActiveToolWindowProperty;
+		/// <summary>Identifies the <see cref="MinimumSlotProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty MinimumSlotProperty;
+		/// <summary>Identifies the <see cref="SplitterSizeProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty SplitterSizeProperty;
+		/// <summary>Identifies the <see cref="SwitcherProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty SwitcherProperty;
+		/// <summary>Identifies the <see cref="ThemeProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty ThemeProperty;
+		
+		/// <summary>Identifies the <b>ToolWindowsHaveOptions</b> dependency property.</summary>
+		public static readonly DependencyProperty ToolWindowsHaveOptionsProperty;
+		
+		/// <summary>Identifies the <b>ToolWindowsHaveTitleBars</b> dependency property.</summary>
+		public static readonly DependencyProperty ToolWindowsHaveTitleBarsProperty;
+		/// <summary>Identifies the <see cref="ToolWindowTransitionSelectorProperty"/> dependency property.</summary>
+		public static readonly DependencyProperty ToolWindowTransitionSelectorProperty;
+		private static readonly DependencyProperty ToolWindowTransitionProperty;
+		/// <summary>Identifies the <b>UniqueId</b> dependency property.</summary>
+		public static readonly DependencyProperty UniqueIdProperty;
+		/// <summary>Identifies the <b>UseHostedAutoHidePopups</b> dependency property.</summary>
+		[SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId="Popups")]
+		public static readonly DependencyProperty UseHostedAutoHidePopupsProperty;
+		/// <summary>Identifies the <b>UseHostedRaftingWindows</b> dependency property.</summary>
+		public static readonly DependencyProperty UseHostedRaftingWindowsProperty;
+		#endregion
+
+		private UIElement activeElement;
+		private Direction dockDirection;
+		private DependencyObject pointerTarget;
+		private DockHost dockHost;
+		private DockingWindowCollection dockingWindows2;
+		private global::IMdiHost mdiContainer;
+		private Workspace workspace;
+		private DocumentWindowCollection documentWindows;
+		private ToolWindowCollection toolWindows;
+		private static ValidateValueCallback ValidateSplitterSize;
+		private static Predicate<DependencyObject> DockHostFilter;
+		private static Predicate<DependencyObject> AutoHideHostFilter;
+		private static Predicate<DependencyObject> DockSiteFilter;
+		private static Predicate<DependencyObject> RaftingWindowFilter;
+		private static Predicate<DependencyObject> PreviewWindowFilter;
+		private static Predicate<DependencyObject> DocumentWindowFilter;
+		private static Predicate<DependencyObject> ToolWindowFilter;
+		private static Predicate<DependencyObject> CanDockFilter;
+		private static Predicate<DependencyObject> FloatingWindowFilter;
+		private static Predicate<DependencyObject> AutoHidePopupFilter;
+		private static Predicate<DependencyObject> MdiContainerFilter;
+		private static Predicate<DependencyObject> DockingWindowFilter;
+		private static Predicate<DependencyObject> DockingWindowContainerFilter;
+	}
+}

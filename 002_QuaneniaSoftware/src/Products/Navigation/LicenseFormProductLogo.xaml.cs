@@ -1,0 +1,6 @@
+namespace QuaneniaSoftware.Products.Navigation {
+    public enum ImageResource
+    {
+        LicenseFormProductLogo, 
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuaneniaSoftware.Windows.Controls.Navigation {
+    public enum BreadcrumbConvertItemTargetType {
+        Path = 0,
+        Trail = 1,
+    }
+}

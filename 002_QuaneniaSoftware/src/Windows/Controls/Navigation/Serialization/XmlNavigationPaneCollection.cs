@@ -1,0 +1,9 @@
+namespace QuaneniaSoftware.Windows.Controls.Navigation.Serialization
+{
+    public class XmlNavigationPaneCollection : QuaneniaSoftware.Windows.DeferrableObservableCollection<XmlNavigationPane>
+    {
+        public XmlNavigationPaneCollection() : base()
+        {
+        }
+    }
+}

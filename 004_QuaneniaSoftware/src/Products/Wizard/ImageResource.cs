@@ -1,0 +1,8 @@
+namespace QuaneniaSoftware.Products.Wizard {
+    /// <summary>
+    /// Represents an embedded image resource.
+    /// </summary>
+    public enum ImageResource {
+        LicenseFormProductLogo,
+    }
+}
