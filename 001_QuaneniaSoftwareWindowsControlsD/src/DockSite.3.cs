@@ -29,32 +29,32 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="AutoHideHost"/> dependency property key.
         /// </summary>
-        private static readonly DependencyPropertyKey LastActiveDocumentPropertyKey = DependencyProperty.RegisterReadOnly("AutoHideHost", typeof(AutoHideHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
+        private static readonly DependencyPropertyKey AutoHideHostPropertyKey = DependencyProperty.RegisterReadOnly("AutoHideHost", typeof(AutoHideHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
 
         /// <summary>
         /// The identifier for the <see cref="DockHost"/> dependency property key.
         /// </summary>
-        private static readonly DependencyPropertyKey LastActiveToolWindowPropertyKey = DependencyProperty.RegisterReadOnly("DockHost", typeof(DockHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
+        private static readonly DependencyPropertyKey DockHostPropertyKey = DependencyProperty.RegisterReadOnly("DockHost", typeof(DockHost), typeof(DockSite), new FrameworkPropertyMetadata(null));
 
         /// <summary>
         /// The identifier for the <see cref="DockSite"/> attached read-only dependency property.
         /// </summary>
-        private static readonly DependencyPropertyKey DocumentsPropertyKey = DependencyProperty.RegisterAttachedReadOnly("DockSite", typeof(DockSite), typeof(DockSite), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits, OnDockSitePropertyChanged));
+        private static readonly DependencyPropertyKey DockSitePropertyKey = DependencyProperty.RegisterAttachedReadOnly("DockSite", typeof(DockSite), typeof(DockSite), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits, OnDockSitePropertyChanged));
 
         /// <summary>
         /// The identifier for the <see cref="LastActiveDocument"/> dependency property key.
         /// </summary>
-        private static readonly DependencyPropertyKey HasDocumentsPropertyKey = DependencyProperty.RegisterReadOnly("LastActiveDocument", typeof(DockingWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
+        private static readonly DependencyPropertyKey LastActiveDocumentPropertyKey = DependencyProperty.RegisterReadOnly("LastActiveDocument", typeof(DockingWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
 
         /// <summary>
         /// The identifier for the <see cref="LastActiveToolWindow"/> dependency property key.
         /// </summary>
-        private static readonly DependencyPropertyKey HasFocusableWorkspaceContentPropertyKey = DependencyProperty.RegisterReadOnly("LastActiveToolWindow", typeof(ToolWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
+        private static readonly DependencyPropertyKey LastActiveToolWindowPropertyKey = DependencyProperty.RegisterReadOnly("LastActiveToolWindow", typeof(ToolWindow), typeof(DockSite), new FrameworkPropertyMetadata(null));
 
         /// <summary>
         /// The identifier for the <see cref="UniqueId"/> dependency property key.
         /// </summary>
-        private static readonly DependencyPropertyKey WorkspacePropertyKey = DependencyProperty.RegisterReadOnly("UniqueId", typeof(Guid), typeof(DockSite), new FrameworkPropertyMetadata(Guid.Empty));
+        internal static readonly DependencyPropertyKey UniqueIdPropertyKey = DependencyProperty.RegisterReadOnly("UniqueId", typeof(Guid), typeof(DockSite), new FrameworkPropertyMetadata(Guid.Empty));
 
         /// <summary>
         /// The identifier for the <see cref="AreDocumentWindowsDestroyedOnClose"/> dependency property.
@@ -69,7 +69,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="AutoHideHost"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty AutoHideHostProperty = LastActiveDocumentPropertyKey.DependencyProperty;
+        public static readonly DependencyProperty AutoHideHostProperty = AutoHideHostPropertyKey.DependencyProperty;
 
         /// <summary>
         /// The identifier for an attached size dependency property.
@@ -224,7 +224,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="DockHost"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty DockHostProperty = LastActiveToolWindowPropertyKey.DependencyProperty;
+        public static readonly DependencyProperty DockHostProperty = DockHostPropertyKey.DependencyProperty;
 
         /// <summary>
         /// Identifies the DockSize attached dependency property.
@@ -234,7 +234,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="DockSite"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty DockSiteProperty = DocumentsPropertyKey.DependencyProperty;
+        public static readonly DependencyProperty DockSiteProperty = DockSitePropertyKey.DependencyProperty;
 
         /// <summary>
         /// The identifier for the <see cref="FullScreen"/> dependency property.
@@ -244,12 +244,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// Identifies the HasFloatingBorder attached dependency property.
         /// </summary>
-        private static readonly DependencyProperty SplitterDockProperty = DependencyProperty.RegisterAttached("HasFloatingBorder", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
+        internal static readonly DependencyProperty SplitterDockProperty = DependencyProperty.RegisterAttached("HasFloatingBorder", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
 
         /// <summary>
         /// Identifies the IsFloatingWindow attached dependency property.
         /// </summary>
-        private static readonly DependencyProperty RaftingHostProperty = DependencyProperty.RegisterAttached("IsFloatingWindow", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false));
+        internal static readonly DependencyProperty RaftingHostProperty = DependencyProperty.RegisterAttached("IsFloatingWindow", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false));
 
         /// <summary>
         /// The identifier for the <see cref="InactiveRaftingWindowFadeDelay"/> dependency property.
@@ -274,12 +274,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="LastActiveDocument"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty LastActiveDocumentProperty = HasDocumentsPropertyKey.DependencyProperty;
+        public static readonly DependencyProperty LastActiveDocumentProperty = LastActiveDocumentPropertyKey.DependencyProperty;
 
         /// <summary>
         /// The identifier for the <see cref="LastActiveToolWindow"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty LastActiveToolWindowProperty = HasFocusableWorkspaceContentPropertyKey.DependencyProperty;
+        public static readonly DependencyProperty LastActiveToolWindowProperty = LastActiveToolWindowPropertyKey.DependencyProperty;
 
         /// <summary>
         /// The identifier for the <see cref="MinimumSlot"/> dependency property.
@@ -324,7 +324,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="UniqueId"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty UniqueIdProperty = WorkspacePropertyKey.DependencyProperty;
+        public static readonly DependencyProperty UniqueIdProperty = UniqueIdPropertyKey.DependencyProperty;
 
         /// <summary>
         /// The identifier for the <see cref="UseHostedAutoHidePopups"/> dependency property.
@@ -412,6 +412,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             EventManager.RegisterClassHandler(typeof(DockSite), WindowDraggingEvent, new RoutedEventHandler(DockSite.HandleWindowDragging));
 			EventManager.RegisterClassHandler(typeof(DockSite), WindowOpenedEvent, new EventHandler<DockingWindowEventArgs>(DockSite.HandleWindowOpened));
 			EventManager.RegisterClassHandler(typeof(DockSite), WindowOpeningEvent, new EventHandler<DockingWindowEventArgs>(DockSite.HandleWindowOpening));
+
+			// Register command bindings
+			RegisterCommandBindings();
         }
     }
 }

@@ -63,7 +63,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                 }
             }
 
-            this.DockToTarget(element, splitTarget, direction);
+            this.DockAtTarget(element, splitTarget, direction);
         }
         
         private static void SetRaftingContent(DependencyObject element, DependencyObject target) {
@@ -234,7 +234,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                 copy.Children.Add(child);
             }
 
-            List<DependencyObject> resolvedChildren = children.ConvertAll(new Converter<FrameworkElement, DependencyObject>(this.GetPreviewHost));
+            List<DependencyObject> resolvedChildren = children.ConvertAll(new Converter<FrameworkElement, DependencyObject>(this.ResolveDockingElement));
             foreach (DependencyObject resolvedChild in resolvedChildren) {
                 if (resolvedChild != null) {
                     original.Children.Add((FrameworkElement)resolvedChild);
@@ -249,7 +249,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         }
 
         private DependencyObject WrapDocumentWindow(DependencyObject element) {
-            if (DockingWindow.GetDockingWindowState(element) != DockingWindowState.Document) {
+            if (DockingWindow.GetState(element) != DockingWindowState.Document) {
                 DockItemEntry entry = new DockItemEntry(element);
                 ReplaceInParent(entry, element);
             }

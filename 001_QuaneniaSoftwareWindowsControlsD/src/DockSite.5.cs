@@ -100,7 +100,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 					DockingWindow dockingWindow = window as DockingWindow;
 					if (mdiContainer != null && dockingWindow != null)
 					{
-						mdiContainer.AddWindow(dockingWindow);
+						mdiContainer.Remove(dockingWindow);
 						return dockingWindow;
 					}
 					return GetRootContainer(window);
@@ -264,7 +264,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		internal void DockWindowTo(DependencyObject window, Direction direction, DockingWindowState? state)
 		{
 			DockHostRegistry registry = new DockHostRegistry();
-			List<DependencyObject> windows = FindVisualDescendants(window, IsToolWindowItem, true);
+			List<DependencyObject> windows = FindVisualDescendants(window, IsDockingWindow, true);
 			if (windows.Count == 0)
 				return;
 
@@ -276,7 +276,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			{
 				newState = state.Value;
 			}
-			else if (!DockingWindow.GetIsFirstContainedState(window))
+			else if (!DockingWindow.GetIsContained(window))
 			{
 				newState = ((DockingWindow)windows[0]).State;
 			}
@@ -359,7 +359,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <param name="direction">The direction from the <see cref="DockHost" />'s content where the windows should be docked.</param>
 		private void ApplyDockOperation(DependencyObject element, DockHostRegistry registry, Direction direction)
 		{
-			List<DependencyObject> windows = FindVisualDescendants(element, IsDockableItem, true);
+			List<DependencyObject> windows = FindVisualDescendants(element, IsDockingWindow, true);
 			List<DependencyObject> windowsToDock = new List<DependencyObject>();
 			registry.RegisterDockHost(element);
 

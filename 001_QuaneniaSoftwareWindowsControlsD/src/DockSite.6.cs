@@ -18,12 +18,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		{
 			if (!this.HasMdi)
 				throw new InvalidOperationException(SR.GetString(SRName.ExDockSiteNoMdiHost));
-			if (DockingWindow.IsDockingWindow(element))
+			if (element is DockingWindow)
 				this.ResolveWindowTarget(element);
 			if (FloatingWindowFilter == null)
-				FloatingWindowFilter = new Predicate<DependencyObject>(DockSite.MatchesFloatingWindow);
-			foreach (DockingWindow dockingWindow in this.FindVisualDescendants(element, FloatingWindowFilter, true))
-				this.mdiContainer.CloseWindow(dockingWindow);
+				FloatingWindowFilter = new Predicate<DependencyObject>(DockSite.IsDockingWindow);
+			foreach (DockingWindow dockingWindow in FindVisualDescendants(element, FloatingWindowFilter, true))
+				this.mdiContainer.Open(dockingWindow);
 		}
 
 		private void ResolveInsertionIndex(ToolWindow toolWindow, Dock dock, ref ToolWindowContainer container, ref int index)
@@ -45,7 +45,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			foreach (DockItemEntry entry in parentContainer.TrackItems)
 			{
 				int entryIndex = parentContainer.Items.IndexOf(entry);
-				int targetIndex = container.Items.IndexOf(container.FindItem(entry.GetId()));
+				int targetIndex = container.Items.IndexOf(container.FindWindowByUniqueId(entry.GetId()));
 				if (targetIndex < 0)
 					continue;
 				if (windowIndex <= entryIndex)
@@ -190,7 +190,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				container.Items.Insert(index, element);
 			else if (element is ToolWindow || element is ToolWindowContainer)
 			{
-				element = this.CreateContainerFor(element, false);
+				element = CreateContainerFor(element, false);
 				((Collection<ToolWindowContainer>) AutoHideHost.GetContainers(dock)).Add((ToolWindowContainer) element);
 			}
 			else
@@ -216,7 +216,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				this.CloseWindow(toolWindow, DockingWindowCloseReason.LayoutCleared, true);
 			}
 			if (AutoHidePopupFilter == null)
-				AutoHidePopupFilter = new Predicate<DependencyObject>(DockSite.MatchesAutoHidePopup);
+				AutoHidePopupFilter = new Predicate<DependencyObject>(DockSite.IsDockItemEntry);
 			foreach (DockItemEntry entry in this.FindDockTargets(AutoHidePopupFilter, false))
 			{
 				registry.RegisterDockHost(entry);

@@ -164,7 +164,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		private void UpdateToolWindows(DockHostRegistry registry) {
 			if (DockSite.MdiContainerFilter == null) {
-				DockSite.MdiContainerFilter = new Predicate<DependencyObject>(DockSite.IsMdiContainerItem);
+				DockSite.MdiContainerFilter = new Predicate<DependencyObject>(DockSite.IsDockItemEntry);
 			}
 
 			List<DependencyObject> list = this.FindDockTargets(DockSite.MdiContainerFilter, false);
@@ -320,7 +320,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private DependencyHandler GetPreviewHost(UIElement element) {
 			DependencyHandler handler;
 			if (!this.guidePreviews.TryGetValue(element, out handler)) {
-				handler = new DependencyHandler(element, !this.UseHostedPreviewsResolved);
+				handler = new DependencyHandler(element, !UseHostedPreviewsResolved);
 				this.guidePreviews[element] = handler;
 			}
 

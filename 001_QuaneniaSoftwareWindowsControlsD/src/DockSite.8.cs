@@ -31,7 +31,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 
 			// Get the state of the target
-			var dockingWindowState = (target.GetElement() is Workspace ? DockingWindowState.Docked : DockingWindow.GetWindowState(target.GetElement()));
+			var dockingWindowState = (target.GetElement() is Workspace ? DockingWindowState.Docked : DockingWindow.GetState(target.GetElement()));
 
 			// Get the sizes
 			var size = (target.GetElement().IsArrangeValid ? target.GetElement().RenderSize : GetControlSize(target.GetElement()));

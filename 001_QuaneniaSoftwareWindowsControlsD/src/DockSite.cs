@@ -13,7 +13,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 	/// <summary>Represents a site to which <b>DockingWindow</b>'s can be docked, either as document or tool windows.</summary>
 	[SuppressMessage("Microsoft.Design", "CA1001:TypesThatOwnDisposableFieldsShouldBeDisposable")]
-	[ContentProperty("Content")]
 	public partial class DockSite : Control, IDockTarget {
 		
 		internal const int DefaultAutoHideDuration = 250;
@@ -26,25 +25,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private ReadOnlyDockingWindowCollection allDockingWindows;
 		private Canvas overlayCanvas;
 		private QuaneniaSoftware.Products.QuaneniaLicenseToken licenseToken;
-
-		/// <summary>Identifies the <b>WindowActivated</b> routed event.</summary>
-		public static readonly RoutedEvent WindowActivatedEvent;
-		/// <summary>Identifies the <b>WindowClosed</b> routed event.</summary>
-		public static readonly RoutedEvent WindowClosedEvent;
-		/// <summary>Identifies the <b>WindowClosing</b> routed event.</summary>
-		public static readonly RoutedEvent WindowClosingEvent;
-		/// <summary>Identifies the <b>WindowContextMenu</b> routed event.</summary>
-		public static readonly RoutedEvent WindowContextMenuEvent;
-		/// <summary>Identifies the <b>WindowDeactivated</b> routed event.</summary>
-		public static readonly RoutedEvent WindowDeactivatedEvent;
-		/// <summary>Identifies the <b>WindowDragged</b> routed event.</summary>
-		public static readonly RoutedEvent WindowDraggedEvent;
-		/// <summary>Identifies the <b>WindowDragging</b> routed event.</summary>
-		public static readonly RoutedEvent WindowDraggingEvent;
-		/// <summary>Identifies the <b>WindowOpened</b> routed event.</summary>
-		public static readonly RoutedEvent WindowOpenedEvent;
-		/// <summary>Identifies the <b>WindowOpening</b> routed event.</summary>
-		public static readonly RoutedEvent WindowOpeningEvent;
 
 		private void InitializeCollections() {
 			this.dockingWindows = new DockingWindowCollection();
@@ -67,7 +47,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 						hostWindow.Activate();
 					}
 				}
-				state = DockingWindow.a(window);
+				state = DockingWindow.GetState(window);
 				switch (state) {
 					case DockingWindowState.Docked:
 					case DockingWindowState.Undocked:
@@ -84,14 +64,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 						}
 					case DockingWindowState.Document:
 						if ((this.mdiContainer != null)) {
-							return this.mdiContainer.a(window, focus);
+							return this.mdiContainer.Activate(window, focus);
 						}
 						return false;
 					case DockingWindowState.AutoHide:
 						return AutoHideHost.Activate(window as ToolWindow, focus);
 					default:
 						if (focus) {
-							return window.m();
+							return window.FocusContent();
 						}
 						return true;
 				}
@@ -128,13 +108,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				if (force
 							|| (!(eventArgs.Cancel))) {
 					
-					state = DockingWindow.a(window);
+					state = DockingWindow.GetState(window);
 					
 					// Handle getting the next window to select
 					switch (state) {
 						case DockingWindowState.Document:
 							if ((this.mdiContainer != null)) {
-								this.mdiContainer.b(window);
+								this.mdiContainer.SelectNextDocument(window);
 							}
 							this.ApplyLayoutChange(window);
 							break;
@@ -386,148 +366,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			add { this.AddHandler(DockSite.WindowOpenedEvent, value); }
 			remove { this.RemoveHandler(DockSite.WindowOpenedEvent, value); }
 		}
+
+		/// <summary>
+		/// Occurs before a <see cref="DockingWindow"/> is opened.
+		/// </summary>
+		[Description("Occurs before a DockingWindow is opened.")]
+		public event EventHandler<DockingWindowEventArgs> WindowOpening {
+			add { this.AddHandler(WindowOpeningEvent, value); }
+			remove { this.RemoveHandler(WindowOpeningEvent, value); }
+		}
 		#endregion
 
-		#region DefineDependencyPropertys
-		// Readonly dependency properties
-		private static readonly DependencyPropertyKey ActiveWindowPropertyKey;
-		private static readonly DependencyPropertyKey LastActiveDocumentPropertyKey;
-		private static readonly DependencyPropertyKey LastActiveToolWindowPropertyKey;
-		internal static readonly DependencyPropertyKey DocumentsPropertyKey;
-		private static readonly DependencyPropertyKey HasDocumentsPropertyKey;
-		private static readonly DependencyPropertyKey HasFocusableWorkspaceContentPropertyKey;
-		internal static readonly DependencyPropertyKey WorkspacePropertyKey;
-		/// <summary>Identifies the <b>ActiveWindow</b> dependency property.</summary>
-		public static readonly DependencyProperty ActiveWindowProperty;
-		
-		/// <summary>Identifies the <see cref="DockSite.AreDocumentWindowsDestroyedOnCloseProperty"/> dependency property.  This field is read-only.</summary>
-		public static readonly DependencyProperty AreDocumentWindowsDestroyedOnCloseProperty;
-		
-		/// <summary>Identifies the <b>AutoHideHost</b> dependency property.</summary>
-		public static readonly DependencyProperty AutoHideHostProperty;
-		private static readonly DependencyProperty AutoHideDockingProperty;
-		/// <summary>Identifies the <b>AutoHidePerContainer</b> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePerContainerProperty;
-		/// <summary>Identifies the <see cref="AutoHidePopupCloseAnimationProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePopupCloseAnimationProperty;
-		/// <summary>Identifies the <see cref="AutoHidePopupCloseAnimationDurationProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePopupCloseAnimationDurationProperty;
-		/// <summary>Identifies the <see cref="DockSite.AutoHidePopupCloseDelayProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePopupCloseDelayProperty;
-		/// <summary>Identifies the <see cref="AutoHidePopupOpenAnimationProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePopupOpenAnimationProperty;
-		/// <summary>Identifies the <see cref="AutoHidePopupOpenAnimationDurationProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePopupOpenAnimationDurationProperty;
-		/// <summary>Identifies the <see cref="AutoHidePopupOpenDelayProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePopupOpenDelayProperty;
-		/// <summary>Identifies the <see cref="AutoHidePopupOpensOnMouseHoverProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty AutoHidePopupOpensOnMouseHoverProperty;
-		/// <summary>Identifies the <b>CanDocumentWindowsClose</b> dependency property.</summary>
-		public static readonly DependencyProperty CanDocumentWindowsCloseProperty;
-		
-		/// <summary>Identifies the <b>QuaneniaSoftware.Windows.Controls.Docking.DockSite.CanDocumentWindowsEditTitles</b> dependency property.</summary>
-		public static readonly DependencyProperty CanDocumentWindowsEditTitlesProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsAttach</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsAttachProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsAutoHide</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsAutoHideProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsBecomeDocuments</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsBecomeDocumentsProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsClose</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsCloseProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsDockBottom</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsDockBottomProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsDockLeft</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsDockLeftProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsDockRight</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsDockRightProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsDockTop</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsDockTopProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsDrag</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsDragProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowsRaft</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowsRaftProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowTabsDrag</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowTabsDragProperty;
-		
-		/// <summary>Identifies the <b>CanToolWindowTabsToggleStateOnDoubleClick</b> dependency property.</summary>
-		public static readonly DependencyProperty CanToolWindowTabsToggleStateOnDoubleClickProperty;
-		
-		/// <summary>Identifies the <b>ClosePerContainer</b> dependency property.</summary>
-		public static readonly DependencyProperty ClosePerContainerProperty;
-		
-		/// <summary>Identifies the <b>Content</b> dependency property.</summary>
-		public static readonly DependencyProperty ContentProperty;
-		
-		/// <summary>Identifies the <b>ContentTemplate</b> dependency property.</summary>
-		public static readonly DependencyProperty ContentTemplateProperty;
-		
-		/// <summary>Identifies the <b>ContentTemplateSelector</b> dependency property.</summary>
-		public static readonly DependencyProperty ContentTemplateSelectorProperty;
-		
-		/// <summary>Identifies the <b>ControlSize</b> dependency property.</summary>
-		public static readonly DependencyProperty ControlSizeProperty;
-		
-		/// <summary>Identifies the <b>DefaultControlSize</b> dependency property.</summary>
-		public static readonly DependencyProperty DefaultControlSizeProperty;
-		private static readonly DependencyProperty DefaultAutoHideAnimationProperty;
-		/// <summary>Identifies the <b>DockHost</b> dependency property.</summary>
-		public static readonly DependencyProperty DockHostProperty;
-		private static readonly DependencyProperty DockingSiteWindowProperty;
-		/// <summary>Identifies the <b>DockSite</b> dependency property.</summary>
-		public static readonly DependencyProperty DockSiteProperty;
-		/// <summary>Identifies the <see cref="FullScreenProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty FullScreenProperty;
-		internal static readonly DependencyProperty SplitterDockProperty;
-		internal static readonly DependencyProperty RaftingHostProperty;
-		/// <summary>Identifies the <see cref="InactiveRaftingWindowFadeDelayProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty InactiveRaftingWindowFadeDelayProperty;
-		/// <summary>Identifies the <see cref="InactiveRaftingWindowFadeDurationProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty InactiveRaftingWindowFadeDurationProperty;
-		/// <summary>Identifies the <see cref="InactiveRaftingWindowFadeOpacityProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty InactiveRaftingWindowFadeOpacityProperty;
-		/// <summary>Identifies the <see cref="IsInactiveRaftingWindowFadeEnabledProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty IsInactiveRaftingWindowFadeEnabledProperty;
-		/// <summary>Identifies the <see cref="LastActiveDocumentProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty LastActiveDocumentProperty;
-		/// <summary>Identifies the <see cref="LastActiveToolWindowProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty LastActiveToolWindowProperty;
-		/// <summary>Identifies the <see cref="MinimumSlotProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty MinimumSlotProperty;
-		/// <summary>Identifies the <see cref="SplitterSizeProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty SplitterSizeProperty;
-		/// <summary>Identifies the <see cref="SwitcherProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty SwitcherProperty;
-		/// <summary>Identifies the <see cref="ThemeProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty ThemeProperty;
-		
-		/// <summary>Identifies the <b>ToolWindowsHaveOptions</b> dependency property.</summary>
-		public static readonly DependencyProperty ToolWindowsHaveOptionsProperty;
-		
-		/// <summary>Identifies the <b>ToolWindowsHaveTitleBars</b> dependency property.</summary>
-		public static readonly DependencyProperty ToolWindowsHaveTitleBarsProperty;
-		/// <summary>Identifies the <see cref="ToolWindowTransitionSelectorProperty"/> dependency property.</summary>
-		public static readonly DependencyProperty ToolWindowTransitionSelectorProperty;
-		private static readonly DependencyProperty ToolWindowTransitionProperty;
-		/// <summary>Identifies the <b>UniqueId</b> dependency property.</summary>
-		public static readonly DependencyProperty UniqueIdProperty;
-		/// <summary>Identifies the <b>UseHostedAutoHidePopups</b> dependency property.</summary>
-		[SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId="Popups")]
-		public static readonly DependencyProperty UseHostedAutoHidePopupsProperty;
-		/// <summary>Identifies the <b>UseHostedRaftingWindows</b> dependency property.</summary>
-		public static readonly DependencyProperty UseHostedRaftingWindowsProperty;
-		#endregion
 
 		private UIElement activeElement;
 		private Direction dockDirection;
@@ -538,7 +387,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private Workspace workspace;
 		private DocumentWindowCollection documentWindows;
 		private ToolWindowCollection toolWindows;
-		private static ValidateValueCallback ValidateSplitterSize;
 		private static Predicate<DependencyObject> DockHostFilter;
 		private static Predicate<DependencyObject> AutoHideHostFilter;
 		private static Predicate<DependencyObject> DockSiteFilter;

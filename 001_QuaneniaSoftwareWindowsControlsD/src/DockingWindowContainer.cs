@@ -500,7 +500,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public Guid UniqueId {
 			get { return (Guid)this.GetValue(DockSite.UniqueIdProperty); }
 			internal set {
-				this.SetValue(DockSite.WorkspacePropertyKey, value);
+				this.SetValue(DockSite.UniqueIdPropertyKey, value);
 			}
 		}
 
@@ -806,7 +806,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		internal Rect[] GetItemLayoutSlots() {
 			IItemsPanel panel = itemsHost as IItemsPanel;
 			if (panel != null)
-				return panel.GetLayoutSlots();
+				return panel.GetVisibleRanges();
 
 			return GetContainerLayoutInfo(this.Items);
 		}

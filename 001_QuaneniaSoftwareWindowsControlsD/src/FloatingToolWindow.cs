@@ -163,7 +163,7 @@ internal partial class FloatingToolWindow : Window, IRaftingWindow
 	[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 	static FloatingToolWindow()
 	{
-		FloatingToolWindow.IsClosingPropertyKey = DependencyProperty.RegisterReadOnly(StringDecoder.DecodeString("_d~g~dC/1u!x$c(i%e{o'd~", 7), typeof(bool), typeof(FloatingToolWindow), new FrameworkPropertyMetadata(false));
+		FloatingToolWindow.IsClosingPropertyKey = DependencyProperty.RegisterReadOnly(global::Module.DecodeString("_d~g~dC/1u!x$c(i%e{o'd~", 7), typeof(bool), typeof(FloatingToolWindow), new FrameworkPropertyMetadata(false));
 		FloatingToolWindow.IsClosingProperty = FloatingToolWindow.IsClosingPropertyKey.DependencyProperty;
 		Window.ShowInTaskbarProperty.OverrideMetadata(typeof(FloatingToolWindow), new FrameworkPropertyMetadata(false));
 		Window.WindowStyleProperty.OverrideMetadata(typeof(FloatingToolWindow), new FrameworkPropertyMetadata(WindowStyle.ToolWindow));
@@ -174,7 +174,7 @@ internal partial class FloatingToolWindow : Window, IRaftingWindow
 		this.closeReason = DockingWindowCloseReason.RaftingWindowClosed;
 		if (raftingHost == null)
 		{
-			throw new ArgumentNullException(StringDecoder.DecodeString("/{1z1$1`/w6g=c'f!~(dCgc", 15));
+			throw new ArgumentNullException(global::Module.DecodeString("/{1z1$1`/w6g=c'f!~(dCgc", 15));
 		}
 		RaftingHost.SetRaftingWindow(this, this);
 		this.SetRaftingHost(raftingHost);
@@ -237,7 +237,7 @@ internal partial class FloatingToolWindow : Window, IRaftingWindow
 			else
 			{
 				DockingWindow dockingWindow = dockSite.ActiveWindow;
-				dockSite.DockToTarget(this.GetRaftingHost().Content as FrameworkElement, dockTarget, target.GetDirection());
+				dockSite.DockWindow(this.GetRaftingHost().Content as FrameworkElement, dockTarget, target.GetDirection());
 				dockSite.ActivateWindow(dockingWindow);
 			}
 		}
@@ -275,7 +275,7 @@ internal partial class FloatingToolWindow : Window, IRaftingWindow
 
 	private void OnSingleContainerPropertyChanged(object sender, PropertyChangedEventArgs e)
 	{
-		if (StringDecoder.DecodeString("(k~dD/C~i9d=j~j!x$c(i{o'd~", 16) == e.PropertyName)
+		if (global::Module.DecodeString("(k~dD/C~i9d=j~j!x$c(i{o'd~", 16) == e.PropertyName)
 		{
 			this.Title = this.singleContainer.Title ?? string.Empty;
 		}
@@ -285,7 +285,7 @@ internal partial class FloatingToolWindow : Window, IRaftingWindow
 	{
 		if (this.singleContainer != null)
 		{
-			ToolWindowContainer.SetIsTitleBarVisible(this.singleContainer, true);
+			ToolWindowContainer.SetIsTitleBarAllowed(this.singleContainer, true);
 			this.singleContainer.SelectionChanged -= new SelectionChangedEventHandler(this.OnSingleContainerSelectionChanged);
 			this.singleContainer.PropertyChanged -= new PropertyChangedEventHandler(this.OnSingleContainerPropertyChanged);
 			this.Title = string.Empty;
@@ -293,7 +293,7 @@ internal partial class FloatingToolWindow : Window, IRaftingWindow
 		this.singleContainer = this.FindSingleContainer();
 		if (this.singleContainer != null)
 		{
-			ToolWindowContainer.SetIsTitleBarVisible(this.singleContainer, false);
+			ToolWindowContainer.SetIsTitleBarAllowed(this.singleContainer, false);
 			this.singleContainer.SelectionChanged += new SelectionChangedEventHandler(this.OnSingleContainerSelectionChanged);
 			this.singleContainer.PropertyChanged += new PropertyChangedEventHandler(this.OnSingleContainerPropertyChanged);
 			this.Title = this.singleContainer.Title ?? string.Empty;

@@ -237,7 +237,7 @@ internal partial class PreviewWindow2 : Decorator, IPreviewWindow
 		private void UpdateVisibility()
 		{
 			this.UpdatePosition();
-			this.Visibility = (this.IsActive ? Visibility.Visible : Visibility.Collapsed);
+			this.Visibility = ((bool)this.GetValue(IsActiveProperty) ? Visibility.Visible : Visibility.Collapsed);
 		}
 
 	#endregion

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Automation.Peers;
+using QuaneniaSoftware.Windows.Controls.Docking.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
@@ -27,7 +28,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
       this.InitializeCollections();
       this.InitializeWindowCollections();
 
-      this.DockHost = this.CreateDockHost();
+      this.DockHost = CreateDockHost();
       this.DockHost.DockSite = this;
       this.DockHost.SetBinding(ContentControl.ContentProperty, DockingUtilities.CreateBinding(this, ContentProperty, BindingMode.TwoWay));
       this.DockHost.SetBinding(ContentControl.ContentTemplateProperty, DockingUtilities.CreateBinding(this, ContentTemplateProperty, BindingMode.TwoWay));
@@ -121,7 +122,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     public QuaneniaSoftware.Windows.Controls.Docking.Primitives.AutoHideHost AutoHideHost
     {
       get { return this.GetValue(AutoHideHostProperty) as QuaneniaSoftware.Windows.Controls.Docking.Primitives.AutoHideHost; }
-      private set { this.SetValue(LastActiveDocumentPropertyKey, value); }
+      private set { this.SetValue(AutoHideHostPropertyKey, value); }
     }
 
     /// <summary>
@@ -241,7 +242,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     /// <summary>
 		/// Gets the internal <see cref="DockHost"/>.
 		/// </summary>
-		internal DockHost DockHost { get { return this.GetValue(DockHostProperty) as DockHost; } private set { this.SetValue(LastActiveToolWindowPropertyKey, value); } }
+		internal DockHost DockHost { get { return this.GetValue(DockHostProperty) as DockHost; } private set { this.SetValue(DockHostPropertyKey, value); } }
 
     #region Methods
 
@@ -330,14 +331,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
           }
 
           // Move between containers
-          if ((contentPlaceholder != null) && (this.FindMdiContainerDown(contentPlaceholder) != null)) {
+          if ((contentPlaceholder != null) && (FindMdiContainerDown(contentPlaceholder) != null)) {
             MenuItem menuItemMoveToPreviousContainer = new MenuItem();
             menuItemMoveToPreviousContainer.Command = DockingCommands.MoveToPreviousContainer;
             menuItemMoveToPreviousContainer.CommandTarget = e.Window;
             e.ContextMenu.Items.Add(menuItemMoveToPreviousContainer);
           }
 
-          if ((contentPlaceholder != null) && (this.FindMdiContainerUp(contentPlaceholder) != null)) {
+          if ((contentPlaceholder != null) && (FindMdiContainerUp(contentPlaceholder) != null)) {
             MenuItem menuItemMoveToNextContainer = new MenuItem();
             menuItemMoveToNextContainer.Command = DockingCommands.MoveToNextContainer;
             menuItemMoveToNextContainer.CommandTarget = e.Window;
@@ -415,7 +416,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     /// </returns>
     internal static bool HasRaftingWindowDescendant(DependencyObject element)
     {
-      return FindVisualDescendants(element, DockHostFilter ?? (DockHostFilter = new Predicate<DependencyObject>(m)), false).Count > 0;
+      return FindVisualDescendants(element, DockHostFilter ?? (DockHostFilter = new Predicate<DependencyObject>(IsWorkspace)), false).Count > 0;
     }
 
     /// <summary>
@@ -442,9 +443,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     {
       Predicate<DependencyObject> filter;
       if ((this.FullScreen) && (!onlyConsiderWindowHosts))
-        filter = AutoHideHostFilter ?? (AutoHideHostFilter = new Predicate<DependencyObject>(DockSite.l));
+        filter = AutoHideHostFilter ?? (AutoHideHostFilter = new Predicate<DependencyObject>(DockSite.IsWorkspace));
       else
-        filter = DockSiteFilter ?? (DockSiteFilter = new Predicate<DependencyObject>(DockSite.k));
+        filter = DockSiteFilter ?? (DockSiteFilter = new Predicate<DependencyObject>(DockSite.IsDockingWindowOrWorkspace));
       return FindVisualDescendants(element, filter, false).Count > 0;
     }
 
@@ -547,8 +548,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     {
             licenseToken = new DockingLicenseToken(this);
 
-		this.RestoreWindowStates(this.DocumentWindows);
-		this.RestoreWindowStates(this.ToolWindows);
+		this.RestoreToolWindows(false);
+
+		RestoreWindowStates(this.DocumentWindows);
+		RestoreWindowStates(this.ToolWindows);
 
 		this.RebuildWindowList();
 
@@ -582,6 +585,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
                 licenseToken.Dispose();
                 licenseToken = null;
             }
+
+            this.CloseRaftingWindows(DockingWindowCloseReason.DockSiteUnload);
     }
     /// <summary>
     /// Occurs when a property that affects the rafting windows changes.
@@ -651,7 +656,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
       if (focusedElement != null) {
         DockSite focusedDockSite = DockSite.GetDockSite(focusedElement);
         if ((this.Switcher != null) && ((focusedDockSite == null) || (focusedDockSite == this))) {
-          this.Switcher.a(this, e);
+          this.Switcher.ProcessKeyDown(this, e);
         }
       }
     }
@@ -663,7 +668,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     private void RestoreToolWindows(bool immediately)
     {
       if (!immediately) {
-        this.Dispatcher.BeginInvoke(DispatcherPriority.Send, new DispatcherOperationCallback(this.b), null);
+        this.Dispatcher.BeginInvoke(DispatcherPriority.Send, new DispatcherOperationCallback(this.RestoreToolWindowsCallback), null);
         return;
       }
 
@@ -674,5 +679,643 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				}
       }
     }
+  		/// <summary>
+		/// Reopens the tool windows that were closed when the <see cref="DockSite"/> was unloaded; called through the dispatcher.
+		/// </summary>
+		/// <param name="arg">Not used.</param>
+		/// <returns><c>null</c>.</returns>
+		private object RestoreToolWindowsCallback(object arg) {
+			this.RestoreToolWindows(true);
+			return null;
+		}
+
+		#region Added members
+
+		/// <summary>
+		/// Gets or sets the content of the <see cref="DockSite"/>: the layout of splits, tool window containers and the <see cref="Workspace"/>.  This is a dependency property.
+		/// </summary>
+		public object Content {
+			get { return this.GetValue(ContentProperty); }
+			set { this.SetValue(ContentProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets the tool windows registered with the <see cref="DockSite"/>.
+		/// </summary>
+		public ToolWindowCollection ToolWindows {
+			get { return this.toolWindows; }
+		}
+
+		/// <summary>
+		/// Gets the <see cref="Workspace"/> within the layout of the <see cref="DockSite"/>, if any.
+		/// </summary>
+		public Workspace Workspace {
+			get { return this.workspace; }
+		}
+
+		/// <summary>
+		/// Gets whether the <see cref="DockSite"/> has an MDI host for documents.
+		/// </summary>
+		internal bool HasMdi {
+			get { return this.mdiContainer != null; }
+		}
+
+		/// <summary>
+		/// Gets the last active document.  This is a dependency property.
+		/// </summary>
+		public DockingWindow LastActiveDocument {
+			get { return this.GetValue(LastActiveDocumentProperty) as DockingWindow; }
+			internal set { this.SetValue(LastActiveDocumentPropertyKey, value); }
+		}
+
+		/// <summary>
+		/// Gets the last active tool window.  This is a dependency property.
+		/// </summary>
+		public ToolWindow LastActiveToolWindow {
+			get { return this.GetValue(LastActiveToolWindowProperty) as ToolWindow; }
+			internal set { this.SetValue(LastActiveToolWindowPropertyKey, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether only the document area is shown.  This is a dependency property.
+		/// </summary>
+		public bool FullScreen {
+			get { return (bool)this.GetValue(FullScreenProperty); }
+			set { this.SetValue(FullScreenProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the minimum size of a slot in a split container.  This is a dependency property.
+		/// </summary>
+		public double MinimumSlot {
+			get { return (double)this.GetValue(MinimumSlotProperty); }
+			set { this.SetValue(MinimumSlotProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the default size of docking windows.  This is a dependency property.
+		/// </summary>
+		public Size DefaultControlSize {
+			get { return (Size)this.GetValue(DefaultControlSizeProperty); }
+			set { this.SetValue(DefaultControlSizeProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the <see cref="Switching.Switcher"/> shown on Ctrl+Tab.  This is a dependency property.
+		/// </summary>
+		public Switcher Switcher {
+			get { return this.GetValue(SwitcherProperty) as Switcher; }
+			set { this.SetValue(SwitcherProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether auto-hide popups are hosted within the <see cref="DockSite"/> rather than in their own windows.  This is a dependency property.
+		/// </summary>
+		public bool UseHostedAutoHidePopups {
+			get { return (bool)this.GetValue(UseHostedAutoHidePopupsProperty); }
+			set { this.SetValue(UseHostedAutoHidePopupsProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether rafting windows are hosted within the <see cref="DockSite"/> rather than in their own windows.  This is a dependency property.
+		/// </summary>
+		public bool UseHostedRaftingWindows {
+			get { return (bool)this.GetValue(UseHostedRaftingWindowsProperty); }
+			set { this.SetValue(UseHostedRaftingWindowsProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether closing a tool window closes all the windows of its container.  This is a dependency property.
+		/// </summary>
+		public bool ClosePerContainer {
+			get { return (bool)this.GetValue(ClosePerContainerProperty); }
+			set { this.SetValue(ClosePerContainerProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can auto-hide.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsAutoHide {
+			get { return (bool)this.GetValue(CanToolWindowsAutoHideProperty); }
+			set { this.SetValue(CanToolWindowsAutoHideProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can become documents.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsBecomeDocuments {
+			get { return (bool)this.GetValue(CanToolWindowsBecomeDocumentsProperty); }
+			set { this.SetValue(CanToolWindowsBecomeDocumentsProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can be rafted.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsRaft {
+			get { return (bool)this.GetValue(CanToolWindowsRaftProperty); }
+			set { this.SetValue(CanToolWindowsRaftProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool window tabs can be dragged.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowTabsDrag {
+			get { return (bool)this.GetValue(CanToolWindowTabsDragProperty); }
+			set { this.SetValue(CanToolWindowTabsDragProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether double-clicking a tool window tab toggles its state.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowTabsToggleStateOnDoubleClick {
+			get { return (bool)this.GetValue(CanToolWindowTabsToggleStateOnDoubleClickProperty); }
+			set { this.SetValue(CanToolWindowTabsToggleStateOnDoubleClickProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows have title bars.  This is a dependency property.
+		/// </summary>
+		public bool ToolWindowsHaveTitleBars {
+			get { return (bool)this.GetValue(ToolWindowsHaveTitleBarsProperty); }
+			set { this.SetValue(ToolWindowsHaveTitleBarsProperty, value); }
+		}
+
+		/// <summary>
+		/// Returns the <see cref="DockSite"/> that hosts the specified object.
+		/// </summary>
+		/// <param name="obj">The object to examine.</param>
+		/// <returns>The <see cref="DockSite"/> that hosts the object, if any.</returns>
+		public static DockSite GetDockSite(DependencyObject obj) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			return obj.GetValue(DockSiteProperty) as DockSite;
+		}
+
+		/// <summary>
+		/// Sets the <see cref="DockSite"/> that hosts the specified object.
+		/// </summary>
+		/// <param name="obj">The object to update.</param>
+		/// <param name="value">The <see cref="DockSite"/>.</param>
+		internal static void SetDockSite(DependencyObject obj, DockSite value) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			obj.SetValue(DockSitePropertyKey, value);
+		}
+
+		/// <summary>
+		/// Returns the size of the specified object in the layout.
+		/// </summary>
+		/// <param name="obj">The object to examine.</param>
+		/// <returns>The size of the object in the layout.</returns>
+		public static Size GetControlSize(DependencyObject obj) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			return (Size)obj.GetValue(ControlSizeProperty);
+		}
+
+		/// <summary>
+		/// Sets the size of the specified object in the layout.
+		/// </summary>
+		/// <param name="obj">The object to update.</param>
+		/// <param name="value">The size.</param>
+		public static void SetControlSize(DependencyObject obj, Size value) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			obj.SetValue(ControlSizeProperty, value);
+		}
+
+		/// <summary>
+		/// Returns the unique identifier of the specified object.
+		/// </summary>
+		/// <param name="obj">The object to examine.</param>
+		/// <returns>The unique identifier of the object.</returns>
+		internal static Guid GetUniqueId(DependencyObject obj) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			return (Guid)obj.GetValue(UniqueIdProperty);
+		}
+
+		/// <summary>
+		/// Sets the unique identifier of the specified object.
+		/// </summary>
+		/// <param name="obj">The object to update.</param>
+		/// <param name="value">The unique identifier.</param>
+		internal static void SetUniqueId(DependencyObject obj, Guid value) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			obj.SetValue(UniqueIdPropertyKey, value);
+		}
+
+		/// <summary>
+		/// Returns the attached property that keeps the size of an object for the specified state.
+		/// </summary>
+		/// <param name="state">The state.</param>
+		/// <returns>The attached size property for the state.</returns>
+		private static DependencyProperty GetControlSizeProperty(DockingWindowState state) {
+			switch (state) {
+				case DockingWindowState.AutoHide:
+					return AutoHideDockingProperty;
+				case DockingWindowState.Document:
+					return DefaultAutoHideAnimationProperty;
+				case DockingWindowState.Undocked:
+				case DockingWindowState.Floating:
+					return ToolWindowTransitionProperty;
+				default:
+					return DockingSiteWindowProperty;
+			}
+		}
+
+		/// <summary>
+		/// Returns the size of the specified object for the specified state, falling back to its current size and then to the default size.
+		/// </summary>
+		/// <param name="obj">The object to examine.</param>
+		/// <param name="state">The state.</param>
+		/// <returns>The size of the object for the state.</returns>
+		internal static Size GetControlSizeForState(DependencyObject obj, DockingWindowState state) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			Size size = (Size)obj.GetValue(GetControlSizeProperty(state));
+			if ((size.IsEmpty) || ((size.Width == 0) && (size.Height == 0)))
+				size = GetControlSize(obj);
+			if ((size.IsEmpty) || ((size.Width == 0) && (size.Height == 0))) {
+				DockSite dockSite = GetDockSite(obj);
+				size = (dockSite != null ? dockSite.DefaultControlSize : (Size)DefaultControlSizeProperty.DefaultMetadata.DefaultValue);
+			}
+			return size;
+		}
+
+		/// <summary>
+		/// Sets the size of the specified object for the specified state.
+		/// </summary>
+		/// <param name="obj">The object to update.</param>
+		/// <param name="value">The size.</param>
+		/// <param name="state">The state.</param>
+		internal static void SetControlSizeForState(DependencyObject obj, Size value, DockingWindowState state) {
+			if (obj == null)
+				throw new ArgumentNullException("obj");
+			obj.SetValue(GetControlSizeProperty(state), value);
+		}
+
+		/// <summary>
+		/// Copies the layout sizes of one object to another.
+		/// </summary>
+		/// <param name="source">The object to copy from.</param>
+		/// <param name="target">The object to copy to.</param>
+		internal static void CopyControlSize(DependencyObject source, DependencyObject target) {
+			if ((source == null) || (target == null))
+				return;
+			target.SetValue(ControlSizeProperty, source.GetValue(ControlSizeProperty));
+			target.SetValue(AutoHideDockingProperty, source.GetValue(AutoHideDockingProperty));
+			target.SetValue(DefaultAutoHideAnimationProperty, source.GetValue(DefaultAutoHideAnimationProperty));
+			target.SetValue(DockingSiteWindowProperty, source.GetValue(DockingSiteWindowProperty));
+			target.SetValue(ToolWindowTransitionProperty, source.GetValue(ToolWindowTransitionProperty));
+		}
+
+		/// <summary>
+		/// Validates a splitter size: a finite, non-negative number.
+		/// </summary>
+		/// <param name="value">The value to validate.</param>
+		/// <returns><c>true</c> if the value is valid; otherwise, <c>false</c>.</returns>
+		private static bool ValidateSplitterSize(object value) {
+			double size = (double)value;
+			return (!double.IsNaN(size)) && (!double.IsInfinity(size)) && (size >= 0);
+		}
+
+		/// <summary>
+		/// Returns whether the object is a <see cref="DockingWindow"/>.
+		/// </summary>
+		private static bool IsDockingWindow(DependencyObject obj) {
+			return obj is DockingWindow;
+		}
+
+		/// <summary>
+		/// Returns whether the object is a placeholder that keeps the slot of a moved window.
+		/// </summary>
+		private static bool IsDockItemEntry(DependencyObject obj) {
+			return obj is global::DockItemEntry;
+		}
+
+		/// <summary>
+		/// Returns whether the object is a container that can be a dock target.
+		/// </summary>
+		private static bool IsDockingWindowContainer(DependencyObject obj) {
+			return (obj is DockingWindowContainer) || (obj is Workspace);
+		}
+
+		/// <summary>
+		/// Returns whether the object is a <see cref="Workspace"/>.
+		/// </summary>
+		private static bool IsWorkspace(DependencyObject obj) {
+			return obj is Workspace;
+		}
+
+		/// <summary>
+		/// Returns whether the object is a <see cref="DockingWindow"/> or a <see cref="Workspace"/>: an element that keeps its host visible.
+		/// </summary>
+		private static bool IsDockingWindowOrWorkspace(DependencyObject obj) {
+			return (obj is DockingWindow) || (obj is Workspace);
+		}
+
+		/// <summary>
+		/// Resolves an item of a container that is being merged.
+		/// </summary>
+		/// <param name="item">The item.</param>
+		/// <returns>The item to keep in the original container, or <c>null</c>.</returns>
+		private object ResolveDockingItem(object item) {
+			return this.ResolveDockingElement((DependencyObject)item);
+		}
+
+		/// <summary>
+		/// Finds the previous document based on the most-recently used (MRU) stack.
+		/// </summary>
+		/// <param name="window">The window.</param>
+		/// <returns>The previous <see cref="DockingWindow"/>; or <see langword="null"/> if none exist.</returns>
+		public DockingWindow FindPreviousDocument(DockingWindow window) {
+			this.RefreshDockingWindows();
+
+			int index = this.dockingWindows2.IndexOf(window);
+			if (index <= 0) return null;
+
+			return this.dockingWindows2[index - 1];
+		}
+
+		/// <summary>
+		/// Docks an element at a target in the specified direction.
+		/// </summary>
+		/// <param name="element">The element to dock.</param>
+		/// <param name="target">The target: a <see cref="DockingWindowContainer"/>, a <see cref="RaftingHost"/>, a <see cref="HierarchyRootContainer"/> or an element of a split.</param>
+		/// <param name="direction">The direction relative to the target.</param>
+		/// <returns>The element that was docked.</returns>
+		internal DependencyObject DockAtTarget(DependencyObject element, DependencyObject target, Direction direction) {
+			if (target is DockSite)
+				target = this.DockHost;
+			if (!CanDockTo(element, target, direction))
+				return element;
+
+			// Detach the element from its current place, leaving placeholders for moved windows
+			if (LogicalTreeHelper.GetParent(element) != null)
+				element = this.GetRootContainer(element);
+			if (element == null)
+				return null;
+
+			if (target is HierarchyRootContainer)
+				this.AddToolWindowContainer(element, target, direction);
+			else if (direction == Direction.Content) {
+				if (target is RaftingHost)
+					SetRaftingContent(element, target);
+				else
+					InitializeContainers(element, target);
+			}
+			else
+				InsertIntoSplitContainer(element, target, direction);
+
+			return element;
+		}
+
+		/// <summary>
+		/// Docks an element at a target in the specified direction, and updates the affected hosts and window states.
+		/// </summary>
+		/// <param name="element">The element to dock.</param>
+		/// <param name="target">The target.</param>
+		/// <param name="direction">The direction relative to the target.</param>
+		internal void DockWindow(DependencyObject element, IDockTarget target, Direction direction) {
+			DockHostRegistry registry = new DockHostRegistry();
+			registry.RegisterDockHost(element);
+			registry.RegisterDockHost(target as DependencyObject);
+			DependencyObject dockedElement = this.DockAtTarget(element, target as DependencyObject, direction);
+			this.UpdateToolWindows(registry);
+			registry.RegisterDockHost(dockedElement);
+			registry.RaiseLayoutChanged();
+			ApplyWindowStateTree(dockedElement);
+		}
+
+		/// <summary>
+		/// Called when the <see cref="ActiveWindow"/> changes.
+		/// </summary>
+		/// <param name="oldValue">The previously active window.</param>
+		/// <param name="newValue">The newly active window.</param>
+		protected virtual void OnActiveWindowChanged(DockingWindow oldValue, DockingWindow newValue) {
+		}
+
+		/// <summary>
+		/// Called when the <see cref="FullScreen"/> value changes: lays the split containers out again.
+		/// </summary>
+		private void OnFullScreenChanged() {
+			foreach (DockHost host in this.dockHosts) {
+				foreach (DependencyObject splitContainer in FindVisualDescendants(host, delegate(DependencyObject obj) { return obj is SplitContainer; }, false))
+					((UIElement)splitContainer).InvalidateMeasure();
+			}
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowActivated"/> event: the window becomes the <see cref="ActiveWindow"/> and the last active document or tool window.
+		/// </summary>
+		/// <param name="e">A <see cref="DockingWindowEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowActivated(DockingWindowEventArgs e) {
+			if (e == null)
+				throw new ArgumentNullException("e");
+			DockingWindow window = e.Window;
+			this.ActiveWindow = window;
+			if (window != null) {
+				if (window.State == DockingWindowState.Document)
+					this.LastActiveDocument = window;
+				else if (window is ToolWindow)
+					this.LastActiveToolWindow = (ToolWindow)window;
+			}
+			this.ClearDockingWindows();
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowDeactivated"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="DockingWindowEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowDeactivated(DockingWindowEventArgs e) {
+			if (e == null)
+				throw new ArgumentNullException("e");
+			if (this.ActiveWindow == e.Window)
+				this.ActiveWindow = null;
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowClosed"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="DockingWindowEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowClosed(DockingWindowEventArgs e) {
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowClosing"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="DockingWindowEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowClosing(DockingWindowEventArgs e) {
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowContextMenu"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="DockingWindowContextMenuEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowContextMenu(DockingWindowContextMenuEventArgs e) {
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowDragged"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="RoutedEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowDragged(RoutedEventArgs e) {
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowDragging"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="RoutedEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowDragging(RoutedEventArgs e) {
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowOpened"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="DockingWindowEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowOpened(DockingWindowEventArgs e) {
+		}
+
+		/// <summary>
+		/// Raises the <see cref="WindowOpening"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="DockingWindowEventArgs"/> that contains the event data.</param>
+		protected virtual void OnWindowOpening(DockingWindowEventArgs e) {
+		}
+
+		/// <summary>
+		/// Passes key presses on to the <see cref="Switcher"/>, so Ctrl+Tab opens it.
+		/// </summary>
+		/// <param name="e">A <see cref="KeyEventArgs"/> that contains the event data.</param>
+		protected override void OnPreviewKeyDown(KeyEventArgs e) {
+			base.OnPreviewKeyDown(e);
+			if (!e.Handled)
+				this.RouteKeyToSwitcher(e);
+		}
+
+		/// <summary>
+		/// Creates the <see cref="DockSiteAutomationPeer"/> of the <see cref="DockSite"/>.
+		/// </summary>
+		/// <returns>A <see cref="DockSiteAutomationPeer"/>.</returns>
+		protected override AutomationPeer OnCreateAutomationPeer() {
+			return new DockSiteAutomationPeer(this);
+		}
+
+		#endregion
+
+		#region Command handlers
+
+		/// <summary>
+		/// Registers the class command bindings of the docking commands that act on the <see cref="DockSite"/> and its windows.
+		/// </summary>
+		private static void RegisterCommandBindings() {
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivateNextDocument, OnActivateNextDocumentExecuted, OnHasDocumentsCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ActivatePreviousDocument, OnActivatePreviousDocumentExecuted, OnHasDocumentsCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.ToggleWindowAutoHideState, OnToggleWindowAutoHideStateExecuted, OnToggleWindowAutoHideStateCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNewHorizontalContainer, OnMoveToNewHorizontalContainerExecuted, OnMoveToNewContainerCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNewVerticalContainer, OnMoveToNewVerticalContainerExecuted, OnMoveToNewContainerCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToNextContainer, OnMoveToNextContainerExecuted, OnMoveToNextContainerCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(DockSite), new CommandBinding(DockingCommands.MoveToPreviousContainer, OnMoveToPreviousContainerExecuted, OnMoveToPreviousContainerCanExecute));
+		}
+
+		/// <summary>
+		/// Returns the docking window a command acts on: the parameter, the source or its ancestor window, or the selected window of a source container.
+		/// </summary>
+		/// <param name="parameter">The command parameter.</param>
+		/// <param name="source">The original source of the command.</param>
+		/// <returns>The docking window, if any.</returns>
+		private static DockingWindow GetCommandWindow(object parameter, object source) {
+			DockingWindow window = parameter as DockingWindow;
+			if (window != null)
+				return window;
+			DependencyObject element = source as DependencyObject;
+			while (element != null) {
+				window = element as DockingWindow;
+				if ((window != null) && (!window.IsContainerForItem))
+					return window;
+				DockingWindowContainer container = element as DockingWindowContainer;
+				if (container != null)
+					return container.SelectedWindow;
+				element = LogicalTreeHelper.GetParent(element) ?? System.Windows.Media.VisualTreeHelper.GetParent(element);
+			}
+			return null;
+		}
+
+		private static void OnHasDocumentsCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+			e.CanExecute = ((DockSite)sender).HasDocuments;
+		}
+
+		private static void OnActivateNextDocumentExecuted(object sender, ExecutedRoutedEventArgs e) {
+			((DockSite)sender).ActivateNextDocument();
+		}
+
+		private static void OnActivatePreviousDocumentExecuted(object sender, ExecutedRoutedEventArgs e) {
+			((DockSite)sender).ActivatePreviousDocument();
+		}
+
+		private static void OnToggleWindowAutoHideStateCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+			ToolWindow toolWindow = GetCommandWindow(e.Parameter, e.OriginalSource) as ToolWindow;
+			e.CanExecute = (toolWindow != null) && (toolWindow.IsOpen)
+				&& ((toolWindow.State == DockingWindowState.AutoHide) || ((toolWindow.State == DockingWindowState.Docked) && (toolWindow.CanAutoHideResolved)));
+		}
+
+		private static void OnToggleWindowAutoHideStateExecuted(object sender, ExecutedRoutedEventArgs e) {
+			ToolWindow toolWindow = GetCommandWindow(e.Parameter, e.OriginalSource) as ToolWindow;
+			if (toolWindow == null)
+				return;
+			if (toolWindow.State == DockingWindowState.AutoHide)
+				toolWindow.Dock();
+			else
+				toolWindow.AutoHide();
+		}
+
+		private static void OnMoveToNewContainerCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+			DockingWindow window = GetCommandWindow(e.Parameter, e.OriginalSource);
+			e.CanExecute = (window != null) && (window.ParentContainer is TabbedMdiContainer) && (window.ParentContainer.VisualItems.Length > 1);
+		}
+
+		private static void OnMoveToNewHorizontalContainerExecuted(object sender, ExecutedRoutedEventArgs e) {
+			DockingWindow window = GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window != null) && (window.ParentContainer != null))
+				((DockSite)sender).DockWindow(window, window.ParentContainer, Direction.Right);
+		}
+
+		private static void OnMoveToNewVerticalContainerExecuted(object sender, ExecutedRoutedEventArgs e) {
+			DockingWindow window = GetCommandWindow(e.Parameter, e.OriginalSource);
+			if ((window != null) && (window.ParentContainer != null))
+				((DockSite)sender).DockWindow(window, window.ParentContainer, Direction.Bottom);
+		}
+
+		private static void OnMoveToNextContainerCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+			DockingWindow window = GetCommandWindow(e.Parameter, e.OriginalSource);
+			e.CanExecute = (window != null) && (FindMdiContainerUp(window.ParentContainer) != null);
+		}
+
+		private static void OnMoveToNextContainerExecuted(object sender, ExecutedRoutedEventArgs e) {
+			DockingWindow window = GetCommandWindow(e.Parameter, e.OriginalSource);
+			TabbedMdiContainer container = (window != null ? FindMdiContainerUp(window.ParentContainer) : null);
+			if (container != null) {
+				((DockSite)sender).DockWindow(window, container, Direction.Content);
+				window.Activate();
+			}
+		}
+
+		private static void OnMoveToPreviousContainerCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+			DockingWindow window = GetCommandWindow(e.Parameter, e.OriginalSource);
+			e.CanExecute = (window != null) && (FindMdiContainerDown(window.ParentContainer) != null);
+		}
+
+		private static void OnMoveToPreviousContainerExecuted(object sender, ExecutedRoutedEventArgs e) {
+			DockingWindow window = GetCommandWindow(e.Parameter, e.OriginalSource);
+			TabbedMdiContainer container = (window != null ? FindMdiContainerDown(window.ParentContainer) : null);
+			if (container != null) {
+				((DockSite)sender).DockWindow(window, container, Direction.Content);
+				window.Activate();
+			}
+		}
+
+		#endregion
   }
 }

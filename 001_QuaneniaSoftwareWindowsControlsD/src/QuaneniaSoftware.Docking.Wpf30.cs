@@ -293,9 +293,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                 if ((e.ClickCount == 1) && (CanDragResolved)) {
                     // Create the preview window and setup the end move delegate
                     IPreviewWindow previewWindow = dockSite.CreatePreviewWindow(this);
-                    previewWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.previewWindow_EnterMove);
-                    previewWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.previewWindow_Moving);
-                    previewWindow.ExitMove += new EventHandler<DockingPreviewEventArgs>(this.previewWindow_ExitMove);
+                    previewWindow.EnterMove += new EventHandler<DockingPreviewEventArgs>(this.OnDocumentRaftStarting);
+                    previewWindow.Moving += new EventHandler<DockingPreviewEventArgs>(this.OnDocumentRaftMoving);
+                    previewWindow.ExitMove += new EventHandler<DockingPreviewEventArgs>(this.OnDocumentRaftDragFinished);
 
                     // Setup the new drop target
                     previewWindow.SetupByControl(this, new DocumentRaftingDropTarget());
@@ -312,6 +312,23 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
             e.Handled = true;
         }
         
+        #region IsEditingTitle
+
+        /// <summary>
+        /// Identifies the IsEditingTitle DependencyProperty.
+        /// </summary>
+        public static readonly DependencyProperty IsEditingTitleProperty = DependencyProperty.Register("IsEditingTitle", typeof(bool), typeof(DocumentWindow), new FrameworkPropertyMetadata(false));
+
+        /// <summary>
+        /// Gets or sets whether the title of the document is being edited by the user.
+        /// </summary>
+        public bool IsEditingTitle {
+            get { return (bool)GetValue(IsEditingTitleProperty); }
+            set { SetValue(IsEditingTitleProperty, value); }
+        }
+
+        #endregion
+
         #region ReadOnlyContextImageSource
 
         /// <summary>

@@ -52,8 +52,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Initializes a new instance of the <b>RaftingHost</b> class.
 		/// </summary>
 		public RaftingHost() {
-			DockingWindow.SetIsAutoHideable(this, true);
-			DockingWindow.SetPreviousState(this, DockingWindowState.Undocked);
+			DockingWindow.SetIsContained(this, true);
+			DockingWindow.SetState(this, DockingWindowState.Undocked);
 		}
 
 		/// <summary>

@@ -112,7 +112,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			}
 			internal set
 			{
-				SetValue(DockSite.WorkspacePropertyKey, value);
+				SetValue(DockSite.UniqueIdPropertyKey, value);
 			}
 		}
 
@@ -643,6 +643,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// </summary>
 		protected virtual void OnOrientationChanged()
 		{
+			foreach (ContainerSplitter splitter in splitters)
+			{
+				splitter.Movement = Orientation;
+			}
 			InvalidateMeasure();
 		}
 

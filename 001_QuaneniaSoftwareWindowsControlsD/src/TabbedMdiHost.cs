@@ -200,14 +200,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				// Create a new container
 				TabbedMdiContainer container = new TabbedMdiContainer();
 				this.Content = container;
-				dockSite.InsertWindow(window, container, Direction.Content);
+				dockSite.DockAtTarget(window, container, Direction.Content);
 			}
 			else {
 				Workspace workspace = Workspace.GetWorkspace(this);
 				TabbedMdiContainer newContainer = (workspace != null) ? workspace.ActiveContainer as TabbedMdiContainer : (TabbedMdiContainer)null;
 
-				if (newContainer == null) dockSite.InsertWindow(window, (TabbedMdiContainer)containers[0], Direction.Content);
-				else dockSite.InsertWindow(window, newContainer, Direction.Content);
+				if (newContainer == null) dockSite.DockAtTarget(window, (TabbedMdiContainer)containers[0], Direction.Content);
+				else dockSite.DockAtTarget(window, newContainer, Direction.Content);
 			}
 
 			dockSite.RebuildWindowList();

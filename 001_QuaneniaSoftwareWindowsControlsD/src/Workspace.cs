@@ -55,11 +55,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockingWindowCollection result = new DockingWindowCollection();
 			IMdiHost mdiHost = this.Content as IMdiHost;
 			if (mdiHost != null) {
-				if (mdiHost.HasContainers()) {
-					DockingWindowContainer2[] children = mdiHost.GetContainers();
+				if (mdiHost.HasContainers) {
+					DockingWindowContainer2[] children = mdiHost.Containers;
 					for (int index = 0; index < children.Length; index++) {
 						DockingWindowContainer2 container = children[index];
-						result.AddRange(container.GetDockingWindows());
+						result.AddRange(container.Windows);
 					}
 				}
 			}
@@ -116,12 +116,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 			if (oldMdiHost != null) {
 				foreach (DockingWindow window in windows)
-					oldMdiHost.RemoveDockingWindow(window);
+					oldMdiHost.Remove(window);
 			}
 
 			this.Content = mdiHost;
 			foreach (DockingWindow window in windows)
-				mdiHost.AddDockingWindow(window);
+				mdiHost.Open(window);
 
 			if (activeWindow != null) activeWindow.Activate();
 		}
@@ -133,8 +133,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 						DockingWindowContainer2 container = null;
 						IMdiHost mdiHost = this.MdiHost;
 						if (mdiHost != null) {
-							if (mdiHost.HasContainers())
-								container = mdiHost.GetContainers()[0];
+							if (mdiHost.HasContainers)
+								container = mdiHost.Containers[0];
 						}
 						this.SetActiveContainer(container);
 					}
@@ -182,7 +182,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <value>The unique identifier.</value>
 		public Guid UniqueId {
 			get { return (Guid)this.GetValue(DockSite.UniqueIdProperty); }
-			internal set { this.SetValue(DockSite.WorkspacePropertyKey, value); }
+			internal set { this.SetValue(DockSite.UniqueIdPropertyKey, value); }
 		}
 
 		public static Workspace GetWorkspace(DependencyObject obj) {

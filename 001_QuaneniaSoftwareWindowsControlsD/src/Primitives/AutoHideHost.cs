@@ -97,7 +97,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			this.closeTimer.Tick += new EventHandler(this.OnCloseTimerTick);
 
 			DockingWindow.SetIsContained(this, true);
-			DockingWindow.SetWindowState(this, DockingWindowState.AutoHide);
+			DockingWindow.SetState(this, DockingWindowState.AutoHide);
 		}
 
 		/// <summary>

@@ -38,9 +38,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
         }
         [SuppressMessage ("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
         static AutoHideTabItem () {
-            TabItemMouseLeaveEvent = EventManager.RegisterRoutedEvent (global::Module.DecodeString ("", 13), RoutingStrategy.Bubble, typeof (EventHandler<AutoHideTabItemEventArgs>), typeof (AutoHideTabItem));
-            TabItemMouseEnterEvent = EventManager.RegisterRoutedEvent (global::Module.DecodeString ("", 13), RoutingStrategy.Bubble, typeof (EventHandler<AutoHideTabItemEventArgs>), typeof (AutoHideTabItem));
-            HighlightBrushProperty = DependencyProperty.Register (global::Module.DecodeString ("", 13), typeof (Brush), typeof (AutoHideTabItem), new FrameworkPropertyMetadata ((PropertyChangedCallback)null));
+            TabItemMouseLeaveEvent = EventManager.RegisterRoutedEvent ("TabItemMouseLeave", RoutingStrategy.Bubble, typeof (EventHandler<AutoHideTabItemEventArgs>), typeof (AutoHideTabItem));
+            TabItemMouseEnterEvent = EventManager.RegisterRoutedEvent ("TabItemMouseEnter", RoutingStrategy.Bubble, typeof (EventHandler<AutoHideTabItemEventArgs>), typeof (AutoHideTabItem));
+            HighlightBrushProperty = DependencyProperty.Register ("HighlightBrush", typeof (Brush), typeof (AutoHideTabItem), new FrameworkPropertyMetadata ((PropertyChangedCallback)null));
             DefaultStyleKeyProperty.OverrideMetadata (typeof (AutoHideTabItem), new FrameworkPropertyMetadata (typeof (AutoHideTabItem)));
         }
         internal virtual void OnTabItemMouseEnter (AutoHideTabItemEventArgs e) { this.RaiseEvent (e); }

@@ -129,7 +129,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 				}
 				else {
 					DockingWindow activeWindow = dockSite.ActiveWindow;
-					dockSite.DockWindowTo(this.RaftingHost.Content as FrameworkElement, target, dockTarget.GetDirection());
+					dockSite.DockWindow(this.RaftingHost.Content as FrameworkElement, target, dockTarget.GetDirection());
 					dockSite.ActivateWindow(activeWindow);
 				}
 			}
@@ -166,7 +166,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 	
 		private void UpdateWindowSingleContainer() {
 			if (singleContainer != null) {
-				ToolWindowContainer.SetUseAlternateTabStrip(singleContainer, true);
+				ToolWindowContainer.SetIsTitleBarAllowed(singleContainer, true);
 				singleContainer.SelectionChanged -= SingleContainer_SelectionChanged;
 				singleContainer.PropertyChanged -= SingleContainer_PropertyChanged;
 				this.Title = String.Empty;
@@ -175,7 +175,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			singleContainer = this.GetSingleContainer();
 	
 			if (singleContainer != null) {
-				ToolWindowContainer.SetUseAlternateTabStrip(singleContainer, false);
+				ToolWindowContainer.SetIsTitleBarAllowed(singleContainer, false);
 				singleContainer.SelectionChanged += SingleContainer_SelectionChanged;
 				singleContainer.PropertyChanged += SingleContainer_PropertyChanged;
 				this.Title = singleContainer.Title ?? String.Empty;

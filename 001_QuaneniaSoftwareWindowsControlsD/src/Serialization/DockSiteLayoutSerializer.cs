@@ -581,7 +581,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Serialization
 			XmlRaftingHost result = new XmlRaftingHost();
 			result.Location = raftingHost.Location;
 			result.Size = raftingHost.RenderSize;
-			result.State = DockingWindow.GetWindowState(raftingHost);
+			result.State = DockingWindow.GetState(raftingHost);
 			result.UniqueId = raftingHost.UniqueId;
 			result.Content = this.SerializeObject(raftingHost.Content);
 

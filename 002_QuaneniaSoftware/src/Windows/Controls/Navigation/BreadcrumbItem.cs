@@ -195,26 +195,26 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		static BreadcrumbItem()
 		{
 			int num = 13;
-			NavigateButtonClickEvent = EventManager.RegisterRoutedEvent(Module.a("k\0008Vf0", num), RoutingStrategy.Bubble, typeof(EventHandler<ContextMenuItemRoutedEventArgs>), typeof(BreadcrumbItem));
-			SelectedEvent = EventManager.RegisterRoutedEvent(Module.a("k\0008Vf0", num), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(BreadcrumbItem));
-			UnselectedEvent = EventManager.RegisterRoutedEvent(Module.a("qOykkju", num), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(BreadcrumbItem));
-			ConstrainedWidthPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("e]Kphx|{", num), typeof(double), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(double.NaN));
-			ContainsSelectionPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("pCKphx|{", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
-			ExpandedContainerPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("uQm~kkz[mvurvkt", num), typeof(BreadcrumbItem), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata((PropertyChangedCallback)null));
-			ExpandedItemPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("uQm~kkz@omps", num), typeof(object), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(null, OnExpandedItemPropertyChanged));
-			IsMinimizedPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("FLShxosMxjsu", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
-			IsOverflowedPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("Xdcylt}Gnz~", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
-			IsTailItemPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("Sg}twmBu}uHrvz", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
-			IsWidthConstrainedPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("Psjqkdsoyk_m~sm", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
-			TailIndexPropertyKey = DependencyProperty.RegisterReadOnly(Module.a("Smrvvo^{lvZt{", num), typeof(int), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(-1, OnTailIndexPropertyChanged));
+			NavigateButtonClickEvent = EventManager.RegisterRoutedEvent(Module.DecodeString("k\0008Vf0", num), RoutingStrategy.Bubble, typeof(EventHandler<ContextMenuItemRoutedEventArgs>), typeof(BreadcrumbItem));
+			SelectedEvent = EventManager.RegisterRoutedEvent(Module.DecodeString("k\0008Vf0", num), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(BreadcrumbItem));
+			UnselectedEvent = EventManager.RegisterRoutedEvent(Module.DecodeString("qOykkju", num), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(BreadcrumbItem));
+			ConstrainedWidthPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("e]Kphx|{", num), typeof(double), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(double.NaN));
+			ContainsSelectionPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("pCKphx|{", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
+			ExpandedContainerPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("uQm~kkz[mvurvkt", num), typeof(BreadcrumbItem), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+			ExpandedItemPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("uQm~kkz@omps", num), typeof(object), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(null, OnExpandedItemPropertyChanged));
+			IsMinimizedPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("FLShxosMxjsu", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
+			IsOverflowedPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("Xdcylt}Gnz~", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
+			IsTailItemPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("Sg}twmBu}uHrvz", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
+			IsWidthConstrainedPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("Psjqkdsoyk_m~sm", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
+			TailIndexPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("Smrvvo^{lvZt{", num), typeof(int), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(-1, OnTailIndexPropertyChanged));
 			ConstrainedWidthProperty = ConstrainedWidthPropertyKey.DependencyProperty;
 			ContainsSelectionProperty = ContainsSelectionPropertyKey.DependencyProperty;
 			ExpandedContainerProperty = ExpandedContainerPropertyKey.DependencyProperty;
 			ExpandedItemProperty = ExpandedItemPropertyKey.DependencyProperty;
-			ImageSourceProperty = DependencyProperty.Register(Module.a("Yock\\sttz_m~sm", num), typeof(ImageSource), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+			ImageSourceProperty = DependencyProperty.Register(Module.DecodeString("Yock\\sttz_m~sm", num), typeof(ImageSource), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata((PropertyChangedCallback)null));
 			IsMinimizedProperty = IsMinimizedPropertyKey.DependencyProperty;
 			IsOverflowedProperty = IsOverflowedPropertyKey.DependencyProperty;
-			IsSelectedProperty = DependencyProperty.Register(Module.a("Yock\\rzjsJlsx", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnIsSelectedPropertyChanged));
+			IsSelectedProperty = DependencyProperty.Register(Module.DecodeString("Yock\\rzjsJlsx", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnIsSelectedPropertyChanged));
 			IsTailItemProperty = IsTailItemPropertyKey.DependencyProperty;
 			IsWidthConstrainedProperty = IsWidthConstrainedPropertyKey.DependencyProperty;
 			ItemMinimizedTemplateProperty = Breadcrumb.ItemMinimizedTemplateProperty.AddOwner(typeof(BreadcrumbItem));
@@ -229,7 +229,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 			MenuItemTemplateProperty = Breadcrumb.MenuItemTemplateProperty.AddOwner(typeof(BreadcrumbItem));
 			MenuItemTemplateSelectorProperty = Breadcrumb.MenuItemTemplateSelectorProperty.AddOwner(typeof(BreadcrumbItem));
 			MenuVerticalOffsetProperty = Breadcrumb.MenuVerticalOffsetProperty.AddOwner(typeof(BreadcrumbItem));
-			PathEntryProperty = DependencyProperty.Register(Module.a("NzTm~Kmpz", num), typeof(string), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+			PathEntryProperty = DependencyProperty.Register(Module.DecodeString("NzTm~Kmpz", num), typeof(string), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata((PropertyChangedCallback)null));
 			TailIndexProperty = TailIndexPropertyKey.DependencyProperty;
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(typeof(BreadcrumbItem)));
 			ToolTipService.IsEnabledProperty.OverrideMetadata(typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
@@ -607,7 +607,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 				if (!style.TargetType.IsInstanceOfType(this))
 				{
 					CultureInfo cultureInfo = CultureInfo.InvariantCulture;
-					string format = Module.a("$l8,GOSB/LG3ADDEV~#UAYM$zUnpoot8$ze~$`~v$~q~$<:", 10);
+					string format = Module.DecodeString("$l8,GOSB/LG3ADDEV~#UAYM$zUnpoot8$ze~$`~v$~q~$<:", 10);
 					object[] args = new object[2]
 					{
 						style.TargetType.Name,
@@ -652,6 +652,14 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 				{
 					itemTemplate = dataTemplateSelector.SelectTemplate(item, breadcrumbItem);
 				}
+			}
+			if (!breadcrumbItem.IsPropertySet(HeaderedItemsControl.HeaderProperty))
+			{
+				breadcrumbItem.Header = item;
+			}
+			if (itemTemplate != null && !breadcrumbItem.IsPropertySet(HeaderedItemsControl.HeaderTemplateProperty))
+			{
+				breadcrumbItem.HeaderTemplate = itemTemplate;
 			}
 			HierarchicalDataTemplate hierarchicalDataTemplate = itemTemplate as HierarchicalDataTemplate;
 			if (hierarchicalDataTemplate == null)

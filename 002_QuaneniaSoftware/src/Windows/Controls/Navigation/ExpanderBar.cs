@@ -40,7 +40,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
             ThemeProperty = ThemeManager.ThemeProperty.AddOwner(typeof(ExpanderBar));
 
             IsTabStopProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(false));
-            ItemsControl.ItemsPanelProperty.OverrideMetadata(typeof(ExplorerBar), new FrameworkPropertyMetadata(new ItemsPanelTemplate(new FrameworkElementFactory(typeof(StackPanel)))));
+            ItemsControl.ItemsPanelProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(new ItemsPanelTemplate(new FrameworkElementFactory(typeof(StackPanel)))));
             FocusableProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(false));
             SnapsToDevicePixelsProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(true));
 
@@ -147,6 +147,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e) {
+            if (this.licenseToken != null)
+                this.licenseToken.Dispose();
             this.licenseToken = new NavigationLicenseToken(this);
             this.EnsureSelectedIndex();
         }
@@ -214,8 +216,13 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
         /// Called when the <see cref="Control.Template"></see> property value changes.
         /// </summary>
         public override void OnApplyTemplate() {
+            object selectedItem = this.SelectedItem;
+
             base.OnApplyTemplate();
             this.OnItemContainerCollapsed(-1);
+
+            if ((selectedItem != null) && (this.Items.Contains(selectedItem)))
+                this.SelectedItem = selectedItem;
         }
 
         /// <summary>

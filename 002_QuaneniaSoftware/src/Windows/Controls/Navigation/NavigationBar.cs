@@ -57,7 +57,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
     /// <summary>Identifies the <see cref="IsPopupOpen"/> dependency property.</summary>
     public static readonly DependencyProperty IsPopupOpenProperty = DependencyProperty.Register("IsPopupOpen", typeof(bool), typeof(NavigationBar), new FrameworkPropertyMetadata(false, new PropertyChangedCallback(NavigationBar.OnIsPopupOpenChanged)));
     /// <summary>Identifies the <see cref="MaxLargePaneCount"/> dependency property.</summary>
-    public static readonly DependencyProperty MaxLargePaneCountProperty = DependencyProperty.Register("MaxLargePaneCount", typeof(int), typeof(NavigationBar), new FrameworkPropertyMetadata(5, new PropertyChangedCallback(NavigationBar.OnMaxLargePaneCountChanged)), ValidationHelper.ValidateDoubleIsPositive);
+    public static readonly DependencyProperty MaxLargePaneCountProperty = DependencyProperty.Register("MaxLargePaneCount", typeof(int), typeof(NavigationBar), new FrameworkPropertyMetadata(5, new PropertyChangedCallback(NavigationBar.OnMaxLargePaneCountChanged)), ValidateInt32IsPositive);
     /// <summary>Identifies the <see cref="MaxPopupHeight"/> dependency property.</summary>
     public static readonly DependencyProperty MaxPopupHeightProperty = MaxPopupHeightPropertyKey.DependencyProperty;
     /// <summary>Identifies the <see cref="MinimizesLeft"/> dependency property.</summary>
@@ -79,6 +79,48 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
       ExpanderBar.CanExpandMultipleProperty.OverrideMetadata(typeof(NavigationBar), new FrameworkPropertyMetadata(false, null, new CoerceValueCallback(OnCoerceCanExpandMultipleProperty)));
       FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(NavigationBar), new FrameworkPropertyMetadata(typeof(NavigationBar)));
       ItemsControl.ItemsPanelProperty.OverrideMetadata(typeof(NavigationBar), new FrameworkPropertyMetadata(new ItemsPanelTemplate(new FrameworkElementFactory(typeof(NavigationBarPanel)))));
+
+      CommandManager.RegisterClassCommandBinding(typeof(NavigationBar), new CommandBinding(NavigationBarCommands.ShowMorePanes, OnShowMorePanesExecuted, OnShowMorePanesCanExecute));
+      CommandManager.RegisterClassCommandBinding(typeof(NavigationBar), new CommandBinding(NavigationBarCommands.ShowFewerPanes, OnShowFewerPanesExecuted, OnShowFewerPanesCanExecute));
+      CommandManager.RegisterClassCommandBinding(typeof(NavigationBar), new CommandBinding(NavigationBarCommands.ShowOptionsWindow, OnShowOptionsWindowExecuted));
+      CommandManager.RegisterClassCommandBinding(typeof(NavigationBar), new CommandBinding(NavigationBarCommands.TogglePaneVisibility, OnTogglePaneVisibilityExecuted, OnPaneCommandCanExecute));
+      CommandManager.RegisterClassCommandBinding(typeof(NavigationBar), new CommandBinding(NavigationBarCommands.SelectPane, OnSelectPaneExecuted, OnPaneCommandCanExecute));
+    }
+
+    private static void OnShowMorePanesCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      NavigationBar bar = (NavigationBar)sender;
+      e.CanExecute = (bar.LargePaneCount < bar.ActivePaneCount);
+    }
+
+    private static void OnShowMorePanesExecuted(object sender, ExecutedRoutedEventArgs e) {
+      NavigationBar bar = (NavigationBar)sender;
+      bar.MaxLargePaneCount = Math.Min(bar.ActivePaneCount, bar.LargePaneCount + 1);
+    }
+
+    private static void OnShowFewerPanesCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      e.CanExecute = (((NavigationBar)sender).LargePaneCount > 0);
+    }
+
+    private static void OnShowFewerPanesExecuted(object sender, ExecutedRoutedEventArgs e) {
+      NavigationBar bar = (NavigationBar)sender;
+      bar.MaxLargePaneCount = Math.Max(0, bar.LargePaneCount - 1);
+    }
+
+    private static void OnShowOptionsWindowExecuted(object sender, ExecutedRoutedEventArgs e) {
+      ((NavigationBar)sender).ShowOptionsWindow();
+    }
+
+    private static void OnPaneCommandCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+      e.CanExecute = (e.Parameter is NavigationPane);
+    }
+
+    private static void OnTogglePaneVisibilityExecuted(object sender, ExecutedRoutedEventArgs e) {
+      NavigationPane pane = (NavigationPane)e.Parameter;
+      pane.Visibility = (pane.Visibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible);
+    }
+
+    private static void OnSelectPaneExecuted(object sender, ExecutedRoutedEventArgs e) {
+      ((NavigationPane)e.Parameter).IsExpanded = true;
     }
 
     /// <summary>
@@ -109,6 +151,10 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
     private static object OnCoerceCanExpandMultipleProperty(DependencyObject d,  object baseValue) {
       // This property cannot be true
       return false;
+    }
+
+    private static bool ValidateInt32IsPositive(object value) {
+      return ValidationHelper.ValidateInt32IsGreaterThanOrEqual(value, 0);
     }
 
     private static object OnCoerceHeaderFontSize(DependencyObject d, object value) {

@@ -1,11 +1,7 @@
 namespace QuaneniaSoftware.Windows.Controls.Navigation {
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily", MessageId="IComponentConnector.Connect")]
-    internal class NavigationBarOptionsWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+    internal partial class NavigationBarOptionsWindow : System.Windows.Window {
         private NavigationBar navigationBar;
-        internal System.Windows.Controls.ListBox paneListBox;
-        internal System.Windows.Controls.Button moveUpButton;
-        internal System.Windows.Controls.Button moveDownButton;
-        private bool contentLoaded;
         private QuaneniaSoftware.Windows.DeferrableObservableCollection<QuaneniaSoftware.Windows.Controls.Navigation.Primitives.NavigationBarOptionsWindowItem> items = new QuaneniaSoftware.Windows.DeferrableObservableCollection<QuaneniaSoftware.Windows.Controls.Navigation.Primitives.NavigationBarOptionsWindowItem>();
 
         internal NavigationBarOptionsWindow(NavigationBar element) {
@@ -105,76 +101,6 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
             this.ResetListAndSelection();
         }
 
-        [System.Diagnostics.DebuggerNonUserCode()]
-        public void InitializeComponent() {
-#pragma warning disable 1401
-            if (contentLoaded) {
-                return;
-            }
-            contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri(global::Module.a("2W6@5NB8v;9@F1Ha5NB8q=HE9@F1", 14), System.UriKind.Relative);
-
-#line 1 "..\..\..\NavigationBarOptionsWindow.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-
-#line default
-#line hidden
-#pragma warning restore 1401
-        }
-        
-        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes")]
-        [System.Diagnostics.DebuggerNonUserCode()]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-                this.paneListBox = ((System.Windows.Controls.ListBox)(target));
-
-#line 48 "..\..\..\NavigationBarOptionsWindow.xaml"
-                this.paneListBox.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.OnSelectionChanged);
-
-#line default
-#line hidden
-                return;
-            case 2:
-                this.moveUpButton = ((System.Windows.Controls.Button)(target));
-
-#line 58 "..\..\..\NavigationBarOptionsWindow.xaml"
-                this.moveUpButton.Click += new System.Windows.RoutedEventHandler(this.OnMoveUpClick);
-
-#line default
-#line hidden
-                return;
-            case 3:
-                this.moveDownButton = ((System.Windows.Controls.Button)(target));
-
-#line 63 "..\..\..\NavigationBarOptionsWindow.xaml"
-                this.moveDownButton.Click += new System.Windows.RoutedEventHandler(this.OnMoveDownClick);
-
-#line default
-#line hidden
-                return;
-            case 4:
-
-#line 71 "..\..\..\NavigationBarOptionsWindow.xaml"
-                ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnResetClick);
-
-#line default
-#line hidden
-                return;
-            case 5:
-
-#line 79 "..\..\..\NavigationBarOptionsWindow.xaml"
-                ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnOkClick);
-
-#line default
-#line hidden
-                return;
-            }
-            this.contentLoaded = true;
-        }
-        
         private class DefaultSortOrderComparer : System.Collections.Generic.IComparer<Primitives.NavigationBarOptionsWindowItem> {
             public int Compare(Primitives.NavigationBarOptionsWindowItem a, Primitives.NavigationBarOptionsWindowItem b) {
                 return a.Pane.DefaultSortOrder.CompareTo(b.Pane.DefaultSortOrder);

@@ -504,7 +504,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			if (wizardPage != null) {
 
 				// Validate
-				if (wizard.Items.Contains(wizardPage) == false) return wizard.SelectedPage;
+				if (wizard.Items.Contains(wizardPage) == false) { wizard.nextSelectionFlags = WizardPageSelectionFlags.Default; return wizard.SelectedPage; }
 
 				// Only allow the first pages to be reached by an unlicensed product
 				if ((wizard.IsLoaded) && (wizard.licenseToken != null) && (!wizard.licenseToken.IsValid) && (!wizard.licenseToken.IsUnlicensedProduct) && (wizard.Items.IndexOf(wizardPage) > 1)) {
@@ -514,6 +514,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 					if (BrowserInteropHelper.IsBrowserHosted)
 						message = message + Environment.NewLine + Environment.NewLine + "More information: http://www.vendor.example/product/errormessage.aspx?productId=1&messageIndex=0";
 					MessageBox.Show(message, "Shared.WPF.v3.0", MessageBoxButton.OK, MessageBoxImage.Information);
+					wizard.nextSelectionFlags = WizardPageSelectionFlags.Default;
 					return wizard.SelectedPage;
 				}
 			}
@@ -555,7 +556,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			return e.NewSelectedPage;
 		}
 
-		internal WizardPage GetPageAtIndex(int index, bool searchForward, bool allowWrap) {
+		internal WizardPage GetNextPage(int index, bool searchForward, bool allowWrap) {
 			int i = index;
 			for (int attempt = 0; attempt < Items.Count; attempt++) {
 
@@ -603,7 +604,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			}
 		}
 
-		internal WizardPage GetPageByName(string pageName) {
+		internal WizardPage GetPageFromLookupValue(string pageName) {
 			foreach (WizardPage wizardPage in this.Items) {
 				if (wizardPage.Name == pageName)
 					return wizardPage;
@@ -835,12 +836,12 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 
 			// Raise automation events
 			if (changeEvent.OldSelectedPage != null) {
-				WizardPageAutomationPeer oldPagePeer = UIElementAutomationPeer.CreatePeerForElement(changeEvent.OldSelectedPage) as WizardPageAutomationPeer;
+				WizardPageAutomationPeer oldPagePeer = (UIElementAutomationPeer.FromElement(wizard) as WizardAutomationPeer)?.GetPageAutomationPeer(changeEvent.OldSelectedPage);
 				if (oldPagePeer != null)
 					oldPagePeer.RaiseIsSelectedPropertyChangedEvent();
 			}
 			if (changeEvent.NewSelectedPage != null) {
-				WizardPageAutomationPeer pagePeer = UIElementAutomationPeer.CreatePeerForElement(changeEvent.NewSelectedPage) as WizardPageAutomationPeer;
+				WizardPageAutomationPeer pagePeer = (UIElementAutomationPeer.FromElement(wizard) as WizardAutomationPeer)?.GetPageAutomationPeer(changeEvent.NewSelectedPage);
 				if (pagePeer != null) {
 					pagePeer.RaiseIsSelectedPropertyChangedEvent();
 					pagePeer.RaiseElementSelectedEvent();
@@ -854,7 +855,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 			if ((!changeEvent.Handled) && (changeEvent.OldSelectedPage != null)) {
 				changeEvent.Source = changeEvent.OldSelectedPage;
 				changeEvent.RoutedEvent = WizardPage.UnselectedEvent;
-				changeEvent.OldSelectedPage.OnSelected(changeEvent);
+				changeEvent.OldSelectedPage.OnUnselected(changeEvent);
 			}
 
 			// Raise selected event
@@ -1076,7 +1077,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 					case WizardWindowTitleBehavior.Custom:
 						newName = string.Format(CultureInfo.CurrentCulture, this.WindowTitleCustomPageText, this.SelectedIndex + 1, this.Items.Count, this.SelectedPage.Title, this.SelectedPage.Caption, this.SelectedPage.Description);
 						if (!string.IsNullOrEmpty(this.WindowTitleBaseText))
-							newName = this.WindowTitleBaseText + newName;
+							newName = this.WindowTitleBaseText + WindowTitleSeparator + newName;
 						break;
 				}
 			}
@@ -1666,7 +1667,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 
 					// Select the nearest previous page
 					int startIndex = (e.OldStartingIndex > Items.Count) ? 0 : e.OldStartingIndex;
-					WizardPage wizardPage = this.GetPageAtIndex(startIndex, false, true);
+					WizardPage wizardPage = this.GetNextPage(startIndex, false, true);
 					if (wizardPage != null)
 						wizardPage.IsSelected = true;
 					break;

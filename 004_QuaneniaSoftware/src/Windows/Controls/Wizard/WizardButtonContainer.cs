@@ -99,7 +99,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
 
             Wizard _wizard = GetOwnerWizard();
             if (_wizard != null)
-                _wizard.UpdateWizardState();
+                _wizard.SetDefaultButton();
         }
 
 

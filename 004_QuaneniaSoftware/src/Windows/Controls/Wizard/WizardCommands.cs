@@ -239,7 +239,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 					}
 				}
 				if ((wizard.CancelButtonClosesWindow) && (!BrowserInteropHelper.IsBrowserHosted)) {
-					Window window = wizard.GetHostWindow();
+					Window window = wizard.GetParentWindow();
 					if (window != null) {
 						// Update the Window.DialogResult property and close
 						try {
@@ -274,7 +274,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 					}
 				}
 				if ((wizard.FinishButtonClosesWindow) && (!BrowserInteropHelper.IsBrowserHosted)) {
-					Window window = wizard.GetHostWindow();
+					Window window = wizard.GetParentWindow();
 					if (window != null) {
 						// Update the Window.DialogResult property and close
 						try {
@@ -342,7 +342,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 				if (wizard.PageSequenceType == WizardPageSequenceType.Stack) {
 					if (wizard.PageStack.Count > 0)
 						wizard.PageStack.RemoveAt(0);
-					page = wizard.GetPageFromLookupValue(wizard.PageStack[0]);
+					page = (wizard.PageStack.Count > 0) ? wizard.GetPageFromLookupValue(wizard.PageStack[0]) : null;
 					if ((page == null) && (wizard.Items.Count > 0))
 						page = (WizardPage)wizard.Items[0];
 				}

@@ -43,9 +43,15 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
                 // Loop through all pages and calculate the desired size
                 foreach (WizardPage _page in _wizard.Items)
                 {
+                    // A collapsed page measures to nothing, so measure the pages not shown as hidden ones
+                    bool _collapsed = (_page.Visibility == Visibility.Collapsed);
+                    if (_collapsed)
+                        _page.Visibility = Visibility.Hidden;
                     _page.Measure(availableSize);
                     _desiredSize.Width = Math.Max(_desiredSize.Width, _page.DesiredSize.Width);
                     _desiredSize.Height = Math.Max(_desiredSize.Height, _page.DesiredSize.Height);
+                    if (_collapsed)
+                        _page.Visibility = Visibility.Collapsed;
                 }
             }
 

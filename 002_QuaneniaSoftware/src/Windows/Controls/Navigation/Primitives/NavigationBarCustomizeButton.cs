@@ -93,12 +93,12 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 				MenuItem refreshMenuItem = new MenuItem();
 				refreshMenuItem.Command = NavigationBarCommands.ShowMorePanes;
 				refreshMenuItem.CommandTarget = parentNavigationBar;
-				refreshMenuItem.Icon = new Image() { Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"XamNavigationBar;component/Resources/Images/NavigationBarRefreshMoreButtonsSmall.png", UriKind.Relative)) };
+				refreshMenuItem.Icon = new Image() { Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/QuaneniaSoftware.Navigation.Wpf30;component/Resources/Images/NavigationBarRefreshMoreButtonsSmall.png", UriKind.Absolute)) };
 				this.popup.Items.Add(refreshMenuItem);
 				MenuItem fewerMenuItem = new MenuItem();
 				fewerMenuItem.Command = NavigationBarCommands.ShowFewerPanes;
 				fewerMenuItem.CommandTarget = parentNavigationBar;
-				fewerMenuItem.Icon = new Image() { Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"XamNavigationBar;component/Resources/Images/NavigationBarRefreshMoreButtonsSmall.png", UriKind.Relative)) };
+				fewerMenuItem.Icon = new Image() { Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/QuaneniaSoftware.Navigation.Wpf30;component/Resources/Images/NavigationBarRefreshFewerButtonsSmall.png", UriKind.Absolute)) };
 				this.popup.Items.Add(fewerMenuItem);
 
 				// The options window is only offered outside of the browser

@@ -103,7 +103,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Serialization
 
             XmlNavigationBarLayout rootNode = new XmlNavigationBarLayout();
             rootNode.MaxLargePaneCount = layout.MaxLargePaneCount;
-            NavigationPane selectedPane = layout.SelectedItem as NavigationPane;
+            NavigationPane selectedPane = layout.SelectedPane;
             if ((selectedPane != null))
             {
                 if ((!string.IsNullOrEmpty(selectedPane.Name)))

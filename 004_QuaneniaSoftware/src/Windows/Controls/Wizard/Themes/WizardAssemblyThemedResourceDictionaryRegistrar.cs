@@ -31,6 +31,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard.Themes
 			ThemeManager.Register(CommonThemeName.Office2007Blue.ToString(), WizardBaseDictionary.GroupName, typeof(WizardOffice2007BlueDictionary));
 			ThemeManager.Register(CommonThemeName.Office2007Silver.ToString(), WizardBaseDictionary.GroupName, typeof(WizardOffice2007SilverDictionary));
 			ThemeManager.Register(CommonThemeName.Office2010Silver.ToString(), WizardBaseDictionary.GroupName, typeof(WizardClassicDictionary));
+			ThemeManager.Register(CommonThemeName.Aero.ToString(), AeroWizardBaseDictionary.GroupName, typeof(AeroWizardAeroNormalColorDictionary));
 		}
 	}
 }

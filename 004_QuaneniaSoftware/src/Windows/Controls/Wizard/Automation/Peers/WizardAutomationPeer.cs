@@ -27,13 +27,10 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard.Automation.Peers {
 		IRawElementProviderSimple[] ISelectionProvider.GetSelection() {
 			WizardPage selectedItem = this.Wizard.SelectedPage;
 			if (null != selectedItem) {
-				object viewPeerTemp = this.GetType().InvokeMember("ViewPeer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty, null, this, new object[0], System.Globalization.CultureInfo.InvariantCulture);
-				if (null != viewPeerTemp) {
-					AutomationPeer automationPeer = viewPeerTemp.GetType().InvokeMember("GetAutomationPeerForItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty, null, viewPeerTemp, new object[] { selectedItem }, System.Globalization.CultureInfo.InvariantCulture) as AutomationPeer;
-					if (null != automationPeer) {
-						IRawElementProviderSimple itemProvider = this.ProviderFromPeer(automationPeer);
-						return new IRawElementProviderSimple [] { itemProvider };
-					}
+				AutomationPeer automationPeer = this.FindOrCreateItemAutomationPeer(selectedItem);
+				if (null != automationPeer) {
+					IRawElementProviderSimple itemProvider = this.ProviderFromPeer(automationPeer);
+					return new IRawElementProviderSimple [] { itemProvider };
 				}
 			}
 			return null;
@@ -51,15 +48,17 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard.Automation.Peers {
 		protected override ItemAutomationPeer CreateItemAutomationPeer(object item) {
 			return new WizardPageAutomationPeer(item, this);
 		}
+		internal WizardPageAutomationPeer GetPageAutomationPeer(WizardPage page) => this.FindOrCreateItemAutomationPeer(page) as WizardPageAutomationPeer;
 		protected override AutomationControlType GetAutomationControlTypeCore() {
 			return AutomationControlType.Pane;
 		}
 
 		[SuppressMessage("Microsoft.Design", "CA1002:DoNotExposeGenericLists")]
 		protected override System.Collections.Generic.List<AutomationPeer> GetChildrenCore() {
-			System.Collections.Generic.List<AutomationPeer> childrenPeersList = base.GetChildrenCore();
+			System.Collections.Generic.List<AutomationPeer> childrenPeersList = base.GetChildrenCore() ?? new System.Collections.Generic.List<AutomationPeer>();
 
-			childrenPeersList.Add(System.Windows.Automation.Peers.UIElementAutomationPeer.CreatePeerForElement(this.Wizard.ButtonContainer));
+			if (this.Wizard.ButtonContainer != null)
+				childrenPeersList.Add(System.Windows.Automation.Peers.UIElementAutomationPeer.CreatePeerForElement(this.Wizard.ButtonContainer));
 
 			return childrenPeersList;
 		}

@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using System.Windows.Automation;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
 
@@ -12,10 +13,10 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard.Automation.Peers {
 
 		// Methods
 		
-		internal void RaiseIsSelectedAutomationPropertyChangedEvent() {
+		internal void RaiseIsSelectedPropertyChangedEvent() {
 			this.RaisePropertyChangedEvent(SelectionItemPatternIdentifiers.IsSelectedProperty, !this.WizardPage.IsSelected, this.WizardPage.IsSelected);
 		}
-		internal void RaiseSelectedAutomationEvent() {
+		internal void RaiseElementSelectedEvent() {
 			this.RaiseAutomationEvent(AutomationEvents.SelectionItemPatternOnElementSelected);
 		}
 		

@@ -1,0 +1,50 @@
+using System;
+using System.Windows;
+using System.Windows.Media.Animation;
+using System.Windows.Threading;
+
+namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
+	/// <summary>
+	/// Fades an inactive floating window after a delay, as the <see cref="DockSite"/> settings ask, and restores it when it is used again.
+	/// </summary>
+	internal class ActivationTracker {
+
+		private DispatcherTimer timer;
+		private UIElement element;
+
+		/// <summary>
+		/// Starts the delay after which the element fades.
+		/// </summary>
+		/// <param name="element">The floating window.</param>
+		internal void RaftingWindowLock(UIElement element) {
+			RaftingWindowUnlock();
+			DockSite dockSite = DockSite.GetDockSite(element);
+			if ((dockSite == null) || !dockSite.IsInactiveRaftingWindowFadeEnabled)
+				return;
+
+			this.element = element;
+			timer = new DispatcherTimer();
+			timer.Interval = (dockSite.InactiveRaftingWindowFadeDelay.HasTimeSpan ? dockSite.InactiveRaftingWindowFadeDelay.TimeSpan : TimeSpan.Zero);
+			timer.Tick += delegate {
+				timer.Stop();
+				DoubleAnimation fade = new DoubleAnimation(dockSite.InactiveRaftingWindowFadeOpacity, dockSite.InactiveRaftingWindowFadeDuration);
+				element.BeginAnimation(UIElement.OpacityProperty, fade);
+			};
+			timer.Start();
+		}
+
+		/// <summary>
+		/// Cancels the fade and restores the opacity.
+		/// </summary>
+		internal void RaftingWindowUnlock() {
+			if (timer != null) {
+				timer.Stop();
+				timer = null;
+			}
+			if (element != null) {
+				element.BeginAnimation(UIElement.OpacityProperty, null);
+				element = null;
+			}
+		}
+	}
+}

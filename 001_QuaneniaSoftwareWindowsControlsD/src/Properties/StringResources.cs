@@ -1,0 +1,22 @@
+using System.Globalization;
+using System.Resources;
+
+namespace QuaneniaSoftware.Properties.Docking.Wpf.Resources {
+	/// <summary>
+	/// Gives access to the Docking string table (StringResources.resx).
+	/// </summary>
+	internal static class StringResources {
+		private static ResourceManager resourceManager;
+
+		/// <summary>
+		/// Gets the <see cref="ResourceManager"/> of the string table.
+		/// </summary>
+		internal static ResourceManager ResourceManager {
+			get {
+				if (resourceManager == null)
+					resourceManager = new ResourceManager("QuaneniaSoftware.Properties.Docking.Wpf.Resources.StringResources", typeof(StringResources).Assembly);
+				return resourceManager;
+			}
+		}
+	}
+}
