@@ -203,6 +203,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				return;
 			}
 
+			// Record the slot kept by a placeholder that is placed in the layout (e.g. by the layout serializer)
+			global::DockItemEntry entry = dependencyObject as global::DockItemEntry;
+			if (entry != null) {
+				if (LogicalTreeHelper.GetParent(entry) != null) this.RegisterToolWindow(entry, DockingWindow.GetState(entry));
+				return;
+			}
+
 			// Record all dock hosts
 			DockHost dockHost = dependencyObject as DockHost;
 			if (dockHost != null) {

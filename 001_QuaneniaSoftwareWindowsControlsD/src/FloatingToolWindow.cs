@@ -78,6 +78,17 @@ internal partial class FloatingToolWindow : Window, IRaftingWindow
 		base.Content = value;
 	}
 
+	private RaftingHost GetRaftingHost()
+	{
+		return base.Content as RaftingHost;
+	}
+
+	private DockSite GetDockSite()
+	{
+		RaftingHost raftingHost = this.GetRaftingHost();
+		return (raftingHost != null ? raftingHost.DockSite : null);
+	}
+
 	DockingWindowContainer QuaneniaSoftware.Windows.Controls.Docking.Primitives.IRaftingWindow.SingleContainer
 	{
 		get

@@ -420,7 +420,7 @@ internal partial class PreviewWindow2 : Decorator, IPreviewWindow
 		/// <summary>
 		/// Represents the dependency property that stores the size of the preview window.
 		/// </summary>
-		public static readonly DependencyProperty PreviewSizeProperty = DependencyProperty.Register("DesiredSize", typeof(Size), typeof(PreviewWindow2), new FrameworkPropertyMetadata(Size.Empty, OnPreviewSizeChanged));
+		public static readonly DependencyProperty PreviewSizeProperty = DependencyProperty.Register("PreviewSize", typeof(Size), typeof(PreviewWindow2), new FrameworkPropertyMetadata(Size.Empty, OnPreviewSizeChanged));
 
 		/// <summary>
 		/// Gets or sets the size of the preview window.

@@ -19,15 +19,16 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		internal void RaftingWindowLock(UIElement element) {
 			RaftingWindowUnlock();
 			DockSite dockSite = DockSite.GetDockSite(element);
-			if ((dockSite == null) || !dockSite.IsInactiveRaftingWindowFadeEnabled)
+			if ((dockSite == null) || !(bool)dockSite.GetValue(DockSite.IsInactiveRaftingWindowFadeEnabledProperty))
 				return;
 
 			this.element = element;
 			timer = new DispatcherTimer();
-			timer.Interval = (dockSite.InactiveRaftingWindowFadeDelay.HasTimeSpan ? dockSite.InactiveRaftingWindowFadeDelay.TimeSpan : TimeSpan.Zero);
+			Duration delay = (Duration)dockSite.GetValue(DockSite.InactiveRaftingWindowFadeDelayProperty);
+			timer.Interval = (delay.HasTimeSpan ? delay.TimeSpan : TimeSpan.Zero);
 			timer.Tick += delegate {
 				timer.Stop();
-				DoubleAnimation fade = new DoubleAnimation(dockSite.InactiveRaftingWindowFadeOpacity, dockSite.InactiveRaftingWindowFadeDuration);
+				DoubleAnimation fade = new DoubleAnimation((double)dockSite.GetValue(DockSite.InactiveRaftingWindowFadeOpacityProperty), (Duration)dockSite.GetValue(DockSite.InactiveRaftingWindowFadeDurationProperty));
 				element.BeginAnimation(UIElement.OpacityProperty, fade);
 			};
 			timer.Start();

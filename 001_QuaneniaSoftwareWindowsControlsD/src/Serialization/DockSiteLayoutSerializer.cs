@@ -802,7 +802,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Serialization
 			}
 
 			XmlTrack xmlTrack = new XmlTrack();
-			xmlTrack.UniqueId = entry.GetUniqueId();
+			xmlTrack.UniqueId = entry.GetId();
 
 			if (base.ObjectSerializedHandler != null)
 			{

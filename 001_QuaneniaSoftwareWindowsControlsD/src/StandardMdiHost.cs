@@ -1,0 +1,158 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using QuaneniaSoftware.Windows.Controls.Docking.Automation.Peers;
+using QuaneniaSoftware.Windows.Media;
+
+namespace QuaneniaSoftware.Windows.Controls.Docking {
+	/// <summary>
+	/// Represents the standard MDI host of the <see cref="Workspace"/>: each document is a child window within the host.
+	/// </summary>
+	public class StandardMdiHost : Selector, IMdiHost, DockingWindowContainer2 {
+
+		private const double CascadeOffset = 24;
+
+		/// <summary>
+		/// Called when the <see cref="StandardMdiHost"/> class is being initialized.
+		/// </summary>
+		static StandardMdiHost() {
+			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(StandardMdiHost), new FrameworkPropertyMetadata(typeof(StandardMdiHost)));
+			UIElement.FocusableProperty.OverrideMetadata(typeof(StandardMdiHost), new FrameworkPropertyMetadata(false));
+			CommandManager.RegisterClassCommandBinding(typeof(StandardMdiHost), new CommandBinding(WindowCommands.Close, OnCloseExecuted, OnCloseCanExecute));
+		}
+
+		/// <summary>
+		/// Returns a new <see cref="DocumentWindow"/> to serve as the container for an item.
+		/// </summary>
+		protected override DependencyObject GetContainerForItemOverride() => new DocumentWindow(true);
+
+		/// <summary>
+		/// Gets whether the item is its own container.
+		/// </summary>
+		protected override bool IsItemItsOwnContainerOverride(object item) => item is DockingWindow;
+
+		/// <summary>
+		/// Gives a document the look of a child window and a cascaded place.
+		/// </summary>
+		protected override void PrepareContainerForItemOverride(DependencyObject element, object item) {
+			base.PrepareContainerForItemOverride(element, item);
+			FrameworkElement window = element as FrameworkElement;
+			if (window == null)
+				return;
+			window.SetResourceReference(StyleProperty, Themes.DockingCommonDictionary.StandardMdiDocumentStyleKey);
+			if (double.IsNaN(Canvas.GetLeft(window))) {
+				double offset = CascadeOffset * (ItemContainerGenerator.IndexFromContainer(window) % 8);
+				Canvas.SetLeft(window, offset);
+				Canvas.SetTop(window, offset);
+			}
+		}
+
+		/// <summary>
+		/// Undoes what <see cref="PrepareContainerForItemOverride"/> did.
+		/// </summary>
+		protected override void ClearContainerForItemOverride(DependencyObject element, object item) {
+			base.ClearContainerForItemOverride(element, item);
+			element.ClearValue(StyleProperty);
+		}
+
+		/// <summary>
+		/// Brings the selected document to the front.
+		/// </summary>
+		protected override void OnSelectionChanged(SelectionChangedEventArgs e) {
+			base.OnSelectionChanged(e);
+			int z = 0;
+			foreach (object item in Items) {
+				UIElement element = ItemContainerGenerator.ContainerFromItem(item) as UIElement;
+				if (element != null)
+					Panel.SetZIndex(element, (item == SelectedItem ? Items.Count : z++));
+			}
+		}
+
+		/// <summary>
+		/// Creates a <see cref="StandardMdiHostAutomationPeer"/> for the host.
+		/// </summary>
+		protected override AutomationPeer OnCreateAutomationPeer() => new StandardMdiHostAutomationPeer(this);
+
+		/// <summary>
+		/// Gets the documents of the host.
+		/// </summary>
+		public DockingWindow[] Windows {
+			get {
+				List<DockingWindow> windows = new List<DockingWindow>();
+				foreach (object item in Items) {
+					if (item is DockingWindow window)
+						windows.Add(window);
+				}
+				return windows.ToArray();
+			}
+		}
+
+		/// <summary>
+		/// Gets whether the host has documents.
+		/// </summary>
+		public bool HasWindows => Items.Count > 0;
+
+		bool IMdiHost.Activate(DockingWindow window, bool focus) {
+			if ((window == null) || !Items.Contains(window))
+				return false;
+			SelectedItem = window;
+			return !focus || window.FocusContent();
+		}
+
+		bool IMdiHost.Remove(DockingWindow window) {
+			if (!Items.Contains(window))
+				return false;
+			Items.Remove(window);
+			return true;
+		}
+
+		DockingWindowContainer2[] IMdiHost.Containers => (HasWindows ? new DockingWindowContainer2[] { this } : new DockingWindowContainer2[0]);
+
+		bool IMdiHost.HasContainers => HasWindows;
+
+		void IMdiHost.Open(DockingWindow window) {
+			if (window == null)
+				return;
+			if (!Items.Contains(window)) {
+				// A document still held by the tabbed MDI host it was switched from leaves it first
+				ItemsControl owner = ItemsControl.ItemsControlFromItemContainer(window);
+				if (owner != null)
+					owner.Items.Remove(window);
+				Items.Add(window);
+			}
+			SelectedItem = window;
+			DockSite dockSite = DockSite.GetDockSite(this);
+			if (dockSite != null)
+				dockSite.RebuildWindowList();
+		}
+
+		void IMdiHost.SelectNextDocument(DockingWindow window) {
+			if ((window == null) || (SelectedItem != window))
+				return;
+			int index = Items.IndexOf(window);
+			if (index + 1 < Items.Count)
+				SelectedIndex = index + 1;
+			else if (index > 0)
+				SelectedIndex = index - 1;
+		}
+
+		private static DockingWindow GetWindow(object sender, RoutedEventArgs e) {
+			DockingWindow window = VisualTreeHelperExtended.GetCurrentOrAncestor(e.OriginalSource as DependencyObject, typeof(DockingWindow)) as DockingWindow;
+			return window ?? ((StandardMdiHost)sender).SelectedItem as DockingWindow;
+		}
+
+		private static void OnCloseCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+			DockingWindow window = GetWindow(sender, e);
+			e.CanExecute = (window != null) && window.CanCloseResolved;
+		}
+
+		private static void OnCloseExecuted(object sender, ExecutedRoutedEventArgs e) {
+			DockingWindow window = GetWindow(sender, e);
+			if (window != null)
+				window.Close();
+		}
+	}
+}
