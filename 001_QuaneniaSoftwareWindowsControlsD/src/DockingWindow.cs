@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private DragContext context;
 		private WeakReference focusedElement;
 		private readonly bool isContainerForItem;
-		private DockingWindowState state = DockingWindowState.Docked;
+		private DockingWindowState? state;
 
 		/// <summary>
 		/// Identifies the inherited <c>State</c> attached dependency property.
@@ -176,17 +176,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Gets the state of the <see cref="DockingWindow"/>, kept while it is closed.
+		/// Gets the state of the <see cref="DockingWindow"/>, kept while it is closed; <see cref="InitialState"/> until it is first opened.
 		/// </summary>
 		public DockingWindowState State {
-			get => state;
+			get => state ?? InitialState;
 			internal set {
-				if (state == value)
-					return;
-				DockingWindowState oldValue = state;
-				LastState = oldValue;
+				DockingWindowState oldValue = State;
 				state = value;
-				OnStateChanged(oldValue, value);
+				if (oldValue != value) {
+					LastState = oldValue;
+					OnStateChanged(oldValue, value);
+				}
 			}
 		}
 

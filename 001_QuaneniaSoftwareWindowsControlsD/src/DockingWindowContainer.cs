@@ -373,7 +373,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         protected override void OnPreviewGotKeyboardFocus(KeyboardFocusChangedEventArgs e) {
 			if ((this.SelectedWindow != null) && (this.SelectedUIContent != null)) {
 				DockingWindowContainer newContainer = VisualTreeHelperExtended.GetCurrentOrAncestor(e.NewFocus as DependencyObject, typeof(DockingWindowContainer)) as DockingWindowContainer;
-				bool sameSelectedContent = this.SelectedUIContent == newContainer;
+				bool sameSelectedContent = (e.NewFocus is System.Windows.Media.Visual) && this.SelectedUIContent.IsAncestorOf((DependencyObject)e.NewFocus);
 				if ((newContainer == this) && (sameSelectedContent) && (!(e.NewFocus is DockingWindow)) && (!(e.NewFocus is DockingWindowContainer)))
 					this.SelectedWindow.FocusedElement = e.NewFocus;
 			}
@@ -735,6 +735,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				this.SelectedWindow.BringIntoView();
 
 			this.TryFocusSelection(hasKeyboardFocus);
+			this.OnPropertyChanged("Title");
 		}
 		
 		#endregion

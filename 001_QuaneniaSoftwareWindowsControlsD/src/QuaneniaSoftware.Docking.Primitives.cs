@@ -1047,8 +1047,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <param name="direction">The direction relative to the target.</param>
 		/// <returns>The element that was docked.</returns>
 		internal DependencyObject DockAtTarget(DependencyObject element, DependencyObject target, Direction direction) {
-			if (target is DockSite)
-				target = this.DockHost;
 			if (!CanDockTo(element, target, direction))
 				return element;
 
@@ -1058,14 +1056,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			if (element == null)
 				return null;
 
-			if (target is HierarchyRootContainer)
+			if ((direction == Direction.Content) && (target is RaftingHost))
+				SetRaftingContent(element, target);
+			else if ((direction == Direction.Content) && (target is DockingWindowContainer))
+				InitializeContainers(element, target);
+			else if (target is HierarchyRootContainer)
 				this.AddToolWindowContainer(element, target, direction);
-			else if (direction == Direction.Content) {
-				if (target is RaftingHost)
-					SetRaftingContent(element, target);
-				else
-					InitializeContainers(element, target);
-			}
 			else
 				InsertIntoSplitContainer(element, target, direction);
 
@@ -1076,13 +1072,20 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// Docks an element at a target in the specified direction, and updates the affected hosts and window states.
 		/// </summary>
 		/// <param name="element">The element to dock.</param>
-		/// <param name="target">The target.</param>
+		/// <param name="target">The target; the <see cref="DockSite"/> itself stands for its dock host.</param>
 		/// <param name="direction">The direction relative to the target.</param>
 		internal void DockWindow(DependencyObject element, IDockTarget target, Direction direction) {
+			DependencyObject targetElement = (target is DockSite ? this.DockHost : target as DependencyObject);
 			DockHostRegistry registry = new DockHostRegistry();
 			registry.RegisterDockHost(element);
-			registry.RegisterDockHost(target as DependencyObject);
-			DependencyObject dockedElement = this.DockAtTarget(element, target as DependencyObject, direction);
+			registry.RegisterDockHost(targetElement);
+			DependencyObject dockedElement = this.DockAtTarget(element, targetElement, direction);
+
+			// A window that now stands in its state keeps no other slot for that state
+			if (dockedElement != null) {
+				foreach (DependencyObject window in FindVisualDescendants(dockedElement, IsDockingWindow, true))
+					this.RegisterToolWindow(window, DockingWindow.GetState(window));
+			}
 			this.UpdateToolWindows(registry);
 			registry.RegisterDockHost(dockedElement);
 			registry.RaiseLayoutChanged();

@@ -1,3 +1,4 @@
+#nullable enable annotations
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;

@@ -474,7 +474,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// <param name="obj">A <see cref="DependencyObject"/>.</param>
 		/// <returns>The <see cref="AutoHideHost"/> in the object tree of the specified <see cref="DependencyObject"/>.</returns>
 		public static AutoHideHost GetAutoHideHost(DependencyObject obj) {
-			if (obj == null) throw new ArgumentNullException("element");
+			if (obj == null) throw new ArgumentNullException("obj");
 			return (AutoHideHost)obj.GetValue(AutoHideHost.AutoHideHostProperty);
 		}
 

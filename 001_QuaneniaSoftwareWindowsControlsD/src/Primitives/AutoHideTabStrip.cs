@@ -1,4 +1,6 @@
 using System;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Controls;
@@ -24,6 +26,65 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// Identifies the routed event raised when a tab asks to show its window.
 		/// </summary>
 		public static readonly RoutedEvent ActivateTabItemEvent = EventManager.RegisterRoutedEvent("ActivateTabItem", RoutingStrategy.Bubble, typeof(EventHandler<ActivateTabItemEventArgs>), typeof(AutoHideTabStrip));
+
+		/// <summary>
+		/// Identifies the <see cref="Containers"/> dependency property.
+		/// </summary>
+		public static readonly DependencyProperty ContainersProperty = DependencyProperty.Register("Containers", typeof(ToolWindowContainerCollection), typeof(AutoHideTabStrip), new FrameworkPropertyMetadata(null, OnContainersPropertyChanged));
+
+		private readonly ObservableCollection<DockingWindow> windows = new ObservableCollection<DockingWindow>();
+
+		/// <summary>
+		/// Creates a new instance of the <see cref="AutoHideTabStrip"/> class.
+		/// </summary>
+		public AutoHideTabStrip() {
+			// The windows stay in their containers: the strip lists them without becoming their parent
+			ItemsSource = windows;
+		}
+
+		/// <summary>
+		/// Gets or sets the containers of the side whose windows the strip shows as tabs.  This is a dependency property.
+		/// </summary>
+		public ToolWindowContainerCollection Containers {
+			get => (ToolWindowContainerCollection)GetValue(ContainersProperty);
+			set => SetValue(ContainersProperty, value);
+		}
+
+		private static void OnContainersPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+			AutoHideTabStrip strip = (AutoHideTabStrip)d;
+			if (e.OldValue is ToolWindowContainerCollection oldContainers) {
+				oldContainers.CollectionChanged -= strip.OnContainersChanged;
+				foreach (ToolWindowContainer container in oldContainers)
+					container.ItemsChanged -= strip.OnContainersChanged;
+			}
+			if (e.NewValue is ToolWindowContainerCollection newContainers) {
+				newContainers.CollectionChanged += strip.OnContainersChanged;
+				foreach (ToolWindowContainer container in newContainers)
+					container.ItemsChanged += strip.OnContainersChanged;
+			}
+			strip.UpdateWindows();
+		}
+
+		private void OnContainersChanged(object sender, NotifyCollectionChangedEventArgs e) {
+			if (sender == Containers) {
+				if (e.OldItems != null)
+					foreach (ToolWindowContainer container in e.OldItems)
+						container.ItemsChanged -= OnContainersChanged;
+				if (e.NewItems != null)
+					foreach (ToolWindowContainer container in e.NewItems)
+						container.ItemsChanged += OnContainersChanged;
+			}
+			UpdateWindows();
+		}
+
+		private void UpdateWindows() {
+			windows.Clear();
+			if (Containers == null)
+				return;
+			foreach (ToolWindowContainer container in Containers)
+				foreach (DockingWindow window in container.VisualItems)
+					windows.Add(window);
+		}
 
 		/// <summary>
 		/// Called when the <see cref="AutoHideTabStrip"/> class is being initialized.

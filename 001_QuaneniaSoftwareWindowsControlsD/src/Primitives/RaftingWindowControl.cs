@@ -372,7 +372,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// <remarks>This property is intended for internal framework use only.</remarks>
 		/// <value>The parent <see cref="DockSite"/>.</value>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public DockSite DockSite => this.RaftingHost.DockSite;
+		public DockSite DockSite => this.RaftingHost?.DockSite;
 	
 		/// <summary>Gets a value indicating whether the window is in the process of closing.</summary>
 		/// <value><c>true</c> if the window is in the process of closing; otherwise <c>false</c>.</value>
