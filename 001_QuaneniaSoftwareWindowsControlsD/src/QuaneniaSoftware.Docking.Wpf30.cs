@@ -317,7 +317,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// Identifies the IsEditingTitle DependencyProperty.
         /// </summary>
-        public static readonly DependencyProperty IsEditingTitleProperty = DependencyProperty.Register("IsEditingTitle", typeof(bool), typeof(DocumentWindow), new FrameworkPropertyMetadata(false));
+        public static readonly DependencyProperty IsEditingTitleProperty = DependencyProperty.Register("IsEditingTitle", typeof(bool), typeof(DocumentWindow), new FrameworkPropertyMetadata(false, OnIsEditingTitlePropertyChanged));
+
+        private TextBox titleEditor;
 
         /// <summary>
         /// Gets or sets whether the title of the document is being edited by the user.
@@ -325,6 +327,56 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         public bool IsEditingTitle {
             get { return (bool)GetValue(IsEditingTitleProperty); }
             set { SetValue(IsEditingTitleProperty, value); }
+        }
+
+        /// <summary>
+        /// Starts editing: the editor (the template's PART_TitleEditor) gets the title and the focus.
+        /// </summary>
+        private static void OnIsEditingTitlePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+            DocumentWindow documentWindow = (DocumentWindow)d;
+            TextBox editor = documentWindow.titleEditor;
+            if (((bool)e.NewValue) && (editor != null)) {
+                editor.Text = documentWindow.Title;
+                documentWindow.Dispatcher.BeginInvoke(new Action(delegate { editor.Focus(); editor.SelectAll(); }));
+            }
+        }
+
+        /// <summary>
+        /// Ends editing, keeping the edited title when <paramref name="commit"/> is true.
+        /// </summary>
+        private void EndEditTitle(bool commit) {
+            if (!IsEditingTitle)
+                return;
+            if (commit && (titleEditor != null))
+                Title = titleEditor.Text;
+            IsEditingTitle = false;
+        }
+
+        private void OnTitleEditorKeyDown(object sender, KeyEventArgs e) {
+            if ((e.Key == Key.Enter) || (e.Key == Key.Escape)) {
+                EndEditTitle(e.Key == Key.Enter);
+                e.Handled = true;
+            }
+        }
+
+        private void OnTitleEditorLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e) {
+            EndEditTitle(true);
+        }
+
+        /// <summary>
+        /// Finds the title editor of the template.
+        /// </summary>
+        public override void OnApplyTemplate() {
+            if (titleEditor != null) {
+                titleEditor.KeyDown -= OnTitleEditorKeyDown;
+                titleEditor.LostKeyboardFocus -= OnTitleEditorLostKeyboardFocus;
+            }
+            base.OnApplyTemplate();
+            titleEditor = GetTemplateChild("PART_TitleEditor") as TextBox;
+            if (titleEditor != null) {
+                titleEditor.KeyDown += OnTitleEditorKeyDown;
+                titleEditor.LostKeyboardFocus += OnTitleEditorLostKeyboardFocus;
+            }
         }
 
         #endregion

@@ -22,6 +22,29 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(StandardMdiHost), new FrameworkPropertyMetadata(typeof(StandardMdiHost)));
 			UIElement.FocusableProperty.OverrideMetadata(typeof(StandardMdiHost), new FrameworkPropertyMetadata(false));
 			CommandManager.RegisterClassCommandBinding(typeof(StandardMdiHost), new CommandBinding(WindowCommands.Close, OnCloseExecuted, OnCloseCanExecute));
+			EventManager.RegisterClassHandler(typeof(StandardMdiHost), Thumb.DragStartedEvent, new DragStartedEventHandler(OnTitleBarDragStarted));
+			EventManager.RegisterClassHandler(typeof(StandardMdiHost), Thumb.DragDeltaEvent, new DragDeltaEventHandler(OnTitleBarDragDelta));
+		}
+
+		/// <summary>
+		/// Activates a document when its title bar is pressed.
+		/// </summary>
+		private static void OnTitleBarDragStarted(object sender, DragStartedEventArgs e) {
+			DockingWindow window = GetTitleBarWindow(e);
+			if (window != null)
+				window.Activate(true);
+		}
+
+		/// <summary>
+		/// Moves a document by its title bar (a <see cref="Thumb"/> in the document's template).
+		/// </summary>
+		private static void OnTitleBarDragDelta(object sender, DragDeltaEventArgs e) {
+			DockingWindow window = GetTitleBarWindow(e);
+			if (window == null)
+				return;
+			Canvas.SetLeft(window, Canvas.GetLeft(window) + e.HorizontalChange);
+			Canvas.SetTop(window, Canvas.GetTop(window) + e.VerticalChange);
+			e.Handled = true;
 		}
 
 		/// <summary>
@@ -138,6 +161,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			else if (index > 0)
 				SelectedIndex = index - 1;
 		}
+
+		/// <summary>
+		/// Returns the document whose own template holds the dragged thumb (thumbs within the content are left alone).
+		/// </summary>
+		private static DockingWindow GetTitleBarWindow(RoutedEventArgs e)
+			=> (e.OriginalSource as Thumb)?.TemplatedParent as DockingWindow;
 
 		private static DockingWindow GetWindow(object sender, RoutedEventArgs e) {
 			DockingWindow window = VisualTreeHelperExtended.GetCurrentOrAncestor(e.OriginalSource as DependencyObject, typeof(DockingWindow)) as DockingWindow;

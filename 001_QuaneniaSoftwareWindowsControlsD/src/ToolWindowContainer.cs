@@ -78,8 +78,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		private void OnTitleBarMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
 			DockSite dockSite = DockSite;
-			if ((dockSite == null) || (e.ClickCount != 1) || !CanAttach)
+			if ((dockSite == null) || (e.ClickCount != 1) || !HasWindows)
 				return;
+			foreach (DockingWindow window in VisualItems) {
+				if (!window.CanDragResolved)
+					return;
+			}
 
 			IPreviewWindow previewWindow = dockSite.CreatePreviewWindow(this);
 			previewWindow.EnterMove += OnTitleBarRaftStarting;

@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows;
 
 [assembly: AssemblyTitle("Quanenia Ribbon for WPF")]
 [assembly: AssemblyConfiguration("")]
@@ -10,3 +11,4 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("9.1.503.0")]
 [assembly: AssemblyFileVersion("9.1.503.0")]
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]

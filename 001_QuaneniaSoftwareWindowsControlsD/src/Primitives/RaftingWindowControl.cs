@@ -30,6 +30,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			DropShadowColorProperty.OverrideMetadata(typeof(RaftingWindowControl), new FrameworkPropertyMetadata(Color.FromArgb(56, 0, 0, 0)));
 			HasDropShadowProperty.OverrideMetadata(typeof(RaftingWindowControl), new FrameworkPropertyMetadata(true));
 			WindowStyleProperty.OverrideMetadata(typeof(RaftingWindowControl), new FrameworkPropertyMetadata(WindowStyle.ToolWindow));
+			CommandManager.RegisterClassCommandBinding(typeof(RaftingWindowControl), new CommandBinding(WindowCommands.Close, (sender, e) => ((RaftingWindowControl)sender).Close()));
 		}
 	
 		/// <overloads>Initializes a new instance of the <see cref="RaftingWindowControl"/> class.</overloads>

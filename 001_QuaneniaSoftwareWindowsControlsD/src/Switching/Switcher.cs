@@ -145,6 +145,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
 		private void Open(DockSite dockSite)
 		{
 			this.dockSite = dockSite;
+			dockSite.PreviewKeyUp += this.OnDockSitePreviewKeyUp;
 
 			// Gather the open windows, most recently focused first
 			List<DockingWindow> documents = new List<DockingWindow>();
@@ -214,6 +215,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
 			this.SetValue(DocumentsPropertyKey, new DockingWindow[0]);
 			this.SetValue(ToolWindowsPropertyKey, new DockingWindow[0]);
 			this.SelectedWindow = null;
+			if (this.dockSite != null)
+				this.dockSite.PreviewKeyUp -= this.OnDockSitePreviewKeyUp;
 			this.dockSite = null;
 			if (activate && (window != null))
 				window.Activate(true);
@@ -245,6 +248,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
 		protected override void OnPreviewKeyUp(KeyEventArgs e)
 		{
 			base.OnPreviewKeyUp(e);
+			this.OnDockSitePreviewKeyUp(this, e);
+		}
+
+		private void OnDockSitePreviewKeyUp(object sender, KeyEventArgs e)
+		{
 			if (this.IsOpen && ((e.Key == Key.LeftCtrl) || (e.Key == Key.RightCtrl)))
 			{
 				this.Close();

@@ -84,7 +84,7 @@ namespace QuaneniaSoftware.Windows.Themes {
 			if (groupName == null)
 				throw new ArgumentNullException(nameof(groupName));
 			if ((dictionaryType == null) || (!typeof(ThemedResourceDictionary).IsAssignableFrom(dictionaryType)))
-				throw new ArgumentException(nameof(dictionaryType));
+				throw new ArgumentException("The type must derive from ThemedResourceDictionary.", nameof(dictionaryType));
 
 			lock (syncRoot) {
 				Dictionary<string, Type> groups;

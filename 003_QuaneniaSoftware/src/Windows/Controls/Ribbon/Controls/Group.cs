@@ -204,7 +204,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		private Button DialogLauncherButton => this.GetTemplateChild(DialogLauncherButtonTemplateName) as Button;
 
 		private static Point CalculateKeyTipPosition(Size controlSize, UIElement control, Point position) {
-			var button = (ButtonBase)control;
+			var button = (Primitives.ButtonBase)control;
 			var group = button.TemplatedParent as Group;
 			if (group == null)
 				return position;

@@ -43,7 +43,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		public static readonly DependencyProperty CategorizedItemsSourceProperty
 			= DependencyProperty.Register(nameof(CategorizedItemsSource), typeof(IEnumerable), typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.PopupGallery), new FrameworkPropertyMetadata(null, OnCategorizedItemsSourcePropertyChanged));
 		public static readonly DependencyProperty CategoryProperty
-			= DependencyProperty.RegisterAttached(nameof(GetCategory), typeof(string), typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.PopupGallery), new FrameworkPropertyMetadata());
+			= DependencyProperty.RegisterAttached("Category", typeof(string), typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.PopupGallery), new FrameworkPropertyMetadata());
 		public static readonly DependencyProperty CategoryTemplateProperty
 			= DependencyProperty.Register(nameof(CategoryTemplate), typeof(DataTemplate), typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Controls.PopupGallery), new FrameworkPropertyMetadata(null, OnCategoryTemplatePropertyChanged));
 		public static readonly DependencyProperty FilterCategoryProperty

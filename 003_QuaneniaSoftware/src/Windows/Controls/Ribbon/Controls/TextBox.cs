@@ -161,7 +161,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		protected override void UpdateCanExecute() {
 			// Enabled state follows the command only when one is set.
 			if (Command != null)
-				this.IsEnabled = RibbonCommand.CanExecuteCommandSource(this);
+				this.IsEnabled = RibbonCommand.CanExecute(this);
 			IValueCommandParameter valueCommandParameter = this.CommandParameter as IValueCommandParameter;
 			if (valueCommandParameter == null)
 				return;

@@ -61,7 +61,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Customization {
 				this.ControlType = CommonControlType.ComboBox;
 			else if (control is Controls.Group)
 				this.ControlType = CommonControlType.Group;
-			else if (control is PopupButton)
+			else if (control is Controls.PopupButton)
 				this.ControlType = CommonControlType.PopupButton;
 			else if (control is Controls.RadioButton)
 				this.ControlType = CommonControlType.RadioButton;
@@ -90,7 +90,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Customization {
 		/// <returns>A clone of the control.</returns>
 		public UIElement Clone() {
 			if (this.Control is Controls.Separator) return new Controls.Separator();
-			return UI.CloneService.CreateClone(this.Control);
+			return (UIElement)UI.CloneService.CreateClone(this.Control);
 		}
 
 		/// <summary>

@@ -6,12 +6,62 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
     /// Provides a base class for common ribbon theme keys.
     /// </summary>
 	public abstract partial class RibbonCommonDictionary : RibbonBaseDictionary {
+		private static ComponentResourceKey checkBoxOuterBackgroundHoverBrushKey_;
+		private static ComponentResourceKey checkBoxInnerBorderHoverBrushKey_;
+		private static ComponentResourceKey checkBoxOuterBackgroundPressedBrushKey_;
+		private static ComponentResourceKey checkBoxInnerBorderPressedBrushKey_;
+		private static ComponentResourceKey checkBoxOuterBackgroundDisabledBrushKey_;
+		private static ComponentResourceKey checkBoxInnerBorderDisabledBrushKey_;
+		private static ComponentResourceKey contextMenuOverflowButtonBackgroundNormalBrushKey_;
+		private static ComponentResourceKey contextMenuOverflowButtonBackgroundHoverBrushKey_;
+		private static ComponentResourceKey contextualTabGroupForegroundBrushKey_;
+		private static ComponentResourceKey editControlBorderNormalBrushKey_;
+		private static ComponentResourceKey editControlBackgroundNormalBrushKey_;
+		private static ComponentResourceKey editControlBackgroundHoverBrushKey_;
+		private static ComponentResourceKey editControlButtonPartBackgroundHoverBrushKey_;
+		private static ComponentResourceKey editControlBorderDisabledBrushKey_;
+		private static ComponentResourceKey editControlBackgroundDisabledBrushKey_;
+		private static ComponentResourceKey ribbonGalleryBorderNormalBrushKey_;
+		private static ComponentResourceKey ribbonGalleryBackgroundNormalBrushKey_;
+		private static ComponentResourceKey ribbonGalleryBorderHoverBrushKey_;
+		private static ComponentResourceKey ribbonGalleryBackgroundHoverBrushKey_;
+		private static ComponentResourceKey ribbonGalleryButtonOuterBorderNormalBrushKey_;
+		private static ComponentResourceKey ribbonGalleryButtonInnerBorderNormalBrushKey_;
+		private static ComponentResourceKey ribbonGalleryButtonBackgroundNormalBrushKey_;
+		private static ComponentResourceKey ribbonGalleryButtonOuterBorderDisabledBrushKey_;
+		private static ComponentResourceKey ribbonGalleryButtonInnerBorderDisabledBrushKey_;
+		private static ComponentResourceKey ribbonGalleryButtonBackgroundDisabledBrushKey_;
+		private static ComponentResourceKey popupGalleryFilterBackgroundBrushKey_;
+		private static ComponentResourceKey popupGalleryFilterForegroundNormalBrushKey_;
+		private static ComponentResourceKey popupGalleryFilterForegroundHoverBrushKey_;
+		private static ComponentResourceKey popupGalleryResizeGripSeparatorBrushKey_;
+		private static ComponentResourceKey popupGalleryResizeGripBackgroundBrushKey_;
+		private static ComponentResourceKey popupGalleryResizeGripDarkBrushKey_;
+		private static ComponentResourceKey popupGalleryResizeGripLightBrushKey_;
+		private static ComponentResourceKey groupExpandedOuterBorderNormalBrushKey_;
+		private static ComponentResourceKey groupExpandedOuterBorderHoverBrushKey_;
+		private static ComponentResourceKey groupExpandedInnerBorderBrushKey_;
+		private static ComponentResourceKey groupExpandedBackgroundHoverBrushKey_;
+		private static ComponentResourceKey groupCollapsedOuterBorderNormalBrushKey_;
+		private static ComponentResourceKey groupCollapsedInnerBorderNormalBrushKey_;
+		private static ComponentResourceKey groupCollapsedBackgroundNormalBrushKey_;
+		private static ComponentResourceKey groupCollapsedOuterBorderHoverBrushKey_;
+		private static ComponentResourceKey groupCollapsedInnerBorderHoverBrushKey_;
+		private static ComponentResourceKey groupCollapsedBackgroundHoverBrushKey_;
+		private static ComponentResourceKey groupCollapsedOuterBorderPressedBrushKey_;
+		private static ComponentResourceKey groupCollapsedBackgroundPressedBrushKey_;
+		private static ComponentResourceKey groupCollapsedImageBorderBrushKey_;
+		private static ComponentResourceKey groupCollapsedImageLabelBackgroundBrushKey_;
+		private static ComponentResourceKey groupLabelBackgroundNormalBrushKey_;
+		private static ComponentResourceKey groupLabelBackgroundHoverBrushKey_;
+		private static ComponentResourceKey groupLabelForegroundBrushKey_;
+		private static ComponentResourceKey groupLabelDialogLauncherGlyph1BrushKey_;
 		/// <summary>
 		/// ComponentResourceKey for the key for the outer background brush for CheckBox controls in the hovered state.
 		/// </summary>
 		public static ResourceKey CheckBoxOuterBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxOuterBackgroundHoverBrushKey_, null)) checkBoxOuterBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 3));
+				if (ReferenceEquals(checkBoxOuterBackgroundHoverBrushKey_, null)) checkBoxOuterBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "CheckBoxOuterBackgroundHoverBrush");
 				return checkBoxOuterBackgroundHoverBrushKey_;
 			}
 		}
@@ -20,7 +70,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxInnerBorderHoverBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxInnerBorderHoverBrushKey_, null)) checkBoxInnerBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 14));
+				if (ReferenceEquals(checkBoxInnerBorderHoverBrushKey_, null)) checkBoxInnerBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "CheckBoxInnerBorderHoverBrush");
 				return checkBoxInnerBorderHoverBrushKey_;
 			}
 		}
@@ -29,8 +79,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxInnerBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxInnerBackgroundHoverBrushKey_, null)) checkBoxInnerBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 15));
-				return checkBoxInnerBackgroundHoverBrushKey_;
+				if (ReferenceEquals(checkBoxInnerBackgroundHoverBrushKey, null)) checkBoxInnerBackgroundHoverBrushKey = new ComponentResourceKey(typeof(Ribbon), "CheckBoxInnerBackgroundHoverBrush");
+				return checkBoxInnerBackgroundHoverBrushKey;
 			}
 		}
 		/// <summary>
@@ -38,8 +88,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxOuterBorderPressedBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxOuterBorderPressedBrushKey_, null)) checkBoxOuterBorderPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 6));
-				return checkBoxOuterBorderPressedBrushKey_;
+				if (ReferenceEquals(checkBoxOuterBorderPressedBrushKey, null)) checkBoxOuterBorderPressedBrushKey = new ComponentResourceKey(typeof(Ribbon), "CheckBoxOuterBorderPressedBrush");
+				return checkBoxOuterBorderPressedBrushKey;
 			}
 		}
 		/// <summary>
@@ -47,7 +97,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxOuterBackgroundPressedBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxOuterBackgroundPressedBrushKey_, null)) checkBoxOuterBackgroundPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 8));
+				if (ReferenceEquals(checkBoxOuterBackgroundPressedBrushKey_, null)) checkBoxOuterBackgroundPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "CheckBoxOuterBackgroundPressedBrush");
 				return checkBoxOuterBackgroundPressedBrushKey_;
 			}
 		}
@@ -56,7 +106,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxInnerBorderPressedBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxInnerBorderPressedBrushKey_, null)) checkBoxInnerBorderPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 8));
+				if (ReferenceEquals(checkBoxInnerBorderPressedBrushKey_, null)) checkBoxInnerBorderPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "CheckBoxInnerBorderPressedBrush");
 				return checkBoxInnerBorderPressedBrushKey_;
 			}
 		}
@@ -65,8 +115,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxInnerBackgroundPressedBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxInnerBackgroundPressedBrushKey_, null)) checkBoxInnerBackgroundPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(6 + 9));
-				return checkBoxInnerBackgroundPressedBrushKey_;
+				if (ReferenceEquals(checkBoxInnerBackgroundPressedBrushKey, null)) checkBoxInnerBackgroundPressedBrushKey = new ComponentResourceKey(typeof(Ribbon), "CheckBoxInnerBackgroundPressedBrush");
+				return checkBoxInnerBackgroundPressedBrushKey;
 			}
 		}
 		/// <summary>
@@ -74,8 +124,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxOuterBorderDisabledBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxOuterBorderDisabledBrushKey_, null)) checkBoxOuterBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(4 + 8));
-				return checkBoxOuterBorderDisabledBrushKey_;
+				if (ReferenceEquals(checkBoxOuterBorderDisabledBrushKey, null)) checkBoxOuterBorderDisabledBrushKey = new ComponentResourceKey(typeof(Ribbon), "CheckBoxOuterBorderDisabledBrush");
+				return checkBoxOuterBorderDisabledBrushKey;
 			}
 		}
 		/// <summary>
@@ -83,7 +133,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxOuterBackgroundDisabledBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxOuterBackgroundDisabledBrushKey_, null)) checkBoxOuterBackgroundDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(7 + 9));
+				if (ReferenceEquals(checkBoxOuterBackgroundDisabledBrushKey_, null)) checkBoxOuterBackgroundDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "CheckBoxOuterBackgroundDisabledBrush");
 				return checkBoxOuterBackgroundDisabledBrushKey_;
 			}
 		}
@@ -92,7 +142,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxInnerBorderDisabledBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxInnerBorderDisabledBrushKey_, null)) checkBoxInnerBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 13));
+				if (ReferenceEquals(checkBoxInnerBorderDisabledBrushKey_, null)) checkBoxInnerBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "CheckBoxInnerBorderDisabledBrush");
 				return checkBoxInnerBorderDisabledBrushKey_;
 			}
 		}
@@ -101,8 +151,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey CheckBoxInnerBackgroundDisabledBrushKey {
 			get {
-				if (ReferenceEquals(checkBoxInnerBackgroundDisabledBrushKey_, null)) checkBoxInnerBackgroundDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 14));
-				return checkBoxInnerBackgroundDisabledBrushKey_;
+				if (ReferenceEquals(checkBoxInnerBackgroundDisabledBrushKey, null)) checkBoxInnerBackgroundDisabledBrushKey = new ComponentResourceKey(typeof(Ribbon), "CheckBoxInnerBackgroundDisabledBrush");
+				return checkBoxInnerBackgroundDisabledBrushKey;
 			}
 		}
 
@@ -111,7 +161,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey ContextMenuOverflowButtonBackgroundNormalBrushKey {
 			get {
-				if (ReferenceEquals(contextMenuOverflowButtonBackgroundNormalBrushKey_, null)) contextMenuOverflowButtonBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 3));
+				if (ReferenceEquals(contextMenuOverflowButtonBackgroundNormalBrushKey_, null)) contextMenuOverflowButtonBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "ContextMenuOverflowButtonBackgroundNormalBrush");
 				return contextMenuOverflowButtonBackgroundNormalBrushKey_;
 			}
 		}
@@ -120,7 +170,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey ContextMenuOverflowButtonBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(contextMenuOverflowButtonBackgroundHoverBrushKey_, null)) contextMenuOverflowButtonBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 15));
+				if (ReferenceEquals(contextMenuOverflowButtonBackgroundHoverBrushKey_, null)) contextMenuOverflowButtonBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "ContextMenuOverflowButtonBackgroundHoverBrush");
 				return contextMenuOverflowButtonBackgroundHoverBrushKey_;
 			}
 		}
@@ -130,7 +180,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		public static ResourceKey ContextualTabGroupForegroundBrushKey
 			 {
 			get {
-				if (ReferenceEquals(contextualTabGroupForegroundBrushKey_, null)) contextualTabGroupForegroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 0));
+				if (ReferenceEquals(contextualTabGroupForegroundBrushKey_, null)) contextualTabGroupForegroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "ContextualTabGroupForegroundBrush");
 				return contextualTabGroupForegroundBrushKey_;
 			}
 		}
@@ -139,7 +189,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey EditControlBorderNormalBrushKey {
 			get {
-				if (ReferenceEquals(editControlBorderNormalBrushKey_, null)) editControlBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 4));
+				if (ReferenceEquals(editControlBorderNormalBrushKey_, null)) editControlBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "EditControlBorderNormalBrush");
 				return editControlBorderNormalBrushKey_;
 			}
 		}
@@ -148,7 +198,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey EditControlBackgroundNormalBrushKey {
 			get {
-				if (ReferenceEquals(editControlBackgroundNormalBrushKey_, null)) editControlBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 15));
+				if (ReferenceEquals(editControlBackgroundNormalBrushKey_, null)) editControlBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "EditControlBackgroundNormalBrush");
 				return editControlBackgroundNormalBrushKey_;
 			}
 		}
@@ -157,7 +207,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey EditControlBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(editControlBackgroundHoverBrushKey_, null)) editControlBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(6 + 11));
+				if (ReferenceEquals(editControlBackgroundHoverBrushKey_, null)) editControlBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "EditControlBackgroundHoverBrush");
 				return editControlBackgroundHoverBrushKey_;
 			}
 		}
@@ -166,7 +216,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey EditControlButtonPartBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(editControlButtonPartBackgroundHoverBrushKey_, null)) editControlButtonPartBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 11));
+				if (ReferenceEquals(editControlButtonPartBackgroundHoverBrushKey_, null)) editControlButtonPartBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "EditControlButtonPartBackgroundHoverBrush");
 				return editControlButtonPartBackgroundHoverBrushKey_;
 			}
 		}
@@ -175,7 +225,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey EditControlBorderDisabledBrushKey {
 			get {
-				if (ReferenceEquals(editControlBorderDisabledBrushKey_, null)) editControlBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(8 + 1));
+				if (ReferenceEquals(editControlBorderDisabledBrushKey_, null)) editControlBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "EditControlBorderDisabledBrush");
 				return editControlBorderDisabledBrushKey_;
 			}
 		}
@@ -184,7 +234,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey EditControlBackgroundDisabledBrushKey {
 			get {
-				if (ReferenceEquals(editControlBackgroundDisabledBrushKey_, null)) editControlBackgroundDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(9 + 3));
+				if (ReferenceEquals(editControlBackgroundDisabledBrushKey_, null)) editControlBackgroundDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "EditControlBackgroundDisabledBrush");
 				return editControlBackgroundDisabledBrushKey_;
 			}
 		}
@@ -194,7 +244,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryBorderNormalBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryBorderNormalBrushKey_, null)) ribbonGalleryBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(2 + 3));
+				if (ReferenceEquals(ribbonGalleryBorderNormalBrushKey_, null)) ribbonGalleryBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryBorderNormalBrush");
 				return ribbonGalleryBorderNormalBrushKey_;
 			}
 		}
@@ -203,7 +253,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryBackgroundNormalBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryBackgroundNormalBrushKey_, null)) ribbonGalleryBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 0));
+				if (ReferenceEquals(ribbonGalleryBackgroundNormalBrushKey_, null)) ribbonGalleryBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryBackgroundNormalBrush");
 				return ribbonGalleryBackgroundNormalBrushKey_;
 			}
 		}
@@ -212,7 +262,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryBorderHoverBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryBorderHoverBrushKey_, null)) ribbonGalleryBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 5));
+				if (ReferenceEquals(ribbonGalleryBorderHoverBrushKey_, null)) ribbonGalleryBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryBorderHoverBrush");
 				return ribbonGalleryBorderHoverBrushKey_;
 			}
 		}
@@ -221,7 +271,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryBackgroundHoverBrushKey_, null)) ribbonGalleryBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 3));
+				if (ReferenceEquals(ribbonGalleryBackgroundHoverBrushKey_, null)) ribbonGalleryBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryBackgroundHoverBrush");
 				return ribbonGalleryBackgroundHoverBrushKey_;
 			}
 		}
@@ -231,7 +281,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryButtonOuterBorderNormalBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryButtonOuterBorderNormalBrushKey_, null)) ribbonGalleryButtonOuterBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(5 + 14));
+				if (ReferenceEquals(ribbonGalleryButtonOuterBorderNormalBrushKey_, null)) ribbonGalleryButtonOuterBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryButtonOuterBorderNormalBrush");
 				return ribbonGalleryButtonOuterBorderNormalBrushKey_;
 			}
 		}
@@ -240,7 +290,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryButtonInnerBorderNormalBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryButtonInnerBorderNormalBrushKey_, null)) ribbonGalleryButtonInnerBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 8));
+				if (ReferenceEquals(ribbonGalleryButtonInnerBorderNormalBrushKey_, null)) ribbonGalleryButtonInnerBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryButtonInnerBorderNormalBrush");
 				return ribbonGalleryButtonInnerBorderNormalBrushKey_;
 			}
 		}
@@ -249,7 +299,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryButtonBackgroundNormalBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryButtonBackgroundNormalBrushKey_, null)) ribbonGalleryButtonBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 1));
+				if (ReferenceEquals(ribbonGalleryButtonBackgroundNormalBrushKey_, null)) ribbonGalleryButtonBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryButtonBackgroundNormalBrush");
 				return ribbonGalleryButtonBackgroundNormalBrushKey_;
 			}
 		}
@@ -258,7 +308,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryButtonOuterBorderDisabledBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryButtonOuterBorderDisabledBrushKey_, null)) ribbonGalleryButtonOuterBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 7));
+				if (ReferenceEquals(ribbonGalleryButtonOuterBorderDisabledBrushKey_, null)) ribbonGalleryButtonOuterBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryButtonOuterBorderDisabledBrush");
 				return ribbonGalleryButtonOuterBorderDisabledBrushKey_;
 			}
 		}
@@ -267,7 +317,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryButtonInnerBorderDisabledBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryButtonInnerBorderDisabledBrushKey_, null)) ribbonGalleryButtonInnerBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(6 + 4));
+				if (ReferenceEquals(ribbonGalleryButtonInnerBorderDisabledBrushKey_, null)) ribbonGalleryButtonInnerBorderDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryButtonInnerBorderDisabledBrush");
 				return ribbonGalleryButtonInnerBorderDisabledBrushKey_;
 			}
 		}
@@ -276,7 +326,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey RibbonGalleryButtonBackgroundDisabledBrushKey {
 			get {
-				if (ReferenceEquals(ribbonGalleryButtonBackgroundDisabledBrushKey_, null)) ribbonGalleryButtonBackgroundDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 16));
+				if (ReferenceEquals(ribbonGalleryButtonBackgroundDisabledBrushKey_, null)) ribbonGalleryButtonBackgroundDisabledBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "RibbonGalleryButtonBackgroundDisabledBrush");
 				return ribbonGalleryButtonBackgroundDisabledBrushKey_;
 			}
 		}
@@ -286,7 +336,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey PopupGalleryFilterBackgroundBrushKey {
 			get {
-				if (ReferenceEquals(popupGalleryFilterBackgroundBrushKey_, null)) popupGalleryFilterBackgroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 0));
+				if (ReferenceEquals(popupGalleryFilterBackgroundBrushKey_, null)) popupGalleryFilterBackgroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "PopupGalleryFilterBackgroundBrush");
 				return popupGalleryFilterBackgroundBrushKey_;
 			}
 		}
@@ -295,7 +345,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey PopupGalleryFilterForegroundNormalBrushKey {
 			get {
-				if (ReferenceEquals(popupGalleryFilterForegroundNormalBrushKey_, null)) popupGalleryFilterForegroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(2 + 3));
+				if (ReferenceEquals(popupGalleryFilterForegroundNormalBrushKey_, null)) popupGalleryFilterForegroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "PopupGalleryFilterForegroundNormalBrush");
 				return popupGalleryFilterForegroundNormalBrushKey_;
 			}
 		}
@@ -304,7 +354,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey PopupGalleryFilterForegroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(popupGalleryFilterForegroundHoverBrushKey_, null)) popupGalleryFilterForegroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 11));
+				if (ReferenceEquals(popupGalleryFilterForegroundHoverBrushKey_, null)) popupGalleryFilterForegroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "PopupGalleryFilterForegroundHoverBrush");
 				return popupGalleryFilterForegroundHoverBrushKey_;
 			}
 		}
@@ -313,7 +363,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey PopupGalleryResizeGripSeparatorBrushKey {
 			get {
-				if (ReferenceEquals(popupGalleryResizeGripSeparatorBrushKey_, null)) popupGalleryResizeGripSeparatorBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(4 + 15));
+				if (ReferenceEquals(popupGalleryResizeGripSeparatorBrushKey_, null)) popupGalleryResizeGripSeparatorBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "PopupGalleryResizeGripSeparatorBrush");
 				return popupGalleryResizeGripSeparatorBrushKey_;
 			}
 		}
@@ -322,7 +372,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey PopupGalleryResizeGripBackgroundBrushKey {
 			get {
-				if (ReferenceEquals(popupGalleryResizeGripBackgroundBrushKey_, null)) popupGalleryResizeGripBackgroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(6 + 7));
+				if (ReferenceEquals(popupGalleryResizeGripBackgroundBrushKey_, null)) popupGalleryResizeGripBackgroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "PopupGalleryResizeGripBackgroundBrush");
 				return popupGalleryResizeGripBackgroundBrushKey_;
 			}
 		}
@@ -331,7 +381,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey PopupGalleryResizeGripDarkBrushKey {
 			get {
-				if (ReferenceEquals(popupGalleryResizeGripDarkBrushKey_, null)) popupGalleryResizeGripDarkBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(8 + 7));
+				if (ReferenceEquals(popupGalleryResizeGripDarkBrushKey_, null)) popupGalleryResizeGripDarkBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "PopupGalleryResizeGripDarkBrush");
 				return popupGalleryResizeGripDarkBrushKey_;
 			}
 		}
@@ -340,7 +390,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey PopupGalleryResizeGripLightBrushKey {
 			get {
-				if (ReferenceEquals(popupGalleryResizeGripLightBrushKey_, null)) popupGalleryResizeGripLightBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 3));
+				if (ReferenceEquals(popupGalleryResizeGripLightBrushKey_, null)) popupGalleryResizeGripLightBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "PopupGalleryResizeGripLightBrush");
 				return popupGalleryResizeGripLightBrushKey_;
 			}
 		}
@@ -350,7 +400,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupExpandedOuterBorderNormalBrushKey {
 			get {
-				if (ReferenceEquals(groupExpandedOuterBorderNormalBrushKey_, null)) groupExpandedOuterBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(4 + 10));
+				if (ReferenceEquals(groupExpandedOuterBorderNormalBrushKey_, null)) groupExpandedOuterBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupExpandedOuterBorderNormalBrush");
 				return groupExpandedOuterBorderNormalBrushKey_;
 			}
 		}
@@ -359,7 +409,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupExpandedOuterBorderHoverBrushKey {
 			get {
-				if (ReferenceEquals(groupExpandedOuterBorderHoverBrushKey_, null)) groupExpandedOuterBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(8 + 6));
+				if (ReferenceEquals(groupExpandedOuterBorderHoverBrushKey_, null)) groupExpandedOuterBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupExpandedOuterBorderHoverBrush");
 				return groupExpandedOuterBorderHoverBrushKey_;
 			}
 		}
@@ -368,7 +418,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupExpandedInnerBorderBrushKey {
 			get {
-				if (ReferenceEquals(groupExpandedInnerBorderBrushKey_, null)) groupExpandedInnerBorderBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(2 + 1));
+				if (ReferenceEquals(groupExpandedInnerBorderBrushKey_, null)) groupExpandedInnerBorderBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupExpandedInnerBorderBrush");
 				return groupExpandedInnerBorderBrushKey_;
 			}
 		}
@@ -377,7 +427,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupExpandedBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(groupExpandedBackgroundHoverBrushKey_, null)) groupExpandedBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 5));
+				if (ReferenceEquals(groupExpandedBackgroundHoverBrushKey_, null)) groupExpandedBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupExpandedBackgroundHoverBrush");
 				return groupExpandedBackgroundHoverBrushKey_;
 			}
 		}
@@ -387,7 +437,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedOuterBorderNormalBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedOuterBorderNormalBrushKey_, null)) groupCollapsedOuterBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 16));
+				if (ReferenceEquals(groupCollapsedOuterBorderNormalBrushKey_, null)) groupCollapsedOuterBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedOuterBorderNormalBrush");
 				return groupCollapsedOuterBorderNormalBrushKey_;
 			}
 		}
@@ -396,7 +446,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedInnerBorderNormalBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedInnerBorderNormalBrushKey_, null)) groupCollapsedInnerBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 5));
+				if (ReferenceEquals(groupCollapsedInnerBorderNormalBrushKey_, null)) groupCollapsedInnerBorderNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedInnerBorderNormalBrush");
 				return groupCollapsedInnerBorderNormalBrushKey_;
 			}
 		}
@@ -405,7 +455,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedBackgroundNormalBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedBackgroundNormalBrushKey_, null)) groupCollapsedBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 0));
+				if (ReferenceEquals(groupCollapsedBackgroundNormalBrushKey_, null)) groupCollapsedBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedBackgroundNormalBrush");
 				return groupCollapsedBackgroundNormalBrushKey_;
 			}
 		}
@@ -414,7 +464,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedOuterBorderHoverBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedOuterBorderHoverBrushKey_, null)) groupCollapsedOuterBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(5 + 10));
+				if (ReferenceEquals(groupCollapsedOuterBorderHoverBrushKey_, null)) groupCollapsedOuterBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedOuterBorderHoverBrush");
 				return groupCollapsedOuterBorderHoverBrushKey_;
 			}
 		}
@@ -423,7 +473,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedInnerBorderHoverBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedInnerBorderHoverBrushKey_, null)) groupCollapsedInnerBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(5 + 7));
+				if (ReferenceEquals(groupCollapsedInnerBorderHoverBrushKey_, null)) groupCollapsedInnerBorderHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedInnerBorderHoverBrush");
 				return groupCollapsedInnerBorderHoverBrushKey_;
 			}
 		}
@@ -432,7 +482,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedBackgroundHoverBrushKey_, null)) groupCollapsedBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 7));
+				if (ReferenceEquals(groupCollapsedBackgroundHoverBrushKey_, null)) groupCollapsedBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedBackgroundHoverBrush");
 				return groupCollapsedBackgroundHoverBrushKey_;
 			}
 		}
@@ -441,7 +491,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedOuterBorderPressedBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedOuterBorderPressedBrushKey_, null)) groupCollapsedOuterBorderPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 1));
+				if (ReferenceEquals(groupCollapsedOuterBorderPressedBrushKey_, null)) groupCollapsedOuterBorderPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedOuterBorderPressedBrush");
 				return groupCollapsedOuterBorderPressedBrushKey_;
 			}
 		}
@@ -450,7 +500,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedBackgroundPressedBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedBackgroundPressedBrushKey_, null)) groupCollapsedBackgroundPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 9));
+				if (ReferenceEquals(groupCollapsedBackgroundPressedBrushKey_, null)) groupCollapsedBackgroundPressedBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedBackgroundPressedBrush");
 				return groupCollapsedBackgroundPressedBrushKey_;
 			}
 		}
@@ -459,7 +509,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedImageBorderBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedImageBorderBrushKey_, null)) groupCollapsedImageBorderBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 16));
+				if (ReferenceEquals(groupCollapsedImageBorderBrushKey_, null)) groupCollapsedImageBorderBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedImageBorderBrush");
 				return groupCollapsedImageBorderBrushKey_;
 			}
 		}
@@ -468,7 +518,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupCollapsedImageLabelBackgroundBrushKey {
 			get {
-				if (ReferenceEquals(groupCollapsedImageLabelBackgroundBrushKey_, null)) groupCollapsedImageLabelBackgroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 0));
+				if (ReferenceEquals(groupCollapsedImageLabelBackgroundBrushKey_, null)) groupCollapsedImageLabelBackgroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupCollapsedImageLabelBackgroundBrush");
 				return groupCollapsedImageLabelBackgroundBrushKey_;
 			}
 		}
@@ -478,7 +528,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupLabelBackgroundNormalBrushKey {
 			get {
-				if (ReferenceEquals(groupLabelBackgroundNormalBrushKey_, null)) groupLabelBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(2 + 17));
+				if (ReferenceEquals(groupLabelBackgroundNormalBrushKey_, null)) groupLabelBackgroundNormalBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupLabelBackgroundNormalBrush");
 				return groupLabelBackgroundNormalBrushKey_;
 			}
 		}
@@ -487,7 +537,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupLabelBackgroundHoverBrushKey {
 			get {
-				if (ReferenceEquals(groupLabelBackgroundHoverBrushKey_, null)) groupLabelBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(0 + 2));
+				if (ReferenceEquals(groupLabelBackgroundHoverBrushKey_, null)) groupLabelBackgroundHoverBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupLabelBackgroundHoverBrush");
 				return groupLabelBackgroundHoverBrushKey_;
 			}
 		}
@@ -496,7 +546,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupLabelForegroundBrushKey {
 			get {
-				if (ReferenceEquals(groupLabelForegroundBrushKey_, null)) groupLabelForegroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(1 + 17));
+				if (ReferenceEquals(groupLabelForegroundBrushKey_, null)) groupLabelForegroundBrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupLabelForegroundBrush");
 				return groupLabelForegroundBrushKey_;
 			}
 		}
@@ -505,7 +555,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 		/// </summary>
 		public static ResourceKey GroupLabelDialogLauncherGlyph1BrushKey {
 			get {
-				if (ReferenceEquals(groupLabelDialogLauncherGlyph1BrushKey_, null)) groupLabelDialogLauncherGlyph1BrushKey_ = new ComponentResourceKey(typeof(Ribbon), (Object)(3 + 6));
+				if (ReferenceEquals(groupLabelDialogLauncherGlyph1BrushKey_, null)) groupLabelDialogLauncherGlyph1BrushKey_ = new ComponentResourceKey(typeof(Ribbon), "GroupLabelDialogLauncherGlyph1Brush");
 				return groupLabelDialogLauncherGlyph1BrushKey_;
 			}
 		}

@@ -13,7 +13,6 @@ using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
 using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
-using QuaneniaSoftware.Windows.Controls.Ribbon.UI.Automation;
 using QuaneniaSoftware.Windows.Threading;
 
 

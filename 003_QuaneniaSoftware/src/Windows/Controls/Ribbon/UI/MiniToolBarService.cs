@@ -82,7 +82,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 				DependencyObject root = VisualTreeHelperExtended.GetRoot(element);
 				if (root == null)
 					return false;
-				if (root.GetType().Name != "System.Internal.HwndStubObject")
+				if (root.GetType().Name != "PopupRoot")
 					return false;
 				element = ((FrameworkElement)root).Parent as Popup;
 			}
@@ -198,7 +198,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			if (BrowserInteropHelper.IsBrowserHosted)
 				return;
 			bool suppressToolBar = ((Keyboard.Modifiers == ModifierKeys.Shift) && Keyboard.IsKeyDown(Key.F10)) ||
-				Environment.StackTrace.Contains("Microsoft.Windows.Controls.Ribbon.Controls.ContextMenu.Open(Object item)");
+				contextMenu.IsOpeningFromCode;
 			if (suppressToolBar) {
 				contextMenu.VerticalOffset = 0;
 				if (contextMenu.AdditionalContent is MiniToolBar)

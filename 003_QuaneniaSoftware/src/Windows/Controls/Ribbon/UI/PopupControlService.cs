@@ -151,6 +151,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 
 		// Returns the parent of an element, going from a popup's content to the popup
 		private static DependencyObject GetUIParent(DependencyObject element) {
+			var popupChild = element as FrameworkElement;
+			if ((popupChild != null) && (popupChild.Parent is Popup))
+				return popupChild.Parent;
+
 			DependencyObject parent = null;
 			if ((element is Visual) || (element is Visual3D))
 				parent = VisualTreeHelper.GetParent(element);
@@ -262,6 +266,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 				control.IsPopupClosing = false;
 			}
 
+			MiniToolBarService.Current.UpdateDistanceOffset();
 		}
 
 		private void CloseAllPopups(PopupCloseReason reason) {
@@ -303,20 +308,28 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 
 			if (routedEvent == Mouse.MouseMoveEvent) {
 				var mouseEventArgs = (MouseEventArgs)input;
+				ScreenTipService.Current.OnApplicationMouseMove(mouseEventArgs);
+				MiniToolBarService.Current.ProcessMouseMove(mouseEventArgs);
 			}
 			else if (routedEvent == Mouse.PreviewMouseDownEvent) {
 				var mouseButtonEventArgs = (MouseButtonEventArgs)input;
 				if (mouseButtonEventArgs.ChangedButton != MouseButton.Left)
+					ScreenTipService.Current.OnApplicationMouseSecondaryDown();
+				MiniToolBarService.Current.ProcessMouseDown(mouseButtonEventArgs);
 				this.OnMouseDownOutside(mouseButtonEventArgs);
 			}
 			else if (routedEvent == Mouse.PreviewMouseUpEvent) {
+				ScreenTipService.Current.OnApplicationMouseUp();
 			}
 			else if (routedEvent == Mouse.PreviewMouseWheelEvent) {
+				MiniToolBarService.Current.ProcessMouseWheel((MouseWheelEventArgs)input);
 			}
 			else if (routedEvent == Keyboard.PreviewKeyDownEvent) {
+				ScreenTipService.Current.OnApplicationKeyboardEvent((KeyEventArgs)input);
 			}
 			else if (routedEvent == Keyboard.KeyDownEvent) {
 				var keyEventArgs = (KeyEventArgs)input;
+				MiniToolBarService.Current.ProcessKeyDown(keyEventArgs);
 
 				// Escape closes the topmost popup
 				if ((!keyEventArgs.Handled) && (keyEventArgs.Key == Key.Escape) && (this.openPopupControls.Count > 0)) {

@@ -315,7 +315,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
             DependencyObject lastChecked = dependencyObject;
 
             if ((ScreenTipService.GetIsPartOfContextMenu(dependencyObject))
-                || (MiniToolBarService.IsElementInMiniToolBar(dependencyObject, false))
+                || (MiniToolBarService.IsWithinMiniToolBar(dependencyObject, false))
                 || (!ScreenTipService.FindScreenTipElement(ref dependencyObject)))
             {
                 this.CloseScreenTip(true);
@@ -651,7 +651,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
             if (element != null)
             {
                 // Raise the event on the group when the button shares the group's command
-                System.Windows.Controls.Button button = element as System.Windows.Controls.Button;
+                QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Button button = element as QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Button;
                 if ((button != null) && (button.Command != null))
                 {
                     Group popupGroup = button.TemplatedParent as Group;

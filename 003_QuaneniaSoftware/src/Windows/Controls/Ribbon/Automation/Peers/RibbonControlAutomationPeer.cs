@@ -41,12 +41,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		/// </summary>
 		public void Collapse() {
 			if (!this.IsEnabled()) throw new ElementNotEnabledException();
-			PopupButton popupButton = this.Owner as PopupButton;
+			Controls.PopupButton popupButton = this.Owner as Controls.PopupButton;
 			if (popupButton != null) {
 				popupButton.IsPopupOpen = false;
 				return;
 			}
-			SplitButton splitButton = this.Owner as SplitButton;
+			Controls.SplitButton splitButton = this.Owner as Controls.SplitButton;
 			if (splitButton != null) {
 				if (splitButton.IsPopupButtonEnabled)
 					splitButton.IsPopupOpen = false;
@@ -60,12 +60,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		/// </summary>
 		public void Expand() {
 			if (!this.IsEnabled()) throw new ElementNotEnabledException();
-			PopupButton popupButton = this.Owner as PopupButton;
+			Controls.PopupButton popupButton = this.Owner as Controls.PopupButton;
 			if (popupButton != null) {
 				popupButton.IsPopupOpen = true;
 				return;
 			}
-			SplitButton splitButton = this.Owner as SplitButton;
+			Controls.SplitButton splitButton = this.Owner as Controls.SplitButton;
 			if (splitButton != null) {
 				if (splitButton.IsPopupButtonEnabled)
 					splitButton.IsPopupOpen = true;
@@ -82,11 +82,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		/// </returns>
 		public ExpandCollapseState ExpandCollapseState {
 			get {
-				PopupButton popupButton = this.Owner as PopupButton;
+				Controls.PopupButton popupButton = this.Owner as Controls.PopupButton;
 				if (popupButton != null)
 					return (popupButton.IsPopupOpen ? ExpandCollapseState.Expanded : ExpandCollapseState.Collapsed);
 
-				SplitButton splitButton = this.Owner as SplitButton;
+				Controls.SplitButton splitButton = this.Owner as Controls.SplitButton;
 				if (splitButton != null)
 					return (splitButton.IsPopupOpen ? ExpandCollapseState.Expanded : ExpandCollapseState.Collapsed);
 
@@ -231,9 +231,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		protected override string GetNameCore() {
 			String name = base.GetNameCore();
 			if (String.IsNullOrEmpty(name)) {
-				SuperTooltip superTooltip = this.Owner as SuperTooltip;
+				ScreenTip superTooltip = this.Owner as ScreenTip;
 				if (superTooltip != null) {
-					string label = superTooltip.Label;
+					string label = superTooltip.Header as string;
 					if (label != null)
 						return label;
 				}
@@ -258,7 +258,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		/// </returns>
 		public override object GetPattern(PatternInterface patternInterface) {
 			if (patternInterface == PatternInterface.ExpandCollapse) {
-				if ((this.Owner is PopupButton) || (this.Owner is SplitButton))
+				if ((this.Owner is Controls.PopupButton) || (this.Owner is Controls.SplitButton))
 					return this;
 			}
 			if (patternInterface == PatternInterface.Invoke) {

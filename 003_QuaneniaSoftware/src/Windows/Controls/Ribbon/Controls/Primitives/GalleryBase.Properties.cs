@@ -192,7 +192,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		protected override void UpdateCanExecute() {
 			// Update the enabled state from the command
-			if (this.Command != null) this.IsEnabled = RibbonCommand.GetCanExecute(this);
+			if (this.Command != null) this.IsEnabled = RibbonCommand.CanExecute(this);
 
 			#region Parameter Update
 

@@ -158,7 +158,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			if ((solidColorBrush1 != null) && (solidColorBrush2 != null)) return ((solidColorBrush1.Color == solidColorBrush2.Color) && (solidColorBrush1.Opacity == solidColorBrush2.Opacity));
 
 			// Default to Equals()
-			return value1.Equals(value2);
+			return object.Equals(value1, value2);
 		}
 
 		/// <summary>
@@ -387,7 +387,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 			// Execute the command for preview actions only when previewing is enabled
 			if (!this.IsPreviewEnabled) return;
-			RibbonCommand.ExecuteCommandSource(this);
+			RibbonCommand.Execute(this);
 		}
 
 		/// <summary>

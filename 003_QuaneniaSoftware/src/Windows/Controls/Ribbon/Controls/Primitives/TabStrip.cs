@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation;
 using System.Windows.Controls;
+using QuaneniaSoftware.Products.Ribbon;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
@@ -50,7 +51,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 		static TabStrip() {
-			AutomationProperties.NameProperty.OverrideMetadata(typeof(TabStrip), new FrameworkPropertyMetadata(EditorsRibbonResources.Name_TabControl));
+			AutomationProperties.NameProperty.OverrideMetadata(typeof(TabStrip), new FrameworkPropertyMetadata(SR.GetString(SRName.UITabStripAutomationName)));
 
 			EventManager.RegisterClassHandler(typeof(TabStrip), FrameworkElement.RequestBringIntoViewEvent, new RoutedEventHandler(TabStrip.OnRequestBringIntoView));
 		}
@@ -205,19 +206,19 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				double overflow = content[contentItemCount][PaddedWidthOffset] - containerSize;
 				CompareResize resizeComparer = new CompareResize();
 				while (overflow > 0) {
-					Array.Sort(content, resizeComparer);
-					if ((content[1][PaddedWidthOffset] == content[1][MinWidthOffset]) && (!resizeComparer.contextualFirst)) {
+					Array.Sort(content, 0, contentItemCount, resizeComparer);
+					if ((content[0][PaddedWidthOffset] == content[0][MinWidthOffset]) && (!resizeComparer.contextualFirst)) {
 						resizeComparer.contextualFirst = true;
-						Array.Sort(content, resizeComparer);
+						Array.Sort(content, 0, contentItemCount, resizeComparer);
 					}
 
-					double decSize = content[1][PaddedWidthOffset] - content[2][PaddedWidthOffset];
+					double decSize = content[0][PaddedWidthOffset] - content[1][PaddedWidthOffset];
 					if (decSize > 0)
 						decSize = Math.Min(decSize, overflow);
 					else
 						decSize = 1;
 
-					content[1][PaddedWidthOffset] = content[1][PaddedWidthOffset] - decSize;
+					content[0][PaddedWidthOffset] = content[0][PaddedWidthOffset] - decSize;
 					overflow -= decSize;
 				}
 

@@ -1,0 +1,209 @@
+using System;
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Input;
+using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
+using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
+using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
+
+namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
+
+	/// <summary>
+	/// Represents the base class of the ribbon items controls that are command sources: command, label, variant size, context and click.
+	/// </summary>
+	public abstract class ItemsControlBase : ItemsControl, IVariantControl, IRibbonCommandSource, IHasLabel, IKeyTipControl {
+
+		private EventHandler canExecuteChangedHandler;
+
+		/// <summary>Identifies the <see cref="Click"/> routed event.</summary>
+		public static readonly RoutedEvent ClickEvent = ControlBase.ClickEvent.AddOwner(typeof(ItemsControlBase));
+
+		/// <summary>Identifies the <see cref="Command"/> dependency property.</summary>
+		public static readonly DependencyProperty CommandProperty = ControlBase.CommandProperty.AddOwner(typeof(ItemsControlBase), new FrameworkPropertyMetadata(null, new PropertyChangedCallback(ItemsControlBase.OnCommandPropertyChanged)));
+
+		/// <summary>Identifies the <see cref="CommandParameter"/> dependency property.</summary>
+		public static readonly DependencyProperty CommandParameterProperty = ControlBase.CommandParameterProperty.AddOwner(typeof(ItemsControlBase), new FrameworkPropertyMetadata(null, null, new CoerceValueCallback(ItemsControlBase.CoerceCommandParameterValue)));
+
+		/// <summary>Identifies the <see cref="CommandTarget"/> dependency property.</summary>
+		public static readonly DependencyProperty CommandTargetProperty = ControlBase.CommandTargetProperty.AddOwner(typeof(ItemsControlBase));
+
+		/// <summary>Identifies the <see cref="Context"/> dependency property.</summary>
+		public static readonly DependencyProperty ContextProperty = RibbonControlService.ContextProperty.AddOwner(typeof(ItemsControlBase), new FrameworkPropertyMetadata(ControlContext.None));
+
+		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
+		public static readonly DependencyProperty LabelProperty = RibbonControlService.LabelProperty.AddOwner(typeof(ItemsControlBase), new FrameworkPropertyMetadata(null, null, new CoerceValueCallback(ItemsControlBase.CoerceLabel)));
+
+		/// <summary>Identifies the <see cref="VariantSize"/> dependency property.</summary>
+		public static readonly DependencyProperty VariantSizeProperty = RibbonControlService.VariantSizeProperty.AddOwner(typeof(ItemsControlBase), new FrameworkPropertyMetadata(VariantSize.Large));
+
+		static ItemsControlBase() {
+			EventManager.RegisterClassHandler(typeof(ItemsControlBase), ScreenTipService.ScreenTipOpeningEvent, new RoutedEventHandler(ItemsControlBase.OnScreenTipOpeningHandler));
+		}
+
+		/// <summary>
+		/// Occurs when the control is clicked.
+		/// </summary>
+		public event EventHandler<ExecuteRoutedEventArgs> Click {
+			add { this.AddHandler(ClickEvent, value); }
+			remove { this.RemoveHandler(ClickEvent, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the command invoked when the control is clicked.
+		/// </summary>
+		public ICommand Command {
+			get { return (ICommand)this.GetValue(CommandProperty); }
+			set { this.SetValue(CommandProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the parameter passed to the command.
+		/// </summary>
+		public object CommandParameter {
+			get { return this.GetValue(CommandParameterProperty); }
+			set { this.SetValue(CommandParameterProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the element on which the command is raised.
+		/// </summary>
+		public IInputElement CommandTarget {
+			get { return (IInputElement)this.GetValue(CommandTargetProperty); }
+			set { this.SetValue(CommandTargetProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the context in which the control is displayed.
+		/// </summary>
+		public ControlContext Context {
+			get { return (ControlContext)this.GetValue(ContextProperty); }
+			set { this.SetValue(ContextProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the label of the control; it defaults to the label of a <see cref="RibbonCommand"/>.
+		/// </summary>
+		public string Label {
+			get { return (string)this.GetValue(LabelProperty); }
+			set { this.SetValue(LabelProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the variant size of the control.
+		/// </summary>
+		public VariantSize VariantSize {
+			get { return (VariantSize)this.GetValue(VariantSizeProperty); }
+			set { this.SetValue(VariantSizeProperty, value); }
+		}
+
+		private static object CoerceCommandParameterValue(DependencyObject d, object value) {
+			return ((ItemsControlBase)d).CoerceCommandParameter(d, value);
+		}
+
+		private static object CoerceLabel(DependencyObject d, object value) {
+			if (value == null) {
+				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ItemsControlBase)d).Command);
+				if (provider != null)
+					return provider.Label;
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// Coerces the command parameter setting.
+		/// </summary>
+		/// <param name="obj">The object.</param>
+		/// <param name="value">The value.</param>
+		/// <returns>A value providing additional state about the command or event parameter.</returns>
+		protected virtual object CoerceCommandParameter(DependencyObject obj, object value) {
+			return value;
+		}
+
+		private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
+			ItemsControlBase control = (ItemsControlBase)d;
+			ICommand oldCommand = (ICommand)e.OldValue;
+			ICommand newCommand = (ICommand)e.NewValue;
+			if ((oldCommand != null) && (control.canExecuteChangedHandler != null))
+				oldCommand.CanExecuteChanged -= control.canExecuteChangedHandler;
+			if (newCommand != null) {
+				// The handler is kept in a field since routed commands only hold it weakly
+				if (control.canExecuteChangedHandler == null)
+					control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
+				newCommand.CanExecuteChanged += control.canExecuteChangedHandler;
+			}
+			control.CoerceValue(CommandParameterProperty);
+			control.CoerceValue(LabelProperty);
+			control.UpdateCanExecute();
+		}
+
+		private void OnCanExecuteChanged(object sender, EventArgs e) {
+			this.UpdateCanExecute();
+		}
+
+		/// <summary>
+		/// Raises the <see cref="Click"/> event and executes the command.
+		/// </summary>
+		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
+		protected virtual void OnClick(ExecuteRoutedEventArgs e) {
+			e.RoutedEvent = ClickEvent;
+			e.Source = this;
+			this.RaiseEvent(e);
+			RibbonCommand.Execute(this);
+			this.UpdateCanExecute();
+		}
+
+		/// <summary>
+		/// Creates the automation peer of the control.
+		/// </summary>
+		protected override AutomationPeer OnCreateAutomationPeer() {
+			return new RibbonItemsControlAutomationPeer(this);
+		}
+
+		/// <summary>
+		/// Called when a KeyTip has been accessed.
+		/// </summary>
+		/// <param name="keyTipAccessText">The complete text from the start of tip sequence to the accessed tip.</param>
+		/// <returns><c>True</c> if the key tip was accessed; otherwise <c>false</c>.</returns>
+		protected virtual bool OnKeyTipAccessed(string keyTipAccessText) {
+			return false;
+		}
+
+		bool IKeyTipControl.OnKeyTipAccessed(string keyTipAccessText) {
+			return this.OnKeyTipAccessed(keyTipAccessText);
+		}
+
+		private static void OnScreenTipOpeningHandler(object sender, RoutedEventArgs e) {
+			((ItemsControlBase)sender).OnScreenTipOpening(e);
+		}
+
+		/// <summary>
+		/// Called before a screen tip opens for the control; a handled event cancels the screen tip.
+		/// </summary>
+		/// <param name="e">A <see cref="RoutedEventArgs"/> that contains the event data.</param>
+		protected virtual void OnScreenTipOpening(RoutedEventArgs e) {
+		}
+
+		/// <summary>
+		/// Raises the click of the control for the specified reason.
+		/// </summary>
+		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
+		public void RaiseClickEvent(ExecuteRoutedEventArgs e) {
+			if (e == null)
+				throw new ArgumentNullException("e");
+			if (!this.IsEnabled)
+				return;
+			this.OnClick(e);
+		}
+
+		/// <summary>
+		/// Updates the enabled state of the control from the command.
+		/// </summary>
+		protected virtual void UpdateCanExecute() {
+			if (this.Command != null)
+				this.IsEnabled = RibbonCommand.CanExecute(this);
+		}
+
+	}
+
+}

@@ -1,0 +1,6 @@
+namespace Example
+{
+	public partial class App : System.Windows.Application
+	{
+	}
+}

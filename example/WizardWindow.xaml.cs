@@ -1,0 +1,10 @@
+namespace Example
+{
+	public partial class WizardWindow : System.Windows.Window
+	{
+		public WizardWindow()
+		{
+			this.InitializeComponent();
+		}
+	}
+}
