@@ -39,6 +39,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			TabStripPartName = "PART_TabStrip";
 
 		private readonly ObservableCollection<Tab> activeTabs = new ObservableCollection<Tab>();
+		private readonly ReadOnlyObservableCollection<Tab> readOnlyActiveTabs;
 		private readonly ObservableCollection<ContextualTabGroup> contextualTabGroups = new ObservableCollection<ContextualTabGroup>();
 		private readonly DeferrableObservableCollection<UIElement> quickAccessToolBarItems = new DeferrableObservableCollection<UIElement>();
 		private readonly ObservableCollection<Tab> tabs = new ObservableCollection<Tab>();
@@ -90,6 +91,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		/// Initializes a new instance of the <see cref="Ribbon"/> class.
 		/// </summary>
 		public Ribbon() {
+			this.readOnlyActiveTabs = new ReadOnlyObservableCollection<Tab>(this.activeTabs);
 			this.tabs.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnTabsChanged);
 			this.contextualTabGroups.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnContextualTabGroupsChanged);
 			this.Loaded += new RoutedEventHandler(this.OnLoaded);
@@ -102,7 +104,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		/// Gets the tabs that are shown in the tab strip: the tabs, then the tabs of the visible contextual tab groups.
 		/// </summary>
 		public ReadOnlyObservableCollection<Tab> ActiveTabs {
-			get { return new ReadOnlyObservableCollection<Tab>(this.activeTabs); }
+			get { return this.readOnlyActiveTabs; }
 		}
 
 		/// <summary>

@@ -66,6 +66,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 
 		/// <summary>
+		/// Clears the <see cref="IsOpeningFromCode"/> flag when the menu closes.
+		/// </summary>
+		protected override void OnClosed(RoutedEventArgs e) {
+			this.IsOpeningFromCode = false;
+			base.OnClosed(e);
+		}
+
+		/// <summary>
 		/// Places the mini tool bar when the menu opens.
 		/// </summary>
 		protected override void OnOpened(RoutedEventArgs e) {

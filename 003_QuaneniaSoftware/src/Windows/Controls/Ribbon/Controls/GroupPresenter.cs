@@ -116,9 +116,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 				}
 
 				for (int index = 0; index < count; index++) {
-					VariantSize size = allowedSizes[index][sizeIndexes[index]];
-					if ((groups[index].VariantSize != size) || (columnIndexes[index] != 0))
-						groups[index].OnGroupVariantChanged(size, columnIndexes[index], columnIndexes[index] == 0);
+					groups[index].OnGroupVariantChanged(allowedSizes[index][sizeIndexes[index]], columnIndexes[index], columnIndexes[index] == 0);
 				}
 			}
 			finally {

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers;
 using QuaneniaSoftware.Windows.Controls.Ribbon.Input;
 using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
@@ -33,6 +34,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 		/// <summary>Identifies the <see cref="Context"/> dependency property.</summary>
 		public static readonly DependencyProperty ContextProperty = RibbonControlService.ContextProperty.AddOwner(typeof(ControlBase), new FrameworkPropertyMetadata(ControlContext.None, new PropertyChangedCallback(ControlBase.OnContextPropertyChanged)));
+
+		/// <summary>Identifies the <see cref="ImageSourceLarge"/> dependency property.</summary>
+		public static readonly DependencyProperty ImageSourceLargeProperty = RibbonControlService.ImageSourceLargeProperty.AddOwner(typeof(ControlBase), new FrameworkPropertyMetadata(null, null, new CoerceValueCallback(ControlBase.CoerceImageSourceLarge)));
+
+		/// <summary>Identifies the <see cref="ImageSourceSmall"/> dependency property.</summary>
+		public static readonly DependencyProperty ImageSourceSmallProperty = RibbonControlService.ImageSourceSmallProperty.AddOwner(typeof(ControlBase), new FrameworkPropertyMetadata(null, null, new CoerceValueCallback(ControlBase.CoerceImageSourceSmall)));
 
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
 		public static readonly DependencyProperty LabelProperty = RibbonControlService.LabelProperty.AddOwner(typeof(ControlBase), new FrameworkPropertyMetadata(null, null, new CoerceValueCallback(ControlBase.CoerceLabel)));
@@ -81,6 +88,22 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 
 		/// <summary>
+		/// Gets or sets the large image of the control; it defaults to the large image of a <see cref="RibbonCommand"/>.
+		/// </summary>
+		public ImageSource ImageSourceLarge {
+			get { return (ImageSource)this.GetValue(ImageSourceLargeProperty); }
+			set { this.SetValue(ImageSourceLargeProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the small image of the control; it defaults to the small image of a <see cref="RibbonCommand"/>.
+		/// </summary>
+		public ImageSource ImageSourceSmall {
+			get { return (ImageSource)this.GetValue(ImageSourceSmallProperty); }
+			set { this.SetValue(ImageSourceSmallProperty, value); }
+		}
+
+		/// <summary>
 		/// Gets or sets the label of the control; it defaults to the label of a <see cref="RibbonCommand"/>.
 		/// </summary>
 		public string Label {
@@ -120,6 +143,24 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			return ((ControlBase)d).CoerceCommandParameter(d, value);
 		}
 
+		private static object CoerceImageSourceLarge(DependencyObject d, object value) {
+			if (value == null) {
+				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ControlBase)d).Command);
+				if (provider != null)
+					return provider.ImageSourceLarge;
+			}
+			return value;
+		}
+
+		private static object CoerceImageSourceSmall(DependencyObject d, object value) {
+			if (value == null) {
+				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ControlBase)d).Command);
+				if (provider != null)
+					return provider.ImageSourceSmall;
+			}
+			return value;
+		}
+
 		private static object CoerceLabel(DependencyObject d, object value) {
 			if (value == null) {
 				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ControlBase)d).Command);
@@ -152,6 +193,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				newCommand.CanExecuteChanged += control.canExecuteChangedHandler;
 			}
 			control.CoerceValue(CommandParameterProperty);
+			control.CoerceValue(ImageSourceLargeProperty);
+			control.CoerceValue(ImageSourceSmallProperty);
 			control.CoerceValue(LabelProperty);
 			control.UpdateCanExecute();
 		}
