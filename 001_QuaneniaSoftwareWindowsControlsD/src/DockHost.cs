@@ -28,6 +28,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public DockHost() {
 			SetValue(DockHostProperty, this);
 			UniqueId = Guid.NewGuid();
+
+			// The windows within are docked (the auto-hide host around the dock host would pass its own state on)
+			DockingWindow.SetState(this, DockingWindowState.Docked);
 		}
 
 		/// <summary>

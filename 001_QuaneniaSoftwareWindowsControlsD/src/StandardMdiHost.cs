@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Automation.Peers;
@@ -16,14 +17,32 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private const double CascadeOffset = 24;
 
 		/// <summary>
+		/// Identifies the <c>WindowState</c> attached dependency property: whether a document of the host is shown normal, maximized over the host or minimized to its title bar.
+		/// </summary>
+		public static readonly DependencyProperty WindowStateProperty = DependencyProperty.RegisterAttached("WindowState", typeof(WindowState), typeof(StandardMdiHost), new FrameworkPropertyMetadata(WindowState.Normal));
+
+		private static readonly DependencyProperty RestoreBoundsProperty = DependencyProperty.RegisterAttached("RestoreBounds", typeof(Rect), typeof(StandardMdiHost), new FrameworkPropertyMetadata(Rect.Empty));
+
+		/// <summary>
 		/// Called when the <see cref="StandardMdiHost"/> class is being initialized.
 		/// </summary>
 		static StandardMdiHost() {
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(StandardMdiHost), new FrameworkPropertyMetadata(typeof(StandardMdiHost)));
 			UIElement.FocusableProperty.OverrideMetadata(typeof(StandardMdiHost), new FrameworkPropertyMetadata(false));
 			CommandManager.RegisterClassCommandBinding(typeof(StandardMdiHost), new CommandBinding(WindowCommands.Close, OnCloseExecuted, OnCloseCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(StandardMdiHost), new CommandBinding(WindowCommands.Maximize, OnWindowStateExecuted, OnWindowStateCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(StandardMdiHost), new CommandBinding(WindowCommands.Minimize, OnWindowStateExecuted, OnWindowStateCanExecute));
+			CommandManager.RegisterClassCommandBinding(typeof(StandardMdiHost), new CommandBinding(WindowCommands.Restore, OnWindowStateExecuted, OnWindowStateCanExecute));
 			EventManager.RegisterClassHandler(typeof(StandardMdiHost), Thumb.DragStartedEvent, new DragStartedEventHandler(OnTitleBarDragStarted));
 			EventManager.RegisterClassHandler(typeof(StandardMdiHost), Thumb.DragDeltaEvent, new DragDeltaEventHandler(OnTitleBarDragDelta));
+			EventManager.RegisterClassHandler(typeof(StandardMdiHost), Keyboard.GotKeyboardFocusEvent, new KeyboardFocusChangedEventHandler(OnGotKeyboardFocus));
+		}
+
+		/// <summary>
+		/// Brings a document to the front when the keyboard focus moves into it.
+		/// </summary>
+		private static void OnGotKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e) {
+			((StandardMdiHost)sender).SelectedItem = GetWindow(sender, e);
 		}
 
 		/// <summary>
@@ -36,15 +55,55 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Moves a document by its title bar (a <see cref="Thumb"/> in the document's template).
+		/// Moves a document by its title bar (a <see cref="Thumb"/> in the document's template), or resizes it by the thumb named PART_ResizeGrip.
 		/// </summary>
 		private static void OnTitleBarDragDelta(object sender, DragDeltaEventArgs e) {
 			DockingWindow window = GetTitleBarWindow(e);
 			if (window == null)
 				return;
-			Canvas.SetLeft(window, Canvas.GetLeft(window) + e.HorizontalChange);
-			Canvas.SetTop(window, Canvas.GetTop(window) + e.VerticalChange);
+			if (((Thumb)e.OriginalSource).Name == "PART_ResizeGrip") {
+				window.Width = Math.Max(window.MinWidth, window.ActualWidth + e.HorizontalChange);
+				window.Height = Math.Max(window.MinHeight, window.ActualHeight + e.VerticalChange);
+			}
+			else {
+				Canvas.SetLeft(window, Canvas.GetLeft(window) + e.HorizontalChange);
+				Canvas.SetTop(window, Canvas.GetTop(window) + e.VerticalChange);
+			}
 			e.Handled = true;
+		}
+
+		/// <summary>
+		/// Gets whether a document of the host is shown normal, maximized or minimized.
+		/// </summary>
+		public static WindowState GetWindowState(DependencyObject obj) {
+			if (obj == null)
+				throw new ArgumentNullException(nameof(obj));
+			return (WindowState)obj.GetValue(WindowStateProperty);
+		}
+
+		/// <summary>
+		/// Maximizes a document over the host, minimizes it to its title bar or restores its bounds from before.
+		/// </summary>
+		private void SetWindowState(FrameworkElement window, WindowState state) {
+			if (GetWindowState(window) == WindowState.Normal)
+				window.SetValue(RestoreBoundsProperty, new Rect(Canvas.GetLeft(window), Canvas.GetTop(window), window.ActualWidth, window.ActualHeight));
+			window.SetValue(WindowStateProperty, state);
+			Rect bounds = (state == WindowState.Maximized ? new Rect(RenderSize) : (Rect)window.GetValue(RestoreBoundsProperty));
+			Canvas.SetLeft(window, bounds.Left);
+			Canvas.SetTop(window, bounds.Top);
+			window.Width = bounds.Width;
+			window.Height = (state == WindowState.Minimized ? double.NaN : bounds.Height);
+		}
+
+		/// <summary>
+		/// Keeps the maximized documents as large as the host.
+		/// </summary>
+		protected override void OnRenderSizeChanged(SizeChangedInfo sizeInfo) {
+			base.OnRenderSizeChanged(sizeInfo);
+			foreach (DockingWindow window in Windows) {
+				if (GetWindowState(window) == WindowState.Maximized)
+					SetWindowState(window, WindowState.Maximized);
+			}
 		}
 
 		/// <summary>
@@ -79,6 +138,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		protected override void ClearContainerForItemOverride(DependencyObject element, object item) {
 			base.ClearContainerForItemOverride(element, item);
 			element.ClearValue(StyleProperty);
+			element.ClearValue(WidthProperty);
+			element.ClearValue(HeightProperty);
+			element.ClearValue(WindowStateProperty);
 		}
 
 		/// <summary>
@@ -129,6 +191,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (!Items.Contains(window))
 				return false;
 			Items.Remove(window);
+			RebuildWindowList();
 			return true;
 		}
 
@@ -147,6 +210,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				Items.Add(window);
 			}
 			SelectedItem = window;
+			RebuildWindowList();
+		}
+
+		/// <summary>
+		/// Updates the document list of the <see cref="DockSite"/> after a document came or left.
+		/// </summary>
+		private void RebuildWindowList() {
 			DockSite dockSite = DockSite.GetDockSite(this);
 			if (dockSite != null)
 				dockSite.RebuildWindowList();
@@ -182,6 +252,23 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockingWindow window = GetWindow(sender, e);
 			if (window != null)
 				window.Close();
+		}
+
+		/// <summary>
+		/// Returns the state the Maximize, Minimize or Restore command puts a document in.
+		/// </summary>
+		private static WindowState GetCommandWindowState(ICommand command)
+			=> (command == WindowCommands.Maximize ? WindowState.Maximized : (command == WindowCommands.Minimize ? WindowState.Minimized : WindowState.Normal));
+
+		private static void OnWindowStateCanExecute(object sender, CanExecuteRoutedEventArgs e) {
+			DockingWindow window = GetWindow(sender, e);
+			e.CanExecute = (window != null) && (GetWindowState(window) != GetCommandWindowState(e.Command));
+		}
+
+		private static void OnWindowStateExecuted(object sender, ExecutedRoutedEventArgs e) {
+			DockingWindow window = GetWindow(sender, e);
+			if (window != null)
+				((StandardMdiHost)sender).SetWindowState(window, GetCommandWindowState(e.Command));
 		}
 	}
 }

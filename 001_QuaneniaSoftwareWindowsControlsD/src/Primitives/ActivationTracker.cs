@@ -18,7 +18,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// <param name="element">The floating window.</param>
 		internal void RaftingWindowLock(UIElement element) {
 			RaftingWindowUnlock();
-			DockSite dockSite = DockSite.GetDockSite(element);
+			DockSite dockSite = (element as IRaftingWindow)?.DockSite ?? DockSite.GetDockSite(element);
 			if ((dockSite == null) || !(bool)dockSite.GetValue(DockSite.IsInactiveRaftingWindowFadeEnabledProperty))
 				return;
 

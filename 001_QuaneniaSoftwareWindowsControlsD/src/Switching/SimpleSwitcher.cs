@@ -1,11 +1,20 @@
 namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
 {
+	using System.Windows;
 
 	/// <summary>
 	/// Represents a simple switcher.
 	/// </summary>
 	public class SimpleSwitcher : Switcher
 	{
+
+		/// <summary>
+		/// Initializes static members of the <see cref="SimpleSwitcher"/> class.
+		/// </summary>
+		static SimpleSwitcher()
+		{
+			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(SimpleSwitcher), new FrameworkPropertyMetadata(typeof(SimpleSwitcher)));
+		}
 
 		/// <inheritdoc />
 		protected override void OnSelectedWindowChanged(DockingWindow oldValue, DockingWindow newValue)

@@ -67,11 +67,12 @@ namespace QuaneniaSoftware.Windows.Controls {
 		}
 
 		/// <summary>
-		/// Called when the button is clicked; opens the popup.
+		/// Called when the button is clicked; opens the popup, or, when no popup opens, raises <c>Click</c> and runs the command.
 		/// </summary>
 		protected override void OnClick() {
-			base.OnClick();
 			this.IsPopupOpen = true;
+			if (!this.IsPopupOpen)
+				base.OnClick();
 		}
 
 		/// <summary>

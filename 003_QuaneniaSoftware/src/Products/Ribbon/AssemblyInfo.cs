@@ -14,6 +14,18 @@ namespace QuaneniaSoftware.Products.Ribbon {
 		private AssemblyInfo() : base() {}
 
 		/// <summary>
+		/// Gets the list of components contained within the assembly.
+		/// </summary>
+		/// <value>The list of components contained within the assembly.</value>
+		public override Type[] Components { 
+			get {
+				return new System.Type[] {
+					typeof(QuaneniaSoftware.Windows.Controls.Ribbon.Ribbon)
+				};
+			}
+		}
+
+		/// <summary>
 		/// Returns the product image matching the specified identifier.
 		/// </summary>
 		/// <param name="image">The resource string.</param>

@@ -83,6 +83,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			CommandManager.RegisterClassCommandBinding(typeof(Ribbon), new CommandBinding(RibbonCommands.MinimizeWindow, Ribbon.OnWindowCommandExecuted));
 			CommandManager.RegisterClassCommandBinding(typeof(Ribbon), new CommandBinding(RibbonCommands.RestoreWindow, Ribbon.OnWindowCommandExecuted));
 
+			// The popups, screen tips and mini tool bars follow the application's input
+			PopupControlService.Initialize();
+
 			// A tab click on a minimized ribbon opens its popup
 			EventManager.RegisterClassHandler(typeof(Ribbon), ControlBase.ClickEvent, new EventHandler<ExecuteRoutedEventArgs>(Ribbon.OnClickHandler));
 		}
@@ -536,11 +539,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		protected override void OnPreviewGotKeyboardFocus(KeyboardFocusChangedEventArgs e) {
 			base.OnPreviewGotKeyboardFocus(e);
 			DependencyObject oldFocus = e.OldFocus as DependencyObject;
-			if ((oldFocus != null) && (!this.IsAncestorOf(oldFocus)) && (oldFocus != this))
+			if ((oldFocus != null) && (!this.IsInRibbon(oldFocus)) && (oldFocus != this))
 				this.focusedElementBeforeRibbon = e.OldFocus;
 		}
 
-		private bool IsAncestorOf(DependencyObject element) {
+		private bool IsInRibbon(DependencyObject element) {
 			return (Ribbon.FindRibbon(element) == this);
 		}
 
@@ -589,14 +592,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 		private static void OnAddToQuickAccessToolBarCanExecute(object sender, CanExecuteRoutedEventArgs e) {
 			Ribbon ribbon = (Ribbon)sender;
 			UIElement element = (e.Parameter as UIElement) ?? (e.OriginalSource as UIElement);
-			e.CanExecute = (element != null) && CloneService.CanClone(element) && (CloneService.FindClone(ribbon, element) == null);
+			e.CanExecute = (element != null) && CloneService.CanCloneToQuickAccessToolBar(element) && (CloneService.FindClone(ribbon, element) == null);
 			e.Handled = true;
 		}
 
 		private static void OnAddToQuickAccessToolBarExecuted(object sender, ExecutedRoutedEventArgs e) {
 			Ribbon ribbon = (Ribbon)sender;
 			UIElement element = Ribbon.GetCommandElement(e);
-			if ((element == null) || (!CloneService.CanClone(element)) || (CloneService.FindClone(ribbon, element) != null))
+			if ((element == null) || (!CloneService.CanCloneToQuickAccessToolBar(element)) || (CloneService.FindClone(ribbon, element) != null))
 				return;
 			UIElement clone = CloneService.CreateClone(element) as UIElement;
 			if (clone != null)

@@ -45,7 +45,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 
 		private static List<VariantSize> GetAllowedSizes(Group group) {
-			// Large first; then the sizes of the group's variants (medium and small by default), down to the minimum size
+			// Large first; then medium and small by default, or the group's variants in the order of their priority
 			List<VariantSize> sizes = new List<VariantSize>();
 			sizes.Add(VariantSize.Large);
 			if (group.Variants.Count == 0) {
@@ -53,14 +53,19 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 				sizes.Add(VariantSize.Small);
 			}
 			else {
+				List<int> priorities = new List<int>();
 				foreach (GroupVariant variant in group.Variants)
-					if (!sizes.Contains(variant.Size))
-						sizes.Add(variant.Size);
+					if (!priorities.Contains(variant.Priority))
+						priorities.Add(variant.Priority);
+				priorities.Sort();
+				foreach (int priority in priorities) {
+					VariantSize size = group.CalculateVariantForWidth(priority).Size;
+					if (sizes[sizes.Count - 1] != size)
+						sizes.Add(size);
+				}
 			}
 			if (group.IsCollapsible && (!sizes.Contains(VariantSize.Collapsed)))
 				sizes.Add(VariantSize.Collapsed);
-			sizes.Sort();
-			sizes.Reverse();
 			sizes.RemoveAll(size => size < group.MinimumVariantSize);
 			return sizes;
 		}

@@ -3,7 +3,7 @@ using System.Windows.Media;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Themes {
 	/// <summary>
-	/// Represents default styles for resource objects shared by all controls in the <see cref="T:QuaneniaSoftware.Windows.Controls.Ribbon.RibbonControl" />.
+	/// Represents default styles for resource objects shared by all controls in the <see cref="T:QuaneniaSoftware.Windows.Controls.Ribbon.Ribbon" />.
 	/// </summary>
 	public abstract partial class RibbonCommonDictionary : RibbonBaseDictionary {
 

@@ -336,7 +336,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 			this.CollectKeyTipElements(scope, scope, new HashSet<DependencyObject>(), elements);
 
 			foreach (var element in elements) {
-				var keyTip = new KeyTip() { AccessText = GetKeyTipAccessText(element) };
+				// Initialize the key tip so that its default style applies before it is measured
+				var keyTip = new KeyTip();
+				keyTip.BeginInit();
+				keyTip.AccessText = GetKeyTipAccessText(element);
+				keyTip.EndInit();
 				keyTip.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
 				var keyTipSize = keyTip.DesiredSize;
 

@@ -47,6 +47,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// <summary>Identifies the <see cref="VariantSize"/> dependency property.</summary>
 		public static readonly DependencyProperty VariantSizeProperty = RibbonControlService.VariantSizeProperty.AddOwner(typeof(ControlBase), new FrameworkPropertyMetadata(VariantSize.Large, new PropertyChangedCallback(ControlBase.OnVariantSizePropertyChanged)));
 
+		static ControlBase() {
+			// The popups, screen tips and mini tool bars follow the application's input
+			PopupControlService.Initialize();
+		}
+
 		/// <summary>
 		/// Occurs when the control is clicked.
 		/// </summary>
