@@ -413,7 +413,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon {
 			Tab tab = value as Tab;
 			if ((tab != null) && ribbon.activeTabs.Contains(tab) && (tab.Visibility == Visibility.Visible))
 				return tab;
-			// Fall back on the first visible tab
+			// Fall back on a visible tab marked selected before it joined the ribbon, else on the first visible tab
+			foreach (Tab activeTab in ribbon.activeTabs)
+				if ((activeTab.Visibility == Visibility.Visible) && activeTab.IsSelected)
+					return activeTab;
 			foreach (Tab activeTab in ribbon.activeTabs)
 				if (activeTab.Visibility == Visibility.Visible)
 					return activeTab;

@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Input;
@@ -9,43 +8,24 @@ using QuaneniaSoftware.Windows.Controls.Ribbon.UI;
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 	/// <summary>
-	/// Represents the base class of the ribbon combo boxes: a command source whose text is committed with a click.
+	/// Represents the base class of the ribbon combo boxes: a command source with a label whose text can be set.
 	/// </summary>
-	public abstract class ComboBoxBase : System.Windows.Controls.ComboBox, IVariantControl, IRibbonCommandSource, IHasLabel, IKeyTipControl {
-
-		private EventHandler canExecuteChangedHandler;
-
-		/// <summary>Identifies the <see cref="Click"/> routed event.</summary>
-		public static readonly RoutedEvent ClickEvent = ControlBase.ClickEvent.AddOwner(typeof(ComboBoxBase));
+	public abstract class ComboBoxBase : System.Windows.Controls.ComboBox, IRibbonCommandSource, IHasLabel {
 
 		/// <summary>Identifies the <see cref="Command"/> dependency property.</summary>
-		public static readonly DependencyProperty CommandProperty = ControlBase.CommandProperty.AddOwner(typeof(ComboBoxBase), new FrameworkPropertyMetadata(null, new PropertyChangedCallback(ComboBoxBase.OnCommandPropertyChanged)));
+		public static readonly DependencyProperty CommandProperty = ControlBase.CommandProperty.AddOwner(typeof(ComboBoxBase));
 
 		/// <summary>Identifies the <see cref="CommandParameter"/> dependency property.</summary>
-		public static readonly DependencyProperty CommandParameterProperty = ControlBase.CommandParameterProperty.AddOwner(typeof(ComboBoxBase), new FrameworkPropertyMetadata(null, null, new CoerceValueCallback(ComboBoxBase.CoerceCommandParameterValue)));
+		public static readonly DependencyProperty CommandParameterProperty = ControlBase.CommandParameterProperty.AddOwner(typeof(ComboBoxBase));
 
 		/// <summary>Identifies the <see cref="CommandTarget"/> dependency property.</summary>
 		public static readonly DependencyProperty CommandTargetProperty = ControlBase.CommandTargetProperty.AddOwner(typeof(ComboBoxBase));
 
-		/// <summary>Identifies the <see cref="Context"/> dependency property.</summary>
-		public static readonly DependencyProperty ContextProperty = RibbonControlService.ContextProperty.AddOwner(typeof(ComboBoxBase), new FrameworkPropertyMetadata(ControlContext.None));
-
 		/// <summary>Identifies the <see cref="Label"/> dependency property.</summary>
-		public static readonly DependencyProperty LabelProperty = RibbonControlService.LabelProperty.AddOwner(typeof(ComboBoxBase), new FrameworkPropertyMetadata(null, null, new CoerceValueCallback(ComboBoxBase.CoerceLabel)));
-
-		/// <summary>Identifies the <see cref="VariantSize"/> dependency property.</summary>
-		public static readonly DependencyProperty VariantSizeProperty = RibbonControlService.VariantSizeProperty.AddOwner(typeof(ComboBoxBase), new FrameworkPropertyMetadata(VariantSize.Large));
+		public static readonly DependencyProperty LabelProperty = RibbonControlService.LabelProperty.AddOwner(typeof(ComboBoxBase));
 
 		/// <summary>
-		/// Occurs when the text of the control is committed.
-		/// </summary>
-		public event EventHandler<ExecuteRoutedEventArgs> Click {
-			add { this.AddHandler(ClickEvent, value); }
-			remove { this.RemoveHandler(ClickEvent, value); }
-		}
-
-		/// <summary>
-		/// Gets or sets the command invoked when the text is committed.
+		/// Gets or sets the command of the control.
 		/// </summary>
 		public ICommand Command {
 			get { return (ICommand)this.GetValue(CommandProperty); }
@@ -69,83 +49,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 
 		/// <summary>
-		/// Gets or sets the context in which the control is displayed.
-		/// </summary>
-		public ControlContext Context {
-			get { return (ControlContext)this.GetValue(ContextProperty); }
-			set { this.SetValue(ContextProperty, value); }
-		}
-
-		/// <summary>
-		/// Gets or sets the label of the control; it defaults to the label of a <see cref="RibbonCommand"/>.
+		/// Gets or sets the label of the control.
 		/// </summary>
 		public string Label {
 			get { return (string)this.GetValue(LabelProperty); }
 			set { this.SetValue(LabelProperty, value); }
-		}
-
-		/// <summary>
-		/// Gets or sets the variant size of the control.
-		/// </summary>
-		public VariantSize VariantSize {
-			get { return (VariantSize)this.GetValue(VariantSizeProperty); }
-			set { this.SetValue(VariantSizeProperty, value); }
-		}
-
-		private static object CoerceCommandParameterValue(DependencyObject d, object value) {
-			return ((ComboBoxBase)d).CoerceCommandParameter(d, value);
-		}
-
-		private static object CoerceLabel(DependencyObject d, object value) {
-			if (value == null) {
-				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ComboBoxBase)d).Command);
-				if (provider != null)
-					return provider.Label;
-			}
-			return value;
-		}
-
-		/// <summary>
-		/// Coerces the command parameter setting.
-		/// </summary>
-		/// <param name="obj">The object.</param>
-		/// <param name="value">The value.</param>
-		/// <returns>A value providing additional state about the command or event parameter.</returns>
-		protected virtual object CoerceCommandParameter(DependencyObject obj, object value) {
-			return value;
-		}
-
-		private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-			ComboBoxBase control = (ComboBoxBase)d;
-			ICommand oldCommand = (ICommand)e.OldValue;
-			ICommand newCommand = (ICommand)e.NewValue;
-			if ((oldCommand != null) && (control.canExecuteChangedHandler != null))
-				oldCommand.CanExecuteChanged -= control.canExecuteChangedHandler;
-			if (newCommand != null) {
-				// The handler is kept in a field since routed commands only hold it weakly
-				if (control.canExecuteChangedHandler == null)
-					control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
-				newCommand.CanExecuteChanged += control.canExecuteChangedHandler;
-			}
-			control.CoerceValue(CommandParameterProperty);
-			control.CoerceValue(LabelProperty);
-			control.UpdateCanExecute();
-		}
-
-		private void OnCanExecuteChanged(object sender, EventArgs e) {
-			this.UpdateCanExecute();
-		}
-
-		/// <summary>
-		/// Raises the <see cref="Click"/> event and executes the command.
-		/// </summary>
-		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
-		protected virtual void OnClick(ExecuteRoutedEventArgs e) {
-			e.RoutedEvent = ClickEvent;
-			e.Source = this;
-			this.RaiseEvent(e);
-			RibbonCommand.Execute(this);
-			this.UpdateCanExecute();
 		}
 
 		/// <summary>
@@ -156,45 +64,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 
 		/// <summary>
-		/// Called when a KeyTip has been accessed: the control takes the keyboard focus.
-		/// </summary>
-		/// <param name="keyTipAccessText">The complete text from the start of tip sequence to the accessed tip.</param>
-		/// <returns><c>True</c> if the key tip was accessed; otherwise <c>false</c>.</returns>
-		protected virtual bool OnKeyTipAccessed(string keyTipAccessText) {
-			this.Focus();
-			return true;
-		}
-
-		bool IKeyTipControl.OnKeyTipAccessed(string keyTipAccessText) {
-			return this.OnKeyTipAccessed(keyTipAccessText);
-		}
-
-		/// <summary>
-		/// Raises the click of the control for the specified reason.
-		/// </summary>
-		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
-		public void RaiseClickEvent(ExecuteRoutedEventArgs e) {
-			if (e == null)
-				throw new ArgumentNullException("e");
-			if (!this.IsEnabled)
-				return;
-			this.OnClick(e);
-		}
-
-		/// <summary>
 		/// Sets the text of the control.
 		/// </summary>
 		/// <param name="text">The new text.</param>
 		protected internal virtual void SetText(string text) {
 			this.Text = text;
-		}
-
-		/// <summary>
-		/// Updates the enabled state of the control from the command.
-		/// </summary>
-		protected virtual void UpdateCanExecute() {
-			if (this.Command != null)
-				this.IsEnabled = RibbonCommand.CanExecute(this);
 		}
 
 	}

@@ -149,28 +149,29 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 
 		private static object CoerceImageSourceLarge(DependencyObject d, object value) {
-			if (value == null) {
-				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ControlBase)d).Command);
-				if (provider != null)
-					return provider.ImageSourceLarge;
-			}
-			return value;
+			return ControlBase.CoerceFromCommand((ICommandSource)d, value, provider => provider.ImageSourceLarge);
 		}
 
 		private static object CoerceImageSourceSmall(DependencyObject d, object value) {
-			if (value == null) {
-				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ControlBase)d).Command);
-				if (provider != null)
-					return provider.ImageSourceSmall;
-			}
-			return value;
+			return ControlBase.CoerceFromCommand((ICommandSource)d, value, provider => provider.ImageSourceSmall);
 		}
 
 		private static object CoerceLabel(DependencyObject d, object value) {
+			return ControlBase.CoerceFromCommand((ICommandSource)d, value, provider => provider.Label);
+		}
+
+		/// <summary>
+		/// Returns the value of a command source's property, falling back on the command's value when none is set.
+		/// </summary>
+		/// <param name="source">The command source.</param>
+		/// <param name="value">The value of the property.</param>
+		/// <param name="getCommandValue">Reads the value from the command's user interface data.</param>
+		/// <returns>The value, or the command's value.</returns>
+		internal static object CoerceFromCommand(ICommandSource source, object value, Func<IRibbonCommandUIProvider, object> getCommandValue) {
 			if (value == null) {
-				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((ControlBase)d).Command);
+				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(source.Command);
 				if (provider != null)
-					return provider.Label;
+					return getCommandValue(provider);
 			}
 			return value;
 		}
@@ -187,16 +188,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 		private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			ControlBase control = (ControlBase)d;
-			ICommand oldCommand = (ICommand)e.OldValue;
-			ICommand newCommand = (ICommand)e.NewValue;
-			if ((oldCommand != null) && (control.canExecuteChangedHandler != null))
-				oldCommand.CanExecuteChanged -= control.canExecuteChangedHandler;
-			if (newCommand != null) {
-				// The handler is kept in a field since routed commands only hold it weakly
-				if (control.canExecuteChangedHandler == null)
-					control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
-				newCommand.CanExecuteChanged += control.canExecuteChangedHandler;
-			}
+			// The handler is kept in a field since routed commands only hold it weakly
+			if (control.canExecuteChangedHandler == null)
+				control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
+			ControlBase.MoveCanExecuteChangedHandler(e, control.canExecuteChangedHandler);
 			control.CoerceValue(CommandParameterProperty);
 			control.CoerceValue(ImageSourceLargeProperty);
 			control.CoerceValue(ImageSourceSmallProperty);
@@ -206,6 +201,20 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 		private void OnCanExecuteChanged(object sender, EventArgs e) {
 			this.UpdateCanExecute();
+		}
+
+		/// <summary>
+		/// Moves a command source's handler of <see cref="ICommand.CanExecuteChanged"/> from its old command to its new one.
+		/// </summary>
+		/// <param name="e">The event data of the change of the command.</param>
+		/// <param name="handler">The handler.</param>
+		internal static void MoveCanExecuteChangedHandler(DependencyPropertyChangedEventArgs e, EventHandler handler) {
+			ICommand oldCommand = (ICommand)e.OldValue;
+			ICommand newCommand = (ICommand)e.NewValue;
+			if (oldCommand != null)
+				oldCommand.CanExecuteChanged -= handler;
+			if (newCommand != null)
+				newCommand.CanExecuteChanged += handler;
 		}
 
 		private static void OnContextPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
@@ -221,11 +230,20 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
 		protected virtual void OnClick(ExecuteRoutedEventArgs e) {
-			e.RoutedEvent = ClickEvent;
-			e.Source = this;
-			this.RaiseEvent(e);
-			RibbonCommand.Execute(this);
+			ControlBase.RaiseClickAndExecute(this, e);
 			this.UpdateCanExecute();
+		}
+
+		/// <summary>
+		/// Raises the <see cref="Click"/> event on a command source and executes its command.
+		/// </summary>
+		/// <param name="source">The command source.</param>
+		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
+		internal static void RaiseClickAndExecute(UIElement source, ExecuteRoutedEventArgs e) {
+			e.RoutedEvent = ClickEvent;
+			e.Source = source;
+			source.RaiseEvent(e);
+			RibbonCommand.Execute((ICommandSource)source);
 		}
 
 		/// <summary>

@@ -97,12 +97,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 
 		private static object CoerceLabel(DependencyObject d, object value) {
-			if (value == null) {
-				IRibbonCommandUIProvider provider = RibbonCommandUIManager.GetProvider(((TextBoxBase)d).Command);
-				if (provider != null)
-					return provider.Label;
-			}
-			return value;
+			return ControlBase.CoerceFromCommand((ICommandSource)d, value, provider => provider.Label);
 		}
 
 		/// <summary>
@@ -117,16 +112,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 
 		private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			TextBoxBase control = (TextBoxBase)d;
-			ICommand oldCommand = (ICommand)e.OldValue;
-			ICommand newCommand = (ICommand)e.NewValue;
-			if ((oldCommand != null) && (control.canExecuteChangedHandler != null))
-				oldCommand.CanExecuteChanged -= control.canExecuteChangedHandler;
-			if (newCommand != null) {
-				// The handler is kept in a field since routed commands only hold it weakly
-				if (control.canExecuteChangedHandler == null)
-					control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
-				newCommand.CanExecuteChanged += control.canExecuteChangedHandler;
-			}
+			// The handler is kept in a field since routed commands only hold it weakly
+			if (control.canExecuteChangedHandler == null)
+				control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
+			ControlBase.MoveCanExecuteChangedHandler(e, control.canExecuteChangedHandler);
 			control.CoerceValue(CommandParameterProperty);
 			control.CoerceValue(LabelProperty);
 			control.UpdateCanExecute();
@@ -141,10 +130,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
 		protected virtual void OnClick(ExecuteRoutedEventArgs e) {
-			e.RoutedEvent = ClickEvent;
-			e.Source = this;
-			this.RaiseEvent(e);
-			RibbonCommand.Execute(this);
+			ControlBase.RaiseClickAndExecute(this, e);
 			this.UpdateCanExecute();
 		}
 
