@@ -5,7 +5,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	/// <summary>
 	/// Represents the root of the docked tool windows, in the <see cref="DockSite"/> or in a floating window.
 	/// </summary>
-	public class DockHost : HierarchyRootContainer {
+	public class DockHost : HierarchyRootContainer, IDockTarget {
 
 		/// <summary>
 		/// Identifies the inherited <c>DockHost</c> attached dependency property, which gives each element the <see cref="DockHost"/> it lies in.

@@ -203,10 +203,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				return;
 			}
 
-			// Record the slot kept by a placeholder that is placed in the layout (e.g. by the layout serializer)
+			// Record the slot kept by a placeholder that is placed in the layout (e.g. by the layout serializer),
+			// for the state of its parent: the inherited state of the placeholder itself may not be updated yet
 			global::DockItemEntry entry = dependencyObject as global::DockItemEntry;
 			if (entry != null) {
-				if (LogicalTreeHelper.GetParent(entry) != null) this.RegisterToolWindow(entry, DockingWindow.GetState(entry));
+				DependencyObject parent = LogicalTreeHelper.GetParent(entry);
+				if (parent != null) this.RegisterToolWindow(entry, DockingWindow.GetState(parent));
 				return;
 			}
 

@@ -309,6 +309,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Serialization
 
 		private ToolWindow ApplyToolWindow(XmlToolWindow xmlToolWindow, ToolWindow toolWindow)
 		{
+			((DockingWindow)toolWindow).State = xmlToolWindow.State;
 			((DockingWindow)toolWindow).LastState = xmlToolWindow.LastState;
 			toolWindow.RaftingLocation = xmlToolWindow.RaftingLocation;
 			toolWindow.Title = xmlToolWindow.Title;
