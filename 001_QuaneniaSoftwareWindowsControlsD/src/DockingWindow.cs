@@ -609,8 +609,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				DockSite.MoveWindowToIndex(this, Context.OriginalIndex);
 
 			DockSite dockSite = DockSite;
-			if (dockSite != null)
+			if (dockSite != null) {
+				// The guides are built anew for the next drag, as after a raft drag
 				dockSite.ResetTargeting();
+				dockSite.ClearPreviewHosts();
+			}
 			Context = null;
 		}
 

@@ -109,7 +109,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private void OnTitleBarRaftDragFinished(object sender, DockingPreviewEventArgs e) {
 			DockSite dockSite = DockSite;
 			if ((dockSite != null) && (dragAdapter != null)) {
-				if (!e.Cancel) {
+				// As for a tab, a drop that did not leave the title bar (a click) moves nothing
+				if (!e.Cancel && !VisualTreeHelperExtended.IsMouseOver(titleBar, e.MouseEventArgs)) {
 					DockTarget target = dockSite.UpdateTarget(this, dragAdapter, e.MouseEventArgs);
 					IDockTarget dockTarget = target.GetTarget() as IDockTarget;
 					if ((target.GetDirection() != Direction.None) && (dockTarget != null))
@@ -118,6 +119,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 						dockSite.ProcessDropTarget(this, true, ((IPreviewWindow)sender).Location, true);
 				}
 				dockSite.ResetTargeting();
+				dockSite.ClearPreviewHosts();
 			}
 			dragAdapter = null;
 		}

@@ -36,7 +36,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 			UpdateCursor();
 			DragStarted += (sender, e) => OnDragStarted(e);
 			DragDelta += (sender, e) => OnDragDelta(e);
-			DragCompleted += (sender, e) => OnDragCompleted(e);
+			// The preview offset is cleared first: the handlers read the splitter's position without it
+			DragCompleted += (sender, e) => { preview.X = 0; preview.Y = 0; OnDragCompleted(e); };
 		}
 
 		/// <summary>
@@ -102,8 +103,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// </summary>
 		/// <param name="e">Event data.</param>
 		protected virtual void OnDragCompleted(DragCompletedEventArgs e) {
-			preview.X = 0;
-			preview.Y = 0;
 			ClearValue(BackgroundProperty);
 			Context = null;
 			Delta = 0;

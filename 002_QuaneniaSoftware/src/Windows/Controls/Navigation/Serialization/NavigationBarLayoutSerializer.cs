@@ -42,6 +42,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Serialization
                     panes.Add(pane);
                 }
             }
+            if ((selectedIndex != -1))
+                panes[selectedIndex].IsExpanded = true;
             if ((layout.ItemsSource == null))
             {
                 layout.Items.Clear();

@@ -195,7 +195,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
             if (popupGroup != null)
             {
                 UIElement root = VisualTreeHelperExtended.GetCurrentOrAncestor(dependencyObject, typeof(Group)) as UIElement;
-                if (root == null)
+                if ((root == null) || ((dependencyObject is Visual) && (!root.IsAncestorOf(dependencyObject))))
                     root = VisualTreeHelperExtended.GetRoot(dependencyObject) as UIElement;
 
                 if (root != null)
