@@ -309,6 +309,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		internal void ClearPreviewHosts() {
+			// Forget the last target too: the next drag shows the preview even over the same target
+			this.ResetActiveTarget();
 			foreach (DependencyHandler handler in this.guidePreviews.Values) {
 				handler.Destroy();
 			}

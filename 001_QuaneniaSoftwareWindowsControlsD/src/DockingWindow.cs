@@ -609,11 +609,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				DockSite.MoveWindowToIndex(this, Context.OriginalIndex);
 
 			DockSite dockSite = DockSite;
-			if (dockSite != null) {
-				// The guides are built anew for the next drag, as after a raft drag
-				dockSite.ResetTargeting();
+			// The guides are built anew for the next drag, as after a raft drag
+			if (dockSite != null)
 				dockSite.ClearPreviewHosts();
-			}
 			Context = null;
 		}
 

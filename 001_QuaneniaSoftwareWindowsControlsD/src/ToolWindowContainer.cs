@@ -80,6 +80,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockSite dockSite = DockSite;
 			if ((dockSite == null) || (e.ClickCount != 1) || !HasWindows)
 				return;
+
+			// As for a tab, only docked and undocked windows are dragged (an auto-hidden container has no place to leave)
+			DockingWindowState state = DockingWindow.GetState(this);
+			if ((state != DockingWindowState.Docked) && (state != DockingWindowState.Undocked))
+				return;
 			foreach (DockingWindow window in VisualItems) {
 				if (!window.CanDragResolved)
 					return;
@@ -118,7 +123,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					else
 						dockSite.ProcessDropTarget(this, true, ((IPreviewWindow)sender).Location, true);
 				}
-				dockSite.ResetTargeting();
 				dockSite.ClearPreviewHosts();
 			}
 			dragAdapter = null;

@@ -44,6 +44,10 @@ internal class PreviewWindow : Window, IPreviewWindow
 		this.Topmost = true;
 		this.Focusable = false;
 		this.IsHitTestVisible = false;
+
+		// The size callback runs only on a change: a preview of the default size takes it here
+		this.Width = this.PreviewSize.Width;
+		this.Height = this.PreviewSize.Height;
 	}
 
 	private Point CursorShift
@@ -136,7 +140,7 @@ internal class PreviewWindow : Window, IPreviewWindow
 	{
 		this.captureElement = windowToDock;
 		this.PreviewSize = new Size(windowToDock.ActualWidth, windowToDock.ActualHeight);
-		Point point = windowToDock.PointToScreen(Mouse.GetPosition(windowToDock));
+		Point point = ToLogicalScreen(windowToDock, windowToDock.PointToScreen(Mouse.GetPosition(windowToDock)));
 		this.CursorShift = new Point(point.X - windowToDock.Left, point.Y - windowToDock.Top);
 		this.SetupPreviewControl(previewControl);
 	}
@@ -182,9 +186,18 @@ internal class PreviewWindow : Window, IPreviewWindow
 
 	private void UpdateLocation(MouseEventArgs e)
 	{
-		Point point = this.captureElement.PointToScreen(e.GetPosition(this.captureElement));
+		Point point = ToLogicalScreen(this.captureElement, this.captureElement.PointToScreen(e.GetPosition(this.captureElement)));
 		this.Left = point.X - this.CursorShift.X;
 		this.Top = point.Y - this.CursorShift.Y;
+	}
+
+	/// <summary>
+	/// Converts a screen point in device pixels to the logical units of <see cref="Window.Left"/> and <see cref="Window.Top"/>.
+	/// </summary>
+	private static Point ToLogicalScreen(Visual visual, Point devicePoint)
+	{
+		PresentationSource source = PresentationSource.FromVisual(visual);
+		return (source != null ? source.CompositionTarget.TransformFromDevice.Transform(devicePoint) : devicePoint);
 	}
 
 	private void OnMouseMove(object sender, MouseEventArgs e)

@@ -440,7 +440,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// Immediately closes the popup if it no longer displays the active container.
 		/// </summary>
 		private void CloseStalePopup() {
-            if (this.Popup.ChildDockingWindowContainer != this.ActiveToolWindowContainer) this.Popup.CloseImmediately();
+            if (this.Popup.ChildDockingWindowContainer != this.ActiveToolWindowContainer) {
+                this.Popup.CloseImmediately();
+                // The active tab has left its container: a later click on it opens the popup again
+                this.activeTab = null;
+            }
 		}
 
 		/// <summary>

@@ -66,10 +66,12 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 
 		/// <summary>
-		/// Clears the <see cref="IsOpeningFromCode"/> flag when the menu closes.
+		/// Clears the <see cref="IsOpeningFromCode"/> flag and releases the mini tool bar when the menu closes.
 		/// </summary>
 		protected override void OnClosed(RoutedEventArgs e) {
 			this.IsOpeningFromCode = false;
+			if ((this.MiniToolBar != null) && (this.AdditionalContent == this.MiniToolBar))
+				this.AdditionalContent = null;
 			base.OnClosed(e);
 		}
 

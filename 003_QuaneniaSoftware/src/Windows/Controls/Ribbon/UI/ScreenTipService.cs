@@ -183,6 +183,19 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI
             return baseValue;
         }
 
+        /// <summary>
+        /// Coerces the screen tip values of a command source whose command changed, so that they fall back to the command's values.
+        /// </summary>
+        /// <param name="dependencyObject">The command source.</param>
+        internal static void CoerceScreenTipValues(DependencyObject dependencyObject)
+        {
+            dependencyObject.CoerceValue(ScreenTipService.ScreenTipDescriptionProperty);
+            dependencyObject.CoerceValue(ScreenTipService.ScreenTipFooterProperty);
+            dependencyObject.CoerceValue(ScreenTipService.ScreenTipHeaderProperty);
+            dependencyObject.CoerceValue(ScreenTipService.ScreenTipHelpUriProperty);
+            dependencyObject.CoerceValue(ScreenTipService.ScreenTipImageSourceProperty);
+        }
+
         internal static ScreenTip CreateScreenTip(DependencyObject dependencyObject)
         {
             ScreenTip screenTip = new ScreenTip();

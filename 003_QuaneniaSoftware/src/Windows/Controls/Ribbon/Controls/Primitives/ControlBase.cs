@@ -196,6 +196,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			control.CoerceValue(ImageSourceLargeProperty);
 			control.CoerceValue(ImageSourceSmallProperty);
 			control.CoerceValue(LabelProperty);
+			ScreenTipService.CoerceScreenTipValues(control);
 			control.UpdateCanExecute();
 		}
 

@@ -123,6 +123,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			ControlBase.MoveCanExecuteChangedHandler(e, control.canExecuteChangedHandler);
 			control.CoerceValue(CommandParameterProperty);
 			control.CoerceValue(LabelProperty);
+			ScreenTipService.CoerceScreenTipValues(control);
 			control.UpdateCanExecute();
 		}
 
