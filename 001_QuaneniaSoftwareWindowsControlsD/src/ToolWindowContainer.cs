@@ -114,13 +114,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private void OnTitleBarRaftDragFinished(object sender, DockingPreviewEventArgs e) {
 			DockSite dockSite = DockSite;
 			if ((dockSite != null) && (dragAdapter != null)) {
-				// As for a tab, a drop that did not leave the title bar (a click) moves nothing
-				if (!e.Cancel && !VisualTreeHelperExtended.IsMouseOver(titleBar, e.MouseEventArgs)) {
+				if (!e.Cancel) {
 					DockTarget target = dockSite.UpdateTarget(this, dragAdapter, e.MouseEventArgs);
 					IDockTarget dockTarget = target.GetTarget() as IDockTarget;
 					if ((target.GetDirection() != Direction.None) && (dockTarget != null))
 						dockSite.DockWindow(this, dockTarget, target.GetDirection());
-					else
+					// As for a tab, a drop that did not leave the title bar (a click) floats nothing
+					else if (!VisualTreeHelperExtended.IsMouseOver(titleBar, e.MouseEventArgs))
 						dockSite.ProcessDropTarget(this, true, ((IPreviewWindow)sender).Location, true);
 				}
 				dockSite.ClearPreviewHosts();
