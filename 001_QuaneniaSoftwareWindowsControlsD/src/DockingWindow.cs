@@ -471,6 +471,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				oldElement.IsKeyboardFocusWithinChanged -= OnContentIsKeyboardFocusWithinChanged;
 			if (newContent is UIElement newElement)
 				newElement.IsKeyboardFocusWithinChanged += OnContentIsKeyboardFocusWithinChanged;
+
+			// The container shows the content of its selected window, also when the content changes after the window was selected
+			DockingWindowContainer container = ParentContainer;
+			if ((container != null) && (container.SelectedWindow == this))
+				container.OnSelectedWindowChanged();
 		}
 
 		private void OnContentIsKeyboardFocusWithinChanged(object sender, DependencyPropertyChangedEventArgs e) {
@@ -491,7 +496,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			private readonly DockingWindow[] windows;
 
 			public LastFocusedDateTimeComparer(DockingWindow[] windows) {
-				this.windows = windows;
+				// A copy: the callers sort the array they pass, so its positions change during the sort
+				this.windows = (DockingWindow[])windows.Clone();
 			}
 
 			public int Compare(DockingWindow x, DockingWindow y) {

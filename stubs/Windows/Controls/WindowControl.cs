@@ -67,10 +67,8 @@ namespace QuaneniaSoftware.Windows.Controls {
 		public static readonly DependencyProperty WindowStyleProperty = DependencyProperty.Register("WindowStyle", typeof(WindowStyle), typeof(WindowControl),
 			new FrameworkPropertyMetadata(WindowStyle.SingleBorderWindow));
 
-		/// <summary>
-		/// Identifies the <see cref="TitleBarContextMenuOpening"/> routed event.
-		/// </summary>
-		public static readonly RoutedEvent TitleBarContextMenuOpeningEvent = EventManager.RegisterRoutedEvent("TitleBarContextMenuOpening", RoutingStrategy.Bubble,
+		// The routed event of the title bar context menu (so that a handler's Handled is kept)
+		private static readonly RoutedEvent TitleBarContextMenuOpeningEvent = EventManager.RegisterRoutedEvent("TitleBarContextMenuOpening", RoutingStrategy.Bubble,
 			typeof(EventHandler<ContextMenuItemRoutedEventArgs>), typeof(WindowControl));
 
 		/// <summary>
@@ -78,14 +76,6 @@ namespace QuaneniaSoftware.Windows.Controls {
 		/// </summary>
 		public WindowControl() {
 			this.UpdateDropShadow();
-		}
-
-		/// <summary>
-		/// Occurs when the title bar is right-clicked; a handler may supply or replace the menu.
-		/// </summary>
-		public event EventHandler<ContextMenuItemRoutedEventArgs> TitleBarContextMenuOpening {
-			add { this.AddHandler(TitleBarContextMenuOpeningEvent, value); }
-			remove { this.RemoveHandler(TitleBarContextMenuOpeningEvent, value); }
 		}
 
 		/// <summary>
@@ -249,7 +239,7 @@ namespace QuaneniaSoftware.Windows.Controls {
 		}
 
 		/// <summary>
-		/// Called when the title bar context menu is opening; raises <see cref="TitleBarContextMenuOpening"/>.
+		/// Called when the title bar context menu is opening; raises the title bar context menu routed event.
 		/// Unless handled, the menu in <c>e.Item</c> is shown afterwards.
 		/// </summary>
 		/// <param name="e">A <see cref="ContextMenuItemRoutedEventArgs"/> that contains event data.</param>

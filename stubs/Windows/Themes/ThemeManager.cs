@@ -51,28 +51,6 @@ namespace QuaneniaSoftware.Windows.Themes {
 		}
 
 		/// <summary>
-		/// Gets the theme name of an element.
-		/// </summary>
-		/// <param name="obj">The element.</param>
-		/// <returns>The theme name, or null for the current Windows theme.</returns>
-		public static string GetTheme(DependencyObject obj) {
-			if (obj == null)
-				throw new ArgumentNullException(nameof(obj));
-			return (string)obj.GetValue(ThemeProperty);
-		}
-
-		/// <summary>
-		/// Sets the theme name of an element.
-		/// </summary>
-		/// <param name="obj">The element.</param>
-		/// <param name="value">The theme name, or null for the current Windows theme.</param>
-		public static void SetTheme(DependencyObject obj, string value) {
-			if (obj == null)
-				throw new ArgumentNullException(nameof(obj));
-			obj.SetValue(ThemeProperty, value);
-		}
-
-		/// <summary>
 		/// Registers the <see cref="ThemedResourceDictionary"/> type that holds the resources of a group for a theme.
 		/// </summary>
 		/// <param name="themeName">The theme name, e.g. a <see cref="CommonThemeName"/> as text.</param>

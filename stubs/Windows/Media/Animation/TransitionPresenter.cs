@@ -52,7 +52,7 @@ namespace QuaneniaSoftware.Windows.Media.Animation {
 			new FrameworkPropertyMetadata(null));
 
 		/// <summary>
-		/// Identifies the <see cref="TransitionCompleted"/> routed event.
+		/// Identifies the routed event raised when a change of <see cref="Content"/> has completed.
 		/// </summary>
 		public static readonly RoutedEvent TransitionCompletedEvent = EventManager.RegisterRoutedEvent("TransitionCompleted", RoutingStrategy.Bubble,
 			typeof(RoutedPropertyChangedEventHandler<object>), typeof(TransitionPresenter));
@@ -64,14 +64,6 @@ namespace QuaneniaSoftware.Windows.Media.Animation {
 			this.DefaultDuration = new Duration(TimeSpan.FromMilliseconds(300));
 			this.DefaultMode = TransitionMode.Normal;
 			this.AddVisualChild(contentPresenter);
-		}
-
-		/// <summary>
-		/// Occurs when a change of <see cref="Content"/> has completed.
-		/// </summary>
-		public event RoutedPropertyChangedEventHandler<object> TransitionCompleted {
-			add { this.AddHandler(TransitionCompletedEvent, value); }
-			remove { this.RemoveHandler(TransitionCompletedEvent, value); }
 		}
 
 		/// <summary>

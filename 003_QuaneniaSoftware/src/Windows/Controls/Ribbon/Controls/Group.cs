@@ -711,5 +711,11 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 			base.OnMouseLeftButtonDown(e);
 		}
+
+		/// <summary>
+		/// Keeps the group and its items enabled: the command is the dialog launcher's, whose button follows it.
+		/// </summary>
+		protected override void UpdateCanExecute() {
+		}
 	}
 }

@@ -257,6 +257,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 				ribbon = instance.Parent as Ribbon;
 			else
 				ribbon = tabStrip.TemplatedParent as Ribbon;
+			// A contextual tab's container owner is its ContextualTabGroup: find the Ribbon through it
+			if ((ribbon == null) && (instance.Parent is ContextualTabGroup))
+				ribbon = ((ContextualTabGroup)instance.Parent).Parent as Ribbon;
 			if (ribbon != null)
 				ribbon.InvalidateMinimizedTabStrip();
 		}
