@@ -103,6 +103,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
                     container = new SplitContainer();
                     container.Orientation = (isHorizontal ? Orientation.Horizontal : Orientation.Vertical);
                     Size size = GetControlSize(target);
+                    SetControlSize(container, size);
 
                     ReplaceInParent(container, target);
                     container.AppendChild(target as FrameworkElement, size);
