@@ -90,7 +90,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 			if (((this.ActiveWindow != null)
 						&& ((!(this.ActiveWindow.IsOpen))
-							|| (!(this.ActiveWindow.IsKeyboardFocusWithin))))) {
+							|| (!((this.ActiveWindow.Content as UIElement)?.IsKeyboardFocusWithin ?? false))))) {
 				this.ActiveWindow = null;
 			}
 		}
@@ -133,8 +133,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					}
 					
 					// Raise WindowClosed event
-					this.RaiseEvent(new DockingWindowEventArgs(window, WindowClosedEvent, this));
 					window.LastCloseReason = reason;
+					this.RaiseEvent(new DockingWindowEventArgs(window, WindowClosedEvent, this));
 
 					// Check to see if document windows should be destroyed when closed
 					if (this.AreDocumentWindowsDestroyedOnClose) {

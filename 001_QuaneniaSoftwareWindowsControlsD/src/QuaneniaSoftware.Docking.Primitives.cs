@@ -310,7 +310,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
         // Close
         MenuItem menuItemCloseWindow = new MenuItem();
         menuItemCloseWindow.Command = DockingCommands.CloseWindow;
-        menuItemCloseWindow.CommandTarget = (contentPlaceholder != null ? contentPlaceholder : toolWindow);
+        menuItemCloseWindow.CommandTarget = (contentPlaceholder is DockingWindowContainer ? contentPlaceholder : e.Window);
         e.ContextMenu.Items.Add(menuItemCloseWindow);
 
         // Add move commands

@@ -231,9 +231,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Automation.Peers {
 		protected override string GetNameCore() {
 			String name = base.GetNameCore();
 			if (String.IsNullOrEmpty(name)) {
-				ScreenTip superTooltip = this.Owner as ScreenTip;
+				IHasLabel superTooltip = this.Owner as IHasLabel;
 				if (superTooltip != null) {
-					string label = superTooltip.Header as string;
+					string label = superTooltip.Label;
 					if (label != null)
 						return label;
 				}
