@@ -69,6 +69,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 
 		/// <summary>
+		/// Measures the items, asking for no more than the available width so that the rest scrolls.
+		/// </summary>
+		protected override Size MeasureOverride(Size constraint) {
+			Size size = base.MeasureOverride(constraint);
+			return new Size(Math.Min(size.Width, constraint.Width), size.Height);
+		}
+
+		/// <summary>
 		/// Offsets the items by the scroll offset.
 		/// </summary>
 		protected override Size ArrangeOverride(Size arrangeBounds) {
