@@ -40,7 +40,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
             ThemeProperty = ThemeManager.ThemeProperty.AddOwner(typeof(ExpanderBar));
 
             IsTabStopProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(false));
-            ItemsControl.ItemsPanelProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(new ItemsPanelTemplate(new FrameworkElementFactory(typeof(StackPanel)))));
+            ItemsControl.ItemsPanelProperty.OverrideMetadata(typeof(ExplorerBar), new FrameworkPropertyMetadata(new ItemsPanelTemplate(new FrameworkElementFactory(typeof(StackPanel)))));
             FocusableProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(false));
             SnapsToDevicePixelsProperty.OverrideMetadata(typeof(ExpanderBar), new FrameworkPropertyMetadata(true));
 

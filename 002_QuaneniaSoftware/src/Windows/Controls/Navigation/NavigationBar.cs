@@ -57,7 +57,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
     /// <summary>Identifies the <see cref="IsPopupOpen"/> dependency property.</summary>
     public static readonly DependencyProperty IsPopupOpenProperty = DependencyProperty.Register("IsPopupOpen", typeof(bool), typeof(NavigationBar), new FrameworkPropertyMetadata(false, new PropertyChangedCallback(NavigationBar.OnIsPopupOpenChanged)));
     /// <summary>Identifies the <see cref="MaxLargePaneCount"/> dependency property.</summary>
-    public static readonly DependencyProperty MaxLargePaneCountProperty = DependencyProperty.Register("MaxLargePaneCount", typeof(int), typeof(NavigationBar), new FrameworkPropertyMetadata(5, new PropertyChangedCallback(NavigationBar.OnMaxLargePaneCountChanged)), ValidateInt32IsPositive);
+    public static readonly DependencyProperty MaxLargePaneCountProperty = DependencyProperty.Register("MaxLargePaneCount", typeof(int), typeof(NavigationBar), new FrameworkPropertyMetadata(5, new PropertyChangedCallback(NavigationBar.OnMaxLargePaneCountChanged)), ValidationHelper.ValidateDoubleIsPositive);
     /// <summary>Identifies the <see cref="MaxPopupHeight"/> dependency property.</summary>
     public static readonly DependencyProperty MaxPopupHeightProperty = MaxPopupHeightPropertyKey.DependencyProperty;
     /// <summary>Identifies the <see cref="MinimizesLeft"/> dependency property.</summary>
@@ -151,10 +151,6 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
     private static object OnCoerceCanExpandMultipleProperty(DependencyObject d,  object baseValue) {
       // This property cannot be true
       return false;
-    }
-
-    private static bool ValidateInt32IsPositive(object value) {
-      return ValidationHelper.ValidateInt32IsGreaterThanOrEqual(value, 0);
     }
 
     private static object OnCoerceHeaderFontSize(DependencyObject d, object value) {

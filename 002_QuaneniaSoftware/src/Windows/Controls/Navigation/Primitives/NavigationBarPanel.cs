@@ -20,9 +20,9 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 		private Border panesRootBorder;
 		private NavigationBarCustomizeButton visibleChildrenMenu;
 
-		private static readonly DependencyPropertyKey largePaneCountPropertyKey = DependencyProperty.RegisterReadOnly("LargePaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(ValidateInt32IsPositive));
+		private static readonly DependencyPropertyKey largePaneCountPropertyKey = DependencyProperty.RegisterReadOnly("LargePaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPositive));
 		private static readonly DependencyPropertyKey paneHeightPropertyKey = DependencyProperty.RegisterReadOnly("PaneHeight", typeof(double), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0.0), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPositive));
-		private static readonly DependencyPropertyKey smallPaneCountPropertyKey = DependencyProperty.RegisterReadOnly("SmallPaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(ValidateInt32IsPositive));
+		private static readonly DependencyPropertyKey smallPaneCountPropertyKey = DependencyProperty.RegisterReadOnly("SmallPaneCount", typeof(int), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPositive));
 		private static readonly DependencyPropertyKey smallPaneWidthPropertyKey = DependencyProperty.RegisterReadOnly("SmallPaneWidth", typeof(double), typeof(NavigationBarPanel), new FrameworkPropertyMetadata(0.0), new ValidateValueCallback(ValidationHelper.ValidateDoubleIsPositive));
 
 		/// <summary>Identifies the LargePaneCount dependency property</summary>
@@ -37,10 +37,6 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 		/// Initializes the <see cref="NavigationBarPanel"/> class.
 		/// </summary>
 		static NavigationBarPanel() {
-		}
-
-		private static bool ValidateInt32IsPositive(object value) {
-			return ValidationHelper.ValidateInt32IsGreaterThanOrEqual(value, 0);
 		}
 
 		/// <summary>
