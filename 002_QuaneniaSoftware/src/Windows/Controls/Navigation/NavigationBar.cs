@@ -21,10 +21,12 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
   /// </summary>
   [TemplatePart(Name = "PART_ContentArea", Type = typeof(UIElement))]
   [TemplatePart(Name = "PART_Splitter", Type = typeof(NavigationBarSplitter))]
+  [TemplatePart(Name = "PART_ResizeGrip", Type = typeof(Thumb))]
   public class NavigationBar : ExpanderBar {
 
     private const string PART_ContentArea = "PART_ContentArea";
     private const string PART_Splitter = "PART_Splitter";
+    private const string PART_ResizeGrip = "PART_ResizeGrip";
 
     /// <summary>Identifies the <see cref="CustomizeButtonClick"/> routed event.</summary>
     public static readonly RoutedEvent CustomizeButtonClickEvent = EventManager.RegisterRoutedEvent("CustomizeButtonClick", RoutingStrategy.Bubble, typeof(EventHandler<ContextMenuItemRoutedEventArgs>), typeof(NavigationBar));
@@ -387,6 +389,10 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
       _splitter = this.Splitter;
       if (_splitter != null)
         _splitter.DragDelta += new DragDeltaEventHandler(this.OnSplitterDragDelta);
+
+      Thumb resizeGrip = this.GetTemplateChild(PART_ResizeGrip) as Thumb;
+      if (resizeGrip != null)
+        resizeGrip.DragDelta += new DragDeltaEventHandler(this.OnResizeGripDragDelta);
     }
 
     /// <summary>
@@ -562,6 +568,14 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
     /// </summary>
     private NavigationBarPanel Panel {
       get { return (NavigationBarPanel)VisualTreeHelperExtended.GetFirstDescendant(this, typeof(NavigationBarPanel)); }
+    }
+
+    private void OnResizeGripDragDelta(object sender, DragDeltaEventArgs e) {
+      // Resize the popup's content border, keeping the grip itself in view
+      Thumb resizeGrip = (Thumb)sender;
+      FrameworkElement popupBorder = (FrameworkElement)VisualTreeHelperExtended.GetAncestor(resizeGrip, typeof(Border));
+      popupBorder.Width = Math.Max(resizeGrip.ActualWidth, popupBorder.ActualWidth + e.HorizontalChange);
+      popupBorder.Height = Math.Max(resizeGrip.ActualHeight, popupBorder.ActualHeight + e.VerticalChange);
     }
 
     private void OnSplitterDragDelta(object sender, DragDeltaEventArgs e) {
