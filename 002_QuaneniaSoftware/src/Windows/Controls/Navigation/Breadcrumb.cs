@@ -75,8 +75,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation {
         /// <summary>Identifies the <see cref="SelectedItem"/> dependency property.</summary>
         public static readonly DependencyProperty SelectedItemProperty = SelectedItemPropertyKey.DependencyProperty;
 
-        // The number of items kept after the selected item when an ancestor of it is selected
-        private const int TailItemCount = 0;
+        // The number of items kept (as tail items) after the selected item when an ancestor of it is selected: all of them
+        private const int TailItemCount = int.MaxValue;
 
         // Members
         private bool autoOpenPopups;

@@ -1007,6 +1007,10 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 
 		private void UpdateExpandedContainer()
 		{
+			if (ExpandedContainer != null)
+			{
+				ExpandedContainer.ExpandedItem = null;
+			}
 			BreadcrumbItem breadcrumbItem = PrepareContainer(this, ExpandedItem);
 			SetValue(ExpandedContainerPropertyKey, breadcrumbItem);
 		}
