@@ -112,6 +112,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 
                 // Update properties
                 base.PopupMenu = popupMenu;
+                PopupMenu.HorizontalOffset = (double)GetValue(Breadcrumb.MenuHorizontalOffsetProperty);
+                PopupMenu.VerticalOffset = (double)GetValue(Breadcrumb.MenuVerticalOffsetProperty);
 
                 // Hook the PopupMenu events
                 PopupMenu.LostMouseCapture += new MouseEventHandler(this.PopupMenu_LostMouseCapture);
