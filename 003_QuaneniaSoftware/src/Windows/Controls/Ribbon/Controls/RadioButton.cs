@@ -134,8 +134,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 		/// Called by the button base when it is clicked and on a key press that would invoke a click.
 		/// </summary>
 		protected internal virtual void OnToggle() {
-			// A radio button is checked by a click; it is never unchecked by one
-			this.IsChecked = true;
+			bool? isChecked = this.IsChecked;
+			if (isChecked.GetValueOrDefault()) {
+				if (this.IsThreeState)
+					this.IsChecked = null;
+				else
+					this.IsChecked = false;
+			} else
+				this.IsChecked = (isChecked != null);
 		}
 
 		/// <summary>
