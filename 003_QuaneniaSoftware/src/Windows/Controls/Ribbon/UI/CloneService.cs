@@ -288,6 +288,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 				var valueSourceInfo = DependencyPropertyHelper.GetValueSource(source, dpd.DependencyProperty);
 				if (valueSourceInfo.BaseValueSource != BaseValueSource.Local) continue;
 
+				// Leave out the size and context that the source's group gave it: the clone takes its own where it is placed
+				if ((dpd.DependencyProperty == RibbonControlService.VariantSizeProperty) || (dpd.DependencyProperty == RibbonControlService.ContextProperty)) continue;
+
 				// Copy the update values to the cloned destination
 				if (dpd.IsReadOnly) continue;
 
