@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Controls;
@@ -192,12 +193,17 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			if (control.canExecuteChangedHandler == null)
 				control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
 			ControlBase.MoveCanExecuteChangedHandler(e, control.canExecuteChangedHandler);
+			ControlBase.MoveCommandPropertyChangedHandler(e, control.OnCommandValuesChanged);
 			control.CoerceValue(CommandParameterProperty);
-			control.CoerceValue(ImageSourceLargeProperty);
-			control.CoerceValue(ImageSourceSmallProperty);
-			control.CoerceValue(LabelProperty);
-			ScreenTipService.CoerceScreenTipValues(control);
+			control.OnCommandValuesChanged(control, null);
 			control.UpdateCanExecute();
+		}
+
+		private void OnCommandValuesChanged(object sender, PropertyChangedEventArgs e) {
+			this.CoerceValue(ImageSourceLargeProperty);
+			this.CoerceValue(ImageSourceSmallProperty);
+			this.CoerceValue(LabelProperty);
+			ScreenTipService.CoerceScreenTipValues(this);
 		}
 
 		private void OnCanExecuteChanged(object sender, EventArgs e) {
@@ -216,6 +222,20 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				oldCommand.CanExecuteChanged -= handler;
 			if (newCommand != null)
 				newCommand.CanExecuteChanged += handler;
+		}
+
+		/// <summary>
+		/// Moves a command source's handler of the command's <see cref="INotifyPropertyChanged.PropertyChanged"/> (label, images, screen tip) from its old command to its new one.
+		/// </summary>
+		/// <param name="e">The event data of the change of the command.</param>
+		/// <param name="handler">The handler.</param>
+		internal static void MoveCommandPropertyChangedHandler(DependencyPropertyChangedEventArgs e, EventHandler<PropertyChangedEventArgs> handler) {
+			IRibbonCommandUIProvider oldProvider = RibbonCommandUIManager.GetProvider((ICommand)e.OldValue);
+			IRibbonCommandUIProvider newProvider = RibbonCommandUIManager.GetProvider((ICommand)e.NewValue);
+			if (oldProvider != null)
+				PropertyChangedEventManager.RemoveHandler(oldProvider, handler, string.Empty);
+			if (newProvider != null)
+				PropertyChangedEventManager.AddHandler(newProvider, handler, string.Empty);
 		}
 
 		private static void OnContextPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {

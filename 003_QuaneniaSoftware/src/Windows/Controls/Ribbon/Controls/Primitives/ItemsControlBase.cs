@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Automation.Peers;
 using System.Windows.Controls;
@@ -121,10 +122,15 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			if (control.canExecuteChangedHandler == null)
 				control.canExecuteChangedHandler = new EventHandler(control.OnCanExecuteChanged);
 			ControlBase.MoveCanExecuteChangedHandler(e, control.canExecuteChangedHandler);
+			ControlBase.MoveCommandPropertyChangedHandler(e, control.OnCommandValuesChanged);
 			control.CoerceValue(CommandParameterProperty);
-			control.CoerceValue(LabelProperty);
-			ScreenTipService.CoerceScreenTipValues(control);
+			control.OnCommandValuesChanged(control, null);
 			control.UpdateCanExecute();
+		}
+
+		private void OnCommandValuesChanged(object sender, PropertyChangedEventArgs e) {
+			this.CoerceValue(LabelProperty);
+			ScreenTipService.CoerceScreenTipValues(this);
 		}
 
 		private void OnCanExecuteChanged(object sender, EventArgs e) {
