@@ -6,6 +6,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
+using QuaneniaSoftware.Windows.Controls.Ribbon.Controls;
 
 namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 	/// <summary>
@@ -133,6 +134,23 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 					return current;
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Closes the open popups that hold the specified element, the application menu included, after a command ran from it.
+		/// </summary>
+		/// <param name="element">The element whose command ran.</param>
+		internal static void CloseOwningPopups(DependencyObject element) {
+			for (var owner = GetEffectiveOpenPopupOwnerForChild(element); owner != null; owner = GetEffectiveOpenPopupOwnerForChild(owner))
+				Current.ClosePopup((IPopupControl)owner, PopupCloseReason.Unknown);
+
+			// The application menu shows in a popup of the ribbon's template, open while IsBackstageOpen is set
+			for (var current = element; current != null; current = GetUIParent(current)) {
+				if (current is ApplicationMenu) {
+					Ribbon.SetIsBackstageOpen(current, false);
+					break;
+				}
+			}
 		}
 
 		/// <summary>

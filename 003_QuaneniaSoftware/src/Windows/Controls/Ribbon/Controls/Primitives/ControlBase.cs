@@ -256,7 +256,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		}
 
 		/// <summary>
-		/// Raises the <see cref="Click"/> event on a command source and executes its command.
+		/// Raises the <see cref="Click"/> event on a command source and executes its command, then closes the ribbon popups that hold the source.
 		/// </summary>
 		/// <param name="source">The command source.</param>
 		/// <param name="e">The <see cref="ExecuteRoutedEventArgs"/> instance containing the event data.</param>
@@ -265,6 +265,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			e.Source = source;
 			source.RaiseEvent(e);
 			RibbonCommand.Execute((ICommandSource)source);
+			// A commit made as the keyboard focus leaves the control keeps the popups open
+			if (e.Reason != ExecuteReason.LostKeyboardFocus)
+				PopupControlService.CloseOwningPopups(source);
 		}
 
 		/// <summary>
