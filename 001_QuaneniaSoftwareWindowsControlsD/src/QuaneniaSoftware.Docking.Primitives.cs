@@ -1,6 +1,7 @@
 using QuaneniaSoftware.Products.Docking;
 using QuaneniaSoftware.Windows.Controls.Docking.Primitives;
 using QuaneniaSoftware.Windows.Controls.Docking.Switching;
+using QuaneniaSoftware.Windows.Media.Animation;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -689,8 +690,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			return null;
 		}
 
-		#region Added members
-
 		/// <summary>
 		/// Gets or sets the content of the <see cref="DockSite"/>: the layout of splits, tool window containers and the <see cref="Workspace"/>.  This is a dependency property.
 		/// </summary>
@@ -838,6 +837,142 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		public bool ToolWindowsHaveTitleBars {
 			get { return (bool)this.GetValue(ToolWindowsHaveTitleBarsProperty); }
 			set { this.SetValue(ToolWindowsHaveTitleBarsProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can attach to other tool windows.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsAttach {
+			get { return (bool)this.GetValue(CanToolWindowsAttachProperty); }
+			set { this.SetValue(CanToolWindowsAttachProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can be closed.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsClose {
+			get { return (bool)this.GetValue(CanToolWindowsCloseProperty); }
+			set { this.SetValue(CanToolWindowsCloseProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can dock at the bottom of a target.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsDockBottom {
+			get { return (bool)this.GetValue(CanToolWindowsDockBottomProperty); }
+			set { this.SetValue(CanToolWindowsDockBottomProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can dock at the left of a target.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsDockLeft {
+			get { return (bool)this.GetValue(CanToolWindowsDockLeftProperty); }
+			set { this.SetValue(CanToolWindowsDockLeftProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can dock at the right of a target.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsDockRight {
+			get { return (bool)this.GetValue(CanToolWindowsDockRightProperty); }
+			set { this.SetValue(CanToolWindowsDockRightProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can dock at the top of a target.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsDockTop {
+			get { return (bool)this.GetValue(CanToolWindowsDockTopProperty); }
+			set { this.SetValue(CanToolWindowsDockTopProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows can be dragged.  This is a dependency property.
+		/// </summary>
+		public bool CanToolWindowsDrag {
+			get { return (bool)this.GetValue(CanToolWindowsDragProperty); }
+			set { this.SetValue(CanToolWindowsDragProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the template used to display the content.  This is a dependency property.
+		/// </summary>
+		public DataTemplate ContentTemplate {
+			get { return this.GetValue(ContentTemplateProperty) as DataTemplate; }
+			set { this.SetValue(ContentTemplateProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the selector of the template used to display the content.  This is a dependency property.
+		/// </summary>
+		public DataTemplateSelector ContentTemplateSelector {
+			get { return this.GetValue(ContentTemplateSelectorProperty) as DataTemplateSelector; }
+			set { this.SetValue(ContentTemplateSelectorProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the delay before an inactive rafting window fades.  This is a dependency property.
+		/// </summary>
+		public Duration InactiveRaftingWindowFadeDelay {
+			get { return (Duration)this.GetValue(InactiveRaftingWindowFadeDelayProperty); }
+			set { this.SetValue(InactiveRaftingWindowFadeDelayProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the duration of the fade of an inactive rafting window.  This is a dependency property.
+		/// </summary>
+		public Duration InactiveRaftingWindowFadeDuration {
+			get { return (Duration)this.GetValue(InactiveRaftingWindowFadeDurationProperty); }
+			set { this.SetValue(InactiveRaftingWindowFadeDurationProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the opacity to which an inactive rafting window fades.  This is a dependency property.
+		/// </summary>
+		public double InactiveRaftingWindowFadeOpacity {
+			get { return (double)this.GetValue(InactiveRaftingWindowFadeOpacityProperty); }
+			set { this.SetValue(InactiveRaftingWindowFadeOpacityProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether inactive rafting windows fade.  This is a dependency property.
+		/// </summary>
+		public bool IsInactiveRaftingWindowFadeEnabled {
+			get { return (bool)this.GetValue(IsInactiveRaftingWindowFadeEnabledProperty); }
+			set { this.SetValue(IsInactiveRaftingWindowFadeEnabledProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the size of the splitters between docked elements.  This is a dependency property.
+		/// </summary>
+		public double SplitterSize {
+			get { return (double)this.GetValue(SplitterSizeProperty); }
+			set { this.SetValue(SplitterSizeProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the name of the theme applied to the docking controls.  This is a dependency property.
+		/// </summary>
+		public string Theme {
+			get { return this.GetValue(ThemeProperty) as string; }
+			set { this.SetValue(ThemeProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets whether tool windows have an options menu.  This is a dependency property.
+		/// </summary>
+		public bool ToolWindowsHaveOptions {
+			get { return (bool)this.GetValue(ToolWindowsHaveOptionsProperty); }
+			set { this.SetValue(ToolWindowsHaveOptionsProperty, value); }
+		}
+
+		/// <summary>
+		/// Gets or sets the selector of the transition shown when the selected tool window changes.  This is a dependency property.
+		/// </summary>
+		public TransitionSelector ToolWindowTransitionSelector {
+			get { return this.GetValue(ToolWindowTransitionSelectorProperty) as TransitionSelector; }
+			set { this.SetValue(ToolWindowTransitionSelectorProperty, value); }
 		}
 
 		/// <summary>
@@ -1205,8 +1340,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		protected override AutomationPeer OnCreateAutomationPeer() {
 			return new DockSiteAutomationPeer(this);
 		}
-
-		#endregion
 
 		#region Command handlers
 
