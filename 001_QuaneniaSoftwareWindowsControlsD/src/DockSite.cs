@@ -90,7 +90,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 			if (((this.ActiveWindow != null)
 						&& ((!(this.ActiveWindow.IsOpen))
-							|| (!((this.ActiveWindow.Content as UIElement)?.IsKeyboardFocusWithin ?? false))))) {
+							|| (!(this.ActiveWindow.IsFocusWithin))))) {
 				this.ActiveWindow = null;
 			}
 		}

@@ -16,6 +16,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		private DragContext context;
 		private WeakReference focusedElement;
+		private bool isActive;
 		private readonly bool isContainerForItem;
 		private DockingWindowState? state;
 
@@ -272,6 +273,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				window.RaiseEvent(new RoutedEventArgs(Selector.SelectedEvent, window));
 			else
 				window.RaiseEvent(new RoutedEventArgs(Selector.UnselectedEvent, window));
+			window.UpdateIsActive();
 		}
 
 		/// <summary>
@@ -436,7 +438,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Gets the date and time the content of the <see cref="DockingWindow"/> last had the keyboard focus.
+		/// Gets the date and time the <see cref="DockingWindow"/> last became active.
 		/// </summary>
 		public DateTime LastFocusedDateTime { get; private set; }
 
@@ -478,9 +480,36 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				container.OnSelectedWindowChanged();
 		}
 
-		private void OnContentIsKeyboardFocusWithinChanged(object sender, DependencyPropertyChangedEventArgs e) {
+		private void OnContentIsKeyboardFocusWithinChanged(object sender, DependencyPropertyChangedEventArgs e) => UpdateIsActive();
+
+		/// <summary>
+		/// Follows the keyboard focus within the window to activate and deactivate it in its <see cref="DockSite"/>.
+		/// </summary>
+		/// <param name="e">Event data.</param>
+		protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e) {
+			base.OnIsKeyboardFocusWithinChanged(e);
+			UpdateIsActive();
+		}
+
+		/// <summary>
+		/// Gets whether the keyboard focus is within the <see cref="DockingWindow"/>, or within its container with the window selected.
+		/// </summary>
+		internal bool IsFocusWithin {
+			get {
+				DockingWindowContainer container = ParentContainer;
+				return IsKeyboardFocusWithin || (IsSelected && (container != null) && container.IsKeyboardFocusWithin);
+			}
+		}
+
+		/// <summary>
+		/// Activates or deactivates the window in its <see cref="DockSite"/> when <see cref="IsFocusWithin"/> changes, whatever its content.
+		/// </summary>
+		internal void UpdateIsActive() {
+			if (IsFocusWithin == isActive)
+				return;
+			isActive = !isActive;
 			DockSite dockSite = DockSite;
-			if ((bool)e.NewValue) {
+			if (isActive) {
 				LastFocusedDateTime = DateTime.Now;
 				if (dockSite != null)
 					dockSite.RaiseEvent(new DockingWindowEventArgs(this, DockSite.WindowActivatedEvent, this));

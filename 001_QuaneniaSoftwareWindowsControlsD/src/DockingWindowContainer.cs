@@ -360,6 +360,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="e">Event arguments.</param>
 		protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e) {
 			base.OnIsKeyboardFocusWithinChanged(e);
+			if (this.SelectedWindow != null)
+				this.SelectedWindow.UpdateIsActive();
 			if ((!this.IsKeyboardFocusWithin) && (this.AddContextMenuHandlers()))
 				return;
 			
