@@ -1207,10 +1207,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// Docks an element at a target in the specified direction, and updates the affected hosts and window states.
 		/// </summary>
 		/// <param name="element">The element to dock.</param>
-		/// <param name="target">The target; the <see cref="DockSite"/> itself stands for its dock host.</param>
+		/// <param name="target">The target; the <see cref="DockSite"/> itself stands for its dock host, a window for its container.</param>
 		/// <param name="direction">The direction relative to the target.</param>
 		internal void DockWindow(DependencyObject element, IDockTarget target, Direction direction) {
-			DependencyObject targetElement = (target is DockSite ? this.DockHost : target as DependencyObject);
+			DependencyObject targetElement = (target is DockSite ? this.DockHost : (target is DockingWindow ? ((DockingWindow)target).ParentContainer : target as DependencyObject));
 			DockHostRegistry registry = new DockHostRegistry();
 			registry.RegisterDockHost(element);
 			registry.RegisterDockHost(targetElement);
