@@ -367,6 +367,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			{
 				DockItemEntry entry = null;
 				dockedToolWindows.TryGetValue(window.UniqueId, out entry);
+				// The placeholder the window returns into, if any, keeps its slot no longer
+				dockedToolWindows.Remove(window.UniqueId);
 				DependencyObject target = ResolveWindowTarget(window);
 				if (entry != null)
 				{
@@ -419,6 +421,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 						location = host.Location;
 						if (element == window || (container != null && container.HasSingleWindow))
 						{
+							// The placeholder the window returns into keeps its slot no longer
+							floatingRecords.Remove(window.UniqueId);
 							result = ApplyLayoutChange(window);
 							ReplaceInParent(result, entry);
 							if (host.RaftingWindow == null)
