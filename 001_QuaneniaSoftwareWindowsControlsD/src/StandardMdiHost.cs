@@ -184,7 +184,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if ((window == null) || !Items.Contains(window))
 				return false;
 			SelectedItem = window;
-			return !focus || window.FocusContent();
+			// A document whose content can't take the focus takes it itself (its style makes it focusable), so that it counts as active
+			return !focus || window.FocusContent() || window.Focus();
 		}
 
 		bool IMdiHost.Remove(DockingWindow window) {

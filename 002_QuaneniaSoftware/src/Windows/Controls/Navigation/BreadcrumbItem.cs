@@ -196,7 +196,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		{
 			int num = 13;
 			NavigateButtonClickEvent = EventManager.RegisterRoutedEvent(Module.DecodeString("k\0008Vf0", num), RoutingStrategy.Bubble, typeof(EventHandler<ContextMenuItemRoutedEventArgs>), typeof(BreadcrumbItem));
-			SelectedEvent = EventManager.RegisterRoutedEvent(Module.DecodeString("k\0008Vf0", num), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(BreadcrumbItem));
+			SelectedEvent = Selector.SelectedEvent.AddOwner(typeof(BreadcrumbItem));
 			UnselectedEvent = EventManager.RegisterRoutedEvent(Module.DecodeString("qOykkju", num), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(BreadcrumbItem));
 			ConstrainedWidthPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("e]Kphx|{", num), typeof(double), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(double.NaN));
 			ContainsSelectionPropertyKey = DependencyProperty.RegisterReadOnly(Module.DecodeString("pCKphx|{", num), typeof(bool), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
