@@ -256,9 +256,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		private void InitializeWindowCollections() {
 			this.documentWindows = new DocumentWindowCollection();
-			this.documentWindows.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnToolWindowsChanged);
+			this.documentWindows.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnDocumentWindowsChanged);
 			this.toolWindows = new ToolWindowCollection();
-			this.toolWindows.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnDocumentWindowsChanged);
+			this.toolWindows.CollectionChanged += new NotifyCollectionChangedEventHandler(this.OnToolWindowsChanged);
 		}
 
 		/// <summary>
