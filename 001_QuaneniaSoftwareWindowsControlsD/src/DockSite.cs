@@ -177,6 +177,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 						&& (!(window.IsOpen)))) {
 				eventArgs = new DockingWindowEventArgs(window, WindowOpeningEvent, this);
 				this.RaiseEvent(eventArgs);
+				if (eventArgs.Cancel) {
+					return;
+				}
 				current = this.ActiveWindow;
 				this.DockWindow(window);
 				this.RaiseEvent(new DockingWindowEventArgs(window, WindowOpenedEvent, this));
