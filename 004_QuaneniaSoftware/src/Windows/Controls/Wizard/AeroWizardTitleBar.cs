@@ -150,7 +150,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
                 if (_window != null)
                 {
                     TimeSpan _timeSpan = DateTime.Now.Subtract(lastMouseButtonUpTime);
-                    if ((_timeSpan.TotalMilliseconds < 500.0) && (Math.Abs((double)(mouseDownPosition.X - _position.X)) <= 2.0) && (Math.Abs((double)(mouseDownPosition.Y - _position.Y)) <= 2.0))
+                    if ((_timeSpan.TotalMilliseconds < 500.0) && (Math.Abs(mouseDownPosition.X - _position.X) <= 2.0) && (Math.Abs(mouseDownPosition.Y - _position.Y) <= 2.0))
                     {
                         if (_window.CanClose)
                             _window.Close();
