@@ -1647,8 +1647,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard {
 		protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e) {
 			base.OnItemsChanged(e);
 
-			NotifyCollectionChangedAction action = e.Action;
-			switch (action) {
+			switch (e.Action) {
 				case NotifyCollectionChangedAction.Add:
 
 					// If at design time, we should not collapse new pages
