@@ -39,7 +39,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
         /// <summary>
         /// The current time of the last mouse left button down.
         /// </summary>
-        private DateTime lastMouseButtonUpTime = DateTime.MinValue;
+        private DateTime lastMouseButtonDownTime = DateTime.MinValue;
 
         /// <summary>
         /// The position of the mouse the last time the mouse button was pressed.
@@ -149,7 +149,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
                 GlassWindow _window = Window.GetWindow(this) as GlassWindow;
                 if (_window != null)
                 {
-                    TimeSpan _timeSpan = DateTime.Now.Subtract(lastMouseButtonUpTime);
+                    TimeSpan _timeSpan = DateTime.Now.Subtract(lastMouseButtonDownTime);
                     if ((_timeSpan.TotalMilliseconds < 500.0) && (Math.Abs(mouseDownPosition.X - _position.X) <= 2.0) && (Math.Abs(mouseDownPosition.Y - _position.Y) <= 2.0))
                     {
                         if (_window.CanClose)
@@ -175,7 +175,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
             }
 
             mouseDownPosition = _position;
-            lastMouseButtonUpTime = DateTime.Now;
+            lastMouseButtonDownTime = DateTime.Now;
         }
 
 
