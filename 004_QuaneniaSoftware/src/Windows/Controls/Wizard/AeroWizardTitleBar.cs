@@ -140,7 +140,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
         /// Handles a left button press in the title bar.
         /// </summary>
         /// <param name="e">The event data.</param>
-        private void TitleBar_DoubleClick(MouseButtonEventArgs e)
+        private void TitleBar_MouseLeftButtonDown(MouseButtonEventArgs e)
         {
             Point _position = e.GetPosition(this);
             Image _iconImage = this.IconControl;
@@ -183,7 +183,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
         /// Handles a right click on the title bar.
         /// </summary>
         /// <param name="e">The event data.</param>
-        private void DoubleClickOnIcon(MouseButtonEventArgs e)
+        private void TitleBar_MouseRightButtonUp(MouseButtonEventArgs e)
         {
             GlassWindow window = Window.GetWindow(this) as GlassWindow;
             if (window != null)
@@ -226,7 +226,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
             if (!e.Handled)
             {
                 if (!BrowserInteropHelper.IsBrowserHosted)
-                    this.TitleBar_DoubleClick(e);
+                    this.TitleBar_MouseLeftButtonDown(e);
             }
         }
 
@@ -241,7 +241,7 @@ namespace QuaneniaSoftware.Windows.Controls.Wizard
             if (!e.Handled)
             {
                 if (!BrowserInteropHelper.IsBrowserHosted)
-                    this.DoubleClickOnIcon(e);
+                    this.TitleBar_MouseRightButtonUp(e);
             }
         }
 
