@@ -778,23 +778,23 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 				RemeasureOnLoad = true;
 				return base.MeasureOverride(constraint);
 			}
-			Size size = new Size(23456.0, 23456.0);
+			Size unconstrained = new Size(23456.0, 23456.0);
 			IsInMeasureOverride = true;
 			try
 			{
-				Measure(size);
+				Measure(unconstrained);
 				Size desiredSize = DesiredSizeWithoutMargin;
 				Measure(constraint);
-				Size size2 = DesiredSizeWithoutMargin;
-				if (size2.Width < desiredSize.Width)
+				Size constrainedSize = DesiredSizeWithoutMargin;
+				if (constrainedSize.Width < desiredSize.Width)
 				{
 					IsWidthConstrained = true;
 					ConstrainedWidth = (double.IsInfinity(constraint.Width) ? double.NaN : constraint.Width);
 					UpdateLayout();
 					MeasureWithMargin(constraint);
-					size2 = DesiredSizeWithoutMargin;
+					constrainedSize = DesiredSizeWithoutMargin;
 				}
-				return size2;
+				return constrainedSize;
 			}
 			finally
 			{
@@ -818,9 +818,9 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 		private static void OnIsSelectedPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
 			BreadcrumbItem breadcrumbItem = (BreadcrumbItem)d;
-			bool flag = (bool)e.NewValue;
-			breadcrumbItem.NotifySelectionChanged(flag);
-			if (flag)
+			bool isSelected = (bool)e.NewValue;
+			breadcrumbItem.NotifySelectionChanged(isSelected);
+			if (isSelected)
 			{
 				breadcrumbItem.OnSelected();
 				return;
