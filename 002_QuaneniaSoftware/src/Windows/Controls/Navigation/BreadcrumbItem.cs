@@ -231,8 +231,8 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 			MenuVerticalOffsetProperty = Breadcrumb.MenuVerticalOffsetProperty.AddOwner(typeof(BreadcrumbItem));
 			PathEntryProperty = DependencyProperty.Register(Module.DecodeString("NzTm~Kmpz", num), typeof(string), typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata((PropertyChangedCallback)null));
 			TailIndexProperty = TailIndexPropertyKey.DependencyProperty;
-			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(typeof(BreadcrumbItem)));
-			ToolTipService.IsEnabledProperty.OverrideMetadata(typeof(BreadcrumbItem), (PropertyMetadata)new FrameworkPropertyMetadata(false));
+			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(BreadcrumbItem), new FrameworkPropertyMetadata(typeof(BreadcrumbItem)));
+			ToolTipService.IsEnabledProperty.OverrideMetadata(typeof(BreadcrumbItem), new FrameworkPropertyMetadata(false));
 			CommandManager.RegisterClassCommandBinding(typeof(BreadcrumbItem), new CommandBinding(Breadcrumb.SelectItem, OnSelectItemExecuted));
 		}
 
