@@ -860,8 +860,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 
 		protected virtual void OnSelected()
 		{
-			RoutedEventArgs e = new RoutedEventArgs(SelectedEvent, this);
-			RaiseEvent(e);
+			RaiseEvent(new RoutedEventArgs(SelectedEvent, this));
 		}
 
 		protected virtual void OnSelectItem(ExecutedRoutedEventArgs e)
@@ -881,8 +880,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 
 		protected virtual void OnUnselected()
 		{
-			RoutedEventArgs e = new RoutedEventArgs(UnselectedEvent, this);
-			RaiseEvent(e);
+			RaiseEvent(new RoutedEventArgs(UnselectedEvent, this));
 		}
 
 		protected override void OnVisualParentChanged(DependencyObject oldParent)
@@ -1011,8 +1009,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation
 			{
 				ExpandedContainer.ExpandedItem = null;
 			}
-			BreadcrumbItem breadcrumbItem = PrepareContainer(this, ExpandedItem);
-			SetValue(ExpandedContainerPropertyKey, breadcrumbItem);
+			SetValue(ExpandedContainerPropertyKey, PrepareContainer(this, ExpandedItem));
 		}
 	}
 }
