@@ -48,14 +48,14 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 
 		private CustomPopupPlacement[] GetCustomPopupPlacements(Size popupSize, Size targetSize, Point offset) {
 			if (this.FlowDirection == FlowDirection.LeftToRight) {
-				CustomPopupPlacement placement1 = new CustomPopupPlacement(new Point(targetSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				CustomPopupPlacement placement2 = new CustomPopupPlacement(new Point(-popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				return new CustomPopupPlacement[] { placement1, placement2 };
+				CustomPopupPlacement preferredPlacement = new CustomPopupPlacement(new Point(targetSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				CustomPopupPlacement fallbackPlacement = new CustomPopupPlacement(new Point(-popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				return new CustomPopupPlacement[] { preferredPlacement, fallbackPlacement };
 			}
 			else {
-				CustomPopupPlacement placement1 = new CustomPopupPlacement(new Point(-targetSize.Width - popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				CustomPopupPlacement placement2 = new CustomPopupPlacement(new Point(0d, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
-				return new CustomPopupPlacement[] { placement1, placement2 };
+				CustomPopupPlacement preferredPlacement = new CustomPopupPlacement(new Point(-targetSize.Width - popupSize.Width, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				CustomPopupPlacement fallbackPlacement = new CustomPopupPlacement(new Point(0d, targetSize.Height / 2), PopupPrimaryAxis.Horizontal);
+				return new CustomPopupPlacement[] { preferredPlacement, fallbackPlacement };
 			}
 		}
 
