@@ -150,7 +150,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Themes {
 		/// Gets the resource group.
 		/// </summary>
 		/// <value>The resource group.</value>
-		public override string Group { get { return "Breadcrumb"; } }
+		public override string Group { get { return GroupName; } }
 	}
 
 	/// <summary>
