@@ -74,13 +74,13 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		}
 
 
-		private void PreparePlacements(bool alignPlacementWidths, out Size[] placements, out Size[] placementSizes) {
-			placements = new Size[Math.Min(3, Children.Count)];
+		private void PreparePlacements(bool alignPlacementWidths, out Size[] itemSizes, out Size[] placementSizes) {
+			itemSizes = new Size[Math.Min(3, Children.Count)];
 			placementSizes = new Size[Math.Min(3, Children.Count)];
 
 			var maxPlacementSizeWidth = 0d;
 			for (var x = 0; x < Math.Min(3, Children.Count); x++) {
-				placements[x] = Children[x].DesiredSize;
+				itemSizes[x] = Children[x].DesiredSize;
 				placementSizes[x] = RibbonControlService.GetPlacementSize(Children[x]);
 
 				if (placementSizes[x].Width > 0)
@@ -116,18 +116,18 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 			// Determine orientation
 			var orientation = (ItemVariantSize == VariantSize.Large ? Orientation.Horizontal : Orientation.Vertical);
-			Size[] placements1, placementSizes1;
-			PreparePlacements(orientation == Orientation.Vertical, out placements1, out placementSizes1);
+			Size[] itemSizes, placementSizes;
+			PreparePlacements(orientation == Orientation.Vertical, out itemSizes, out placementSizes);
 
 			if (orientation == Orientation.Horizontal) {
 				for (var x = 0; x < Math.Min(3, Children.Count); x++) {
-					newSize.Width += Math.Max(placementSizes1[x].Width, placements1[x].Width);
+					newSize.Width += Math.Max(placementSizes[x].Width, itemSizes[x].Width);
 
 					var placementHeight = 0d;
-					if (placementSizes1[x].Height > 0)
-						placementHeight = placementSizes1[x].Height + 1;
+					if (placementSizes[x].Height > 0)
+						placementHeight = placementSizes[x].Height + 1;
 
-					newSize.Height = Math.Max(newSize.Height, placementHeight + placements1[x].Height);
+					newSize.Height = Math.Max(newSize.Height, placementHeight + itemSizes[x].Height);
 				}
 			}
 			else {
@@ -135,17 +135,17 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 					case 0:
 						break;
 					case 1:
-						newSize = new Size(placementSizes1[0].Width + placements1[0].Width, placements1[0].Height);
+						newSize = new Size(placementSizes[0].Width + itemSizes[0].Width, itemSizes[0].Height);
 						break;
 					case 2: {
-						var maxHeight = Math.Max(placements1[0].Height, placements1[1].Height);
-						newSize = new Size(Math.Max(placementSizes1[0].Width + placements1[0].Width, placementSizes1[1].Width + placements1[1].Width), 2 * maxHeight);
+						var maxHeight = Math.Max(itemSizes[0].Height, itemSizes[1].Height);
+						newSize = new Size(Math.Max(placementSizes[0].Width + itemSizes[0].Width, placementSizes[1].Width + itemSizes[1].Width), 2 * maxHeight);
 						break;
 					}
 					default: {
-						var maxHeight = Math.Max(Math.Max(placements1[0].Height, placements1[1].Height), placements1[2].Height);
-						newSize = new Size(Math.Max(Math.Max(placementSizes1[0].Width + placements1[0].Width, placementSizes1[1].Width + placements1[1].Width),
-							placementSizes1[2].Width + placements1[2].Width), 3 * maxHeight);
+						var maxHeight = Math.Max(Math.Max(itemSizes[0].Height, itemSizes[1].Height), itemSizes[2].Height);
+						newSize = new Size(Math.Max(Math.Max(placementSizes[0].Width + itemSizes[0].Width, placementSizes[1].Width + itemSizes[1].Width),
+							placementSizes[2].Width + itemSizes[2].Width), 3 * maxHeight);
 						break;
 					}
 				}
@@ -252,19 +252,19 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 			// Determine orientation
 			var orientation = (ItemVariantSize == VariantSize.Large ? Orientation.Horizontal : Orientation.Vertical);
-			Size[] placements1, placementSizes1;
-			PreparePlacements(orientation == Orientation.Vertical, out placements1, out placementSizes1);
+			Size[] itemSizes, placementSizes;
+			PreparePlacements(orientation == Orientation.Vertical, out itemSizes, out placementSizes);
 
 			if (orientation == Orientation.Horizontal) {
 				var left = 0d;
 				for (var x = 0; x < Math.Min(3, Children.Count); x++) {
 					var placementHeight = 0d;
-					if (placementSizes1[x].Height > 0)
-						placementHeight = placementSizes1[x].Height + 1;
+					if (placementSizes[x].Height > 0)
+						placementHeight = placementSizes[x].Height + 1;
 
-					var top = placementHeight + (finalSize.Height - (placementHeight + placements1[x].Height)) / 2;
-					Children[x].Arrange(new Rect(new Point(left, Math.Ceiling(top)), placements1[x]));
-					left += Math.Max(placementSizes1[x].Width, placements1[x].Width);
+					var top = placementHeight + (finalSize.Height - (placementHeight + itemSizes[x].Height)) / 2;
+					Children[x].Arrange(new Rect(new Point(left, Math.Ceiling(top)), itemSizes[x]));
+					left += Math.Max(placementSizes[x].Width, itemSizes[x].Width);
 				}
 
 				maxControlSize = new Size(left, finalSize.Height);
@@ -276,27 +276,27 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 						break;
 					case 1: {
 						// Handle a single item case
-						var top = (RowAlignment == StackPanelRowAlignment.Top ? (heightPlusSpacingHeight - placements1[0].Height) / 2 : (finalSize.Height - placements1[0].Height) / 2);
-						Children[0].Arrange(new Rect(new Point(placementSizes1[0].Width, Math.Ceiling(top)), placements1[0]));
-						maxControlSize = new Size(placementSizes1[0].Width + placements1[0].Width, finalSize.Height);
+						var top = (RowAlignment == StackPanelRowAlignment.Top ? (heightPlusSpacingHeight - itemSizes[0].Height) / 2 : (finalSize.Height - itemSizes[0].Height) / 2);
+						Children[0].Arrange(new Rect(new Point(placementSizes[0].Width, Math.Ceiling(top)), itemSizes[0]));
+						maxControlSize = new Size(placementSizes[0].Width + itemSizes[0].Width, finalSize.Height);
 						break;
 					}
 					case 2: {
 						var top = (RowAlignment == StackPanelRowAlignment.Top ? 0d : Math.Max(0, heightPlusSpacingHeight / 3));
-						Children[0].Arrange(new Rect(new Point(placementSizes1[0].Width, Math.Ceiling(top + (heightPlusSpacingHeight - placements1[0].Height) / 2)), placements1[0]));
-						Children[1].Arrange(new Rect(new Point(placementSizes1[1].Width, Math.Ceiling(top + heightPlusSpacingHeight + top + (heightPlusSpacingHeight - placements1[1].Height) / 2)), placements1[1]));
-						maxControlSize = new Size(Math.Max(placementSizes1[0].Width + placements1[0].Width, placementSizes1[1].Width + placements1[1].Width), finalSize.Height);
+						Children[0].Arrange(new Rect(new Point(placementSizes[0].Width, Math.Ceiling(top + (heightPlusSpacingHeight - itemSizes[0].Height) / 2)), itemSizes[0]));
+						Children[1].Arrange(new Rect(new Point(placementSizes[1].Width, Math.Ceiling(top + heightPlusSpacingHeight + top + (heightPlusSpacingHeight - itemSizes[1].Height) / 2)), itemSizes[1]));
+						maxControlSize = new Size(Math.Max(placementSizes[0].Width + itemSizes[0].Width, placementSizes[1].Width + itemSizes[1].Width), finalSize.Height);
 						break;
 					}
 					default:
 						// Handle 3 items
-						Children[0].Arrange(new Rect(new Point(placementSizes1[0].Width, Math.Ceiling((heightPlusSpacingHeight - placements1[0].Height) / 2)), placements1[0]));
-						Children[1].Arrange(new Rect(new Point(placementSizes1[1].Width, Math.Ceiling(heightPlusSpacingHeight + (heightPlusSpacingHeight - placements1[1].Height) / 2)), placements1[1]));
-						Children[2].Arrange(new Rect(new Point(placementSizes1[2].Width, Math.Ceiling(2 * heightPlusSpacingHeight + (heightPlusSpacingHeight - placements1[2].Height) / 2)), placements1[2]));
+						Children[0].Arrange(new Rect(new Point(placementSizes[0].Width, Math.Ceiling((heightPlusSpacingHeight - itemSizes[0].Height) / 2)), itemSizes[0]));
+						Children[1].Arrange(new Rect(new Point(placementSizes[1].Width, Math.Ceiling(heightPlusSpacingHeight + (heightPlusSpacingHeight - itemSizes[1].Height) / 2)), itemSizes[1]));
+						Children[2].Arrange(new Rect(new Point(placementSizes[2].Width, Math.Ceiling(2 * heightPlusSpacingHeight + (heightPlusSpacingHeight - itemSizes[2].Height) / 2)), itemSizes[2]));
 
-						maxControlSize = new Size(Math.Max(Math.Max(placementSizes1[0].Width + placements1[0].Width,
-							placementSizes1[1].Width + placements1[1].Width), placementSizes1[2].Width +
-							placements1[2].Width), finalSize.Height);
+						maxControlSize = new Size(Math.Max(Math.Max(placementSizes[0].Width + itemSizes[0].Width,
+							placementSizes[1].Width + itemSizes[1].Width), placementSizes[2].Width +
+							itemSizes[2].Width), finalSize.Height);
 						break;
 				}
 			}
@@ -351,20 +351,20 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 			// Determine orientation
 			var orientation = (ItemVariantSize == VariantSize.Large ? Orientation.Horizontal : Orientation.Vertical);
-			Size[] placements1, placementSizes1;
-			PreparePlacements(orientation == Orientation.Vertical, out placements1, out placementSizes1);
+			Size[] itemSizes, placementSizes;
+			PreparePlacements(orientation == Orientation.Vertical, out itemSizes, out placementSizes);
 
 			if (orientation == Orientation.Horizontal) {
 				// Draw each placement above its item
 				var left = 0d;
 				for (var x = 0; x < Math.Min(3, Children.Count); x++) {
 					var placementHeight = 0d;
-					if (placementSizes1[x].Height > 0)
-						placementHeight = placementSizes1[x].Height + 1;
+					if (placementSizes[x].Height > 0)
+						placementHeight = placementSizes[x].Height + 1;
 
-					var top = (RenderSize.Height - (placementHeight + placements1[x].Height)) / 2;
-					RibbonControlService.DrawElement(drawingContext, Children[x], new Rect(left, Math.Ceiling(top), RenderSize.Width, placementSizes1[x].Height));
-					left += Math.Max(placementSizes1[x].Width, placements1[x].Width);
+					var top = (RenderSize.Height - (placementHeight + itemSizes[x].Height)) / 2;
+					RibbonControlService.DrawElement(drawingContext, Children[x], new Rect(left, Math.Ceiling(top), RenderSize.Width, placementSizes[x].Height));
+					left += Math.Max(placementSizes[x].Width, itemSizes[x].Width);
 				}
 				return;
 			}
@@ -375,20 +375,20 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 				case 0:
 					return;
 				case 1: {
-					var top = (RowAlignment == StackPanelRowAlignment.Top ? (heightPlusSpacingHeight - placements1[0].Height) / 2 : (RenderSize.Height - placements1[0].Height) / 2);
-					RibbonControlService.DrawElement(drawingContext, Children[0], new Rect(0, Math.Ceiling(top), RenderSize.Width, placements1[0].Height));
+					var top = (RowAlignment == StackPanelRowAlignment.Top ? (heightPlusSpacingHeight - itemSizes[0].Height) / 2 : (RenderSize.Height - itemSizes[0].Height) / 2);
+					RibbonControlService.DrawElement(drawingContext, Children[0], new Rect(0, Math.Ceiling(top), RenderSize.Width, itemSizes[0].Height));
 					return;
 				}
 				case 2: {
 					var top = (RowAlignment == StackPanelRowAlignment.Top ? 0d : Math.Max(0, heightPlusSpacingHeight / 3));
-					RibbonControlService.DrawElement(drawingContext, Children[0], new Rect(0, Math.Ceiling(top + (heightPlusSpacingHeight - placements1[0].Height) / 2), RenderSize.Width, placements1[0].Height));
-					RibbonControlService.DrawElement(drawingContext, Children[1], new Rect(0, Math.Ceiling(top + heightPlusSpacingHeight + top + (heightPlusSpacingHeight - placements1[1].Height) / 2), RenderSize.Width, placements1[1].Height));
+					RibbonControlService.DrawElement(drawingContext, Children[0], new Rect(0, Math.Ceiling(top + (heightPlusSpacingHeight - itemSizes[0].Height) / 2), RenderSize.Width, itemSizes[0].Height));
+					RibbonControlService.DrawElement(drawingContext, Children[1], new Rect(0, Math.Ceiling(top + heightPlusSpacingHeight + top + (heightPlusSpacingHeight - itemSizes[1].Height) / 2), RenderSize.Width, itemSizes[1].Height));
 					return;
 				}
 				default:
-					RibbonControlService.DrawElement(drawingContext, Children[0], new Rect(0, Math.Ceiling((heightPlusSpacingHeight - placements1[0].Height) / 2), RenderSize.Width, placements1[0].Height));
-					RibbonControlService.DrawElement(drawingContext, Children[1], new Rect(0, Math.Ceiling(heightPlusSpacingHeight + (heightPlusSpacingHeight - placements1[1].Height) / 2), RenderSize.Width, placements1[1].Height));
-					RibbonControlService.DrawElement(drawingContext, Children[2], new Rect(0, Math.Ceiling(2 * heightPlusSpacingHeight + (heightPlusSpacingHeight - placements1[2].Height) / 2), RenderSize.Width, placements1[2].Height));
+					RibbonControlService.DrawElement(drawingContext, Children[0], new Rect(0, Math.Ceiling((heightPlusSpacingHeight - itemSizes[0].Height) / 2), RenderSize.Width, itemSizes[0].Height));
+					RibbonControlService.DrawElement(drawingContext, Children[1], new Rect(0, Math.Ceiling(heightPlusSpacingHeight + (heightPlusSpacingHeight - itemSizes[1].Height) / 2), RenderSize.Width, itemSizes[1].Height));
+					RibbonControlService.DrawElement(drawingContext, Children[2], new Rect(0, Math.Ceiling(2 * heightPlusSpacingHeight + (heightPlusSpacingHeight - itemSizes[2].Height) / 2), RenderSize.Width, itemSizes[2].Height));
 					return;
 			}
 		}
