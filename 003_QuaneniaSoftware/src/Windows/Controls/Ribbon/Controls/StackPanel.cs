@@ -188,54 +188,54 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 		private void UpdateItemVariantSize() {
 			// The panel variant size at or below which items become medium, and at or below which they become small
-			VariantSize variantSize1;
-			VariantSize variantSize2;
+			VariantSize mediumThreshold;
+			VariantSize smallThreshold;
 			switch (ItemVariantBehavior) {
 				case StackPanelItemVariantBehavior.LargeThenMediumWhenMedium:
-					variantSize1 = VariantSize.Medium;
-					variantSize2 = VariantSize.Collapsed;
+					mediumThreshold = VariantSize.Medium;
+					smallThreshold = VariantSize.Collapsed;
 					break;
 				case StackPanelItemVariantBehavior.LargeThenMediumWhenSmall:
-					variantSize1 = VariantSize.Small;
-					variantSize2 = VariantSize.Collapsed;
+					mediumThreshold = VariantSize.Small;
+					smallThreshold = VariantSize.Collapsed;
 					break;
 				case StackPanelItemVariantBehavior.LargeThenSmallWhenMedium:
-					variantSize1 = VariantSize.Collapsed;
-					variantSize2 = VariantSize.Medium;
+					mediumThreshold = VariantSize.Collapsed;
+					smallThreshold = VariantSize.Medium;
 					break;
 				case StackPanelItemVariantBehavior.LargeThenSmallWhenSmall:
-					variantSize1 = VariantSize.Collapsed;
-					variantSize2 = VariantSize.Small;
+					mediumThreshold = VariantSize.Collapsed;
+					smallThreshold = VariantSize.Small;
 					break;
 				case StackPanelItemVariantBehavior.MediumThenSmallWhenMedium:
-					variantSize1 = VariantSize.Large;
-					variantSize2 = VariantSize.Medium;
+					mediumThreshold = VariantSize.Large;
+					smallThreshold = VariantSize.Medium;
 					break;
 				case StackPanelItemVariantBehavior.MediumThenSmallWhenSmall:
-					variantSize1 = VariantSize.Large;
-					variantSize2 = VariantSize.Small;
+					mediumThreshold = VariantSize.Large;
+					smallThreshold = VariantSize.Small;
 					break;
 				case StackPanelItemVariantBehavior.AlwaysLarge:
-					variantSize1 = VariantSize.Collapsed;
-					variantSize2 = VariantSize.Collapsed;
+					mediumThreshold = VariantSize.Collapsed;
+					smallThreshold = VariantSize.Collapsed;
 					break;
 				case StackPanelItemVariantBehavior.AlwaysMedium:
-					variantSize1 = VariantSize.Large;
-					variantSize2 = VariantSize.Collapsed;
+					mediumThreshold = VariantSize.Large;
+					smallThreshold = VariantSize.Collapsed;
 					break;
 				case StackPanelItemVariantBehavior.AlwaysSmall:
-					variantSize1 = VariantSize.Collapsed;
-					variantSize2 = VariantSize.Large;
+					mediumThreshold = VariantSize.Collapsed;
+					smallThreshold = VariantSize.Large;
 					break;
 				default:
-					variantSize1 = VariantSize.Medium;
-					variantSize2 = VariantSize.Small;
+					mediumThreshold = VariantSize.Medium;
+					smallThreshold = VariantSize.Small;
 					break;
 			}
 
-			if (VariantSize <= variantSize2)
+			if (VariantSize <= smallThreshold)
 				ItemVariantSize = VariantSize.Small;
-			else if (VariantSize <= variantSize1)
+			else if (VariantSize <= mediumThreshold)
 				ItemVariantSize = VariantSize.Medium;
 			else
 				ItemVariantSize = VariantSize.Large;
