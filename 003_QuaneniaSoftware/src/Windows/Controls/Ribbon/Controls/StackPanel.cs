@@ -310,21 +310,21 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		/// <param name="visualAdded">The visual that was added.</param>
 		/// <param name="visualRemoved">The visual that was removed.</param>
 		protected override void OnVisualChildrenChanged(DependencyObject visualAdded, DependencyObject visualRemoved) {
-			var variantControl1 = visualAdded as IVariantControl;
-			if (variantControl1 != null) {
-				variantControl1.Context = ControlContext.RibbonTabGroupStackPanelItem;
-				variantControl1.VariantSize = ItemVariantSize;
+			var variantControl = visualAdded as IVariantControl;
+			if (variantControl != null) {
+				variantControl.Context = ControlContext.RibbonTabGroupStackPanelItem;
+				variantControl.VariantSize = ItemVariantSize;
 			}
 
 			// Unsubscribe from the removed child
-			var uiElement = visualRemoved as UIElement;
-			if (uiElement != null)
-				uiElement.IsEnabledChanged -= OnChildIsEnabledChanged;
+			var removedElement = visualRemoved as UIElement;
+			if (removedElement != null)
+				removedElement.IsEnabledChanged -= OnChildIsEnabledChanged;
 
 			// Subscribe to the added child
-			var uiElement1 = visualAdded as UIElement;
-			if (uiElement1 != null)
-				uiElement1.IsEnabledChanged += OnChildIsEnabledChanged;
+			var addedElement = visualAdded as UIElement;
+			if (addedElement != null)
+				addedElement.IsEnabledChanged += OnChildIsEnabledChanged;
 
 			base.OnVisualChildrenChanged(visualAdded, visualRemoved);
 
