@@ -88,22 +88,22 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 							case Key.Up:
 								if (index <= 0)
 									break;
-								UIElement containerFromIndex1 = base.ItemContainerGenerator.ContainerFromIndex(index - 1) as UIElement;
-								if (containerFromIndex1 == null)
+								UIElement previousContainer = base.ItemContainerGenerator.ContainerFromIndex(index - 1) as UIElement;
+								if (previousContainer == null)
 									break;
 								e.Handled = true;
-								containerFromIndex1.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
+								previousContainer.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
 								break;
 							case Key.Right:
 								break;
 							case Key.Down:
 								if (index >= this.Items.Count - 1)
 									break;
-								UIElement containerFromIndex2 = base.ItemContainerGenerator.ContainerFromIndex(index + 1) as UIElement;
-								if (containerFromIndex2 == null)
+								UIElement nextContainer = base.ItemContainerGenerator.ContainerFromIndex(index + 1) as UIElement;
+								if (nextContainer == null)
 									break;
 								e.Handled = true;
-								containerFromIndex2.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
+								nextContainer.MoveFocus(new TraversalRequest(FocusNavigationDirection.First));
 								break;
 						}
 					}
