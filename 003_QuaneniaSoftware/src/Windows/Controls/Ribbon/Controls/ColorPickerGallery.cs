@@ -55,14 +55,14 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls
 			ColorPickerGallery gallery = (ColorPickerGallery)sender;
 
 			// Unwire events
-			INotifyCollectionChanged coll1 = e.OldValue as INotifyCollectionChanged;
-			if (coll1 != null)
-				coll1.CollectionChanged -= new NotifyCollectionChangedEventHandler(gallery.cachedItems_CollectionChanged);
+			INotifyCollectionChanged oldCollection = e.OldValue as INotifyCollectionChanged;
+			if (oldCollection != null)
+				oldCollection.CollectionChanged -= new NotifyCollectionChangedEventHandler(gallery.cachedItems_CollectionChanged);
 
 			// Wire events
-			INotifyCollectionChanged coll2 = e.NewValue as INotifyCollectionChanged;
-			if (coll2 != null)
-				coll2.CollectionChanged += new NotifyCollectionChangedEventHandler(gallery.cachedItems_CollectionChanged);
+			INotifyCollectionChanged newCollection = e.NewValue as INotifyCollectionChanged;
+			if (newCollection != null)
+				newCollection.CollectionChanged += new NotifyCollectionChangedEventHandler(gallery.cachedItems_CollectionChanged);
 		}
 
 		/// <summary>
