@@ -444,8 +444,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.UI {
 					obj.ClearValue(CloneService.ClonedSourceReferencePropertyKey);
 				}
 				else {
-					foreach (WeakReference wr2 in relatedRefList) {
-						returnList.Add((DependencyObject)wr2.Target);
+					foreach (WeakReference cloneRef in relatedRefList) {
+						returnList.Add((DependencyObject)cloneRef.Target);
 					}
 				}
 			}
