@@ -273,8 +273,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		private void DoArrange(bool suspendUpdateLayout) {
 			flags.SetFlag(Flags.AreVariantsMeasured, false);
 
-			var itemsControlBase = ItemsControl.ItemsControlFromItemContainer(this) as GroupPresenter;
-			itemsControlBase?.UpdateClonesLayout(suspendUpdateLayout);
+			var groupPresenter = ItemsControl.ItemsControlFromItemContainer(this) as GroupPresenter;
+			groupPresenter?.UpdateClonesLayout(suspendUpdateLayout);
 		}
 
 		/// <summary>
@@ -424,8 +424,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 
 		private static void OnVariantSizeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			// On change coerce as well
-			var origin = (Group)d;
-			origin.CoerceValue(KeyTipService.IsKeyTipScopeProperty);
+			var group = (Group)d;
+			group.CoerceValue(KeyTipService.IsKeyTipScopeProperty);
 		}
 
 		/// <summary>
