@@ -82,7 +82,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 				Key key = e.Key;
 				Primitives.MenuItem ribbonMenuItem = this.CurrentSelection;
 				if (ribbonMenuItem != null) {
-					int index = base.ItemContainerGenerator.IndexFromContainer((DependencyObject)ribbonMenuItem);
+					int index = base.ItemContainerGenerator.IndexFromContainer(ribbonMenuItem);
 					if (index != -1) {
 						switch (key) {
 							case Key.Up:

@@ -157,7 +157,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		private void OnChildIsEnabledChanged(object sender, DependencyPropertyChangedEventArgs e) {
 			var uiElement = (UIElement)sender;
 
-			if (RibbonControlService.GetIsExternalContentSupported(uiElement) && RibbonControlService.HasExternalContent((DependencyObject)uiElement))
+			if (RibbonControlService.GetIsExternalContentSupported(uiElement) && RibbonControlService.HasExternalContent(uiElement))
 				InvalidateVisual();
 		}
 

@@ -38,7 +38,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		private static readonly DependencyPropertyKey IsMouseOverTabPropertyKey = DependencyProperty.RegisterReadOnly("IsMouseOverTab", typeof(bool), typeof(Tab), new FrameworkPropertyMetadata(false));
 		private static readonly DependencyPropertyKey IsTextTruncatedPropertyKey = DependencyProperty.RegisterReadOnly("IsTextTruncated", typeof(bool), typeof(Tab), new FrameworkPropertyMetadata(false));
 		private static readonly DependencyPropertyKey IsTintedPropertyKey = DependencyProperty.RegisterReadOnly("IsTinted", typeof(bool), typeof(Tab), new FrameworkPropertyMetadata(false));
-		private static readonly DependencyPropertyKey SeparatorOpacityPropertyKey = DependencyProperty.RegisterReadOnly("SeparatorOpacity", typeof(double), typeof(Tab), new FrameworkPropertyMetadata((double)0d, FrameworkPropertyMetadataOptions.AffectsRender));
+		private static readonly DependencyPropertyKey SeparatorOpacityPropertyKey = DependencyProperty.RegisterReadOnly("SeparatorOpacity", typeof(double), typeof(Tab), new FrameworkPropertyMetadata(0d, FrameworkPropertyMetadataOptions.AffectsRender));
 		private static readonly DependencyPropertyKey TintedHoverBackgroundPropertyKey = DependencyProperty.RegisterReadOnly("TintedHoverBackground", typeof(Brush), typeof(Tab), new FrameworkPropertyMetadata((Brush)Brushes.Transparent));
 		private static readonly DependencyPropertyKey TintedSelectedBackgroundPropertyKey = DependencyProperty.RegisterReadOnly("TintedSelectedBackground", typeof(Brush), typeof(Tab), new FrameworkPropertyMetadata((Brush)Brushes.Transparent));
 		private static readonly DependencyPropertyKey TintedSelectedInnerBorderBrushPropertyKey = DependencyProperty.RegisterReadOnly("TintedSelectedInnerBorderBrush", typeof(Brush), typeof(Tab), new FrameworkPropertyMetadata((Brush)Brushes.Transparent));
@@ -64,7 +64,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		/// <summary>
 		/// Identifies the <see cref="Tab.IsSelected"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(bool), typeof(Tab), new FrameworkPropertyMetadata((bool)false, new System.Windows.PropertyChangedCallback(onIsSelectedChanged)));
+		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(bool), typeof(Tab), new FrameworkPropertyMetadata(false, new System.Windows.PropertyChangedCallback(onIsSelectedChanged)));
 		/// <summary>
 		/// Identifies the <see cref="Tab.IsTextTruncated"/> dependency property.
 		/// </summary>
@@ -80,7 +80,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 		/// <summary>
 		/// Identifies the <see cref="Tab.TintColor"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty TintColorProperty = DependencyProperty.Register("TintColor", typeof(WpfColor), typeof(Tab), new FrameworkPropertyMetadata((WpfColor)WpfColors.Transparent, new System.Windows.PropertyChangedCallback(onTintColorChanged)));
+		public static readonly DependencyProperty TintColorProperty = DependencyProperty.Register("TintColor", typeof(WpfColor), typeof(Tab), new FrameworkPropertyMetadata(WpfColors.Transparent, new System.Windows.PropertyChangedCallback(onTintColorChanged)));
 		/// <summary>
 		/// Identifies the <see cref="Tab.TintedHoverBackground"/> dependency property.
 		/// </summary>
@@ -106,10 +106,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls {
 			LabelProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata(null, new System.Windows.PropertyChangedCallback(onLabelChanged)));
 			ClickModeProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata(ClickMode.Press));
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata(typeof(Tab)));
-			KeyboardNavigation.AcceptsReturnProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata((bool)false));
+			KeyboardNavigation.AcceptsReturnProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata(false));
 			KeyTipService.CustomKeyTipPlacementCallbackProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata(new CustomKeyTipPlacementCallback(Tab.onCustomKeyTipPlacementCallback)));
-			KeyTipService.IsKeyTipScopeProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata((bool)true));
-			UIElement.VisibilityProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata((Visibility)Visibility.Visible, new System.Windows.PropertyChangedCallback(onVisibilityChanged)));
+			KeyTipService.IsKeyTipScopeProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata(true));
+			UIElement.VisibilityProperty.OverrideMetadata(typeof(Tab), new FrameworkPropertyMetadata(Visibility.Visible, new System.Windows.PropertyChangedCallback(onVisibilityChanged)));
 
 			// Register event handlers
 			EventManager.RegisterClassHandler(typeof(Tab), AccessKeyManager.AccessKeyPressedEvent, new AccessKeyPressedEventHandler(RibbonControlService.accessKeyPressed));
