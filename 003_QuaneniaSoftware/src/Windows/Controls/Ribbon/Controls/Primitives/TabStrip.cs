@@ -255,17 +255,17 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// <param name="sender">The object to which the event handler that received the notification of the event is attached.</param>
 		/// <param name="e">An <see cref="RoutedEventArgs"/> object that contains the event data.</param>
 		private static void OnRequestBringIntoView(object sender, RoutedEventArgs e) {
-			TabStrip horizontalListBox = (TabStrip)sender;
+			TabStrip tabStrip = (TabStrip)sender;
 			
 			Tab clickedItem = e.OriginalSource as Tab;
 			if (clickedItem == null)
 				return;
 
-			if (!(horizontalListBox.ActualWidth > 0))
+			if (!(tabStrip.ActualWidth > 0))
 				return;
 				
 			double itemOffset = 0;
-			foreach (Tab item in horizontalListBox.Items) {
+			foreach (Tab item in tabStrip.Items) {
 				if (item == clickedItem)
 					break;
 				if (item.Visibility == System.Windows.Visibility.Collapsed)
@@ -274,21 +274,21 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 				itemOffset += item.Width;
 			}
 			
-			double itemStart = Math.Abs(horizontalListBox.ScrollOffset);
-			double itemEnd = Math.Abs(horizontalListBox.ScrollOffset) + horizontalListBox.ActualWidth;						
+			double itemStart = Math.Abs(tabStrip.ScrollOffset);
+			double itemEnd = Math.Abs(tabStrip.ScrollOffset) + tabStrip.ActualWidth;						
 			double tabWidth = itemOffset + clickedItem.Width;
 
-			double itemTarget = horizontalListBox.TargetScrollOffset;
+			double itemTarget = tabStrip.TargetScrollOffset;
 
 			if (itemOffset < itemStart) {
 				itemTarget = -itemOffset;
 			} else
 			if (tabWidth > itemEnd) {
-				itemTarget = -(tabWidth - horizontalListBox.ActualWidth);
+				itemTarget = -(tabWidth - tabStrip.ActualWidth);
 			}
 
-			if (itemTarget != horizontalListBox.TargetScrollOffset) {
-				horizontalListBox.ScrollTo(itemTarget);
+			if (itemTarget != tabStrip.TargetScrollOffset) {
+				tabStrip.ScrollTo(itemTarget);
 			}
 		}
 
