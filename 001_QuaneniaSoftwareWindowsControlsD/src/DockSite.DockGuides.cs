@@ -265,7 +265,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Clears the cached docking windows.
 		/// </summary>
 		internal void ClearDockingWindows() {
-			this.dockingWindows2 = null;
+			this.mruDockingWindows = null;
 		}
 
 		/// <summary>

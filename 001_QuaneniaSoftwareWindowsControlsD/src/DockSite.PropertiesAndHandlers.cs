@@ -1168,10 +1168,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		public DockingWindow FindPreviousDocument(DockingWindow window) {
 			this.RefreshDockingWindows();
 
-			int index = this.dockingWindows2.IndexOf(window);
+			int index = this.mruDockingWindows.IndexOf(window);
 			if (index <= 0) return null;
 
-			return this.dockingWindows2[index - 1];
+			return this.mruDockingWindows[index - 1];
 		}
 
 		/// <summary>

@@ -64,9 +64,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Ensures the window stack is updated.
 		/// </summary>
 		internal void RefreshDockingWindows() {
-			if (this.dockingWindows2 == null) {
-				this.dockingWindows2 = new DockingWindowCollection();
-				this.dockingWindows2.AddRange(this.allDockingWindows.ToArray(true));
+			if (this.mruDockingWindows == null) {
+				this.mruDockingWindows = new DockingWindowCollection();
+				this.mruDockingWindows.AddRange(this.allDockingWindows.ToArray(true));
 			}
 		}
 
@@ -76,7 +76,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <returns>The first docking window in the most-recently used stack.</returns>
 		internal DockingWindow GetFirstDockingWindow() {
 			this.RefreshDockingWindows();
-			return (this.dockingWindows2.Count > 0 ? this.dockingWindows2[0] : null);
+			return (this.mruDockingWindows.Count > 0 ? this.mruDockingWindows[0] : null);
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <returns>The last docking window in the most-recently used stack.</returns>
 		internal DockingWindow GetLastDockingWindow() {
 			this.RefreshDockingWindows();
-			return (this.dockingWindows2.Count > 0 ? this.dockingWindows2[this.dockingWindows2.Count - 1] : null);
+			return (this.mruDockingWindows.Count > 0 ? this.mruDockingWindows[this.mruDockingWindows.Count - 1] : null);
 		}
 
 		/// <summary>
@@ -410,11 +410,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		public DockingWindow FindNextDocument(DockingWindow window) {
 			this.RefreshDockingWindows();
 			
-			int index = this.dockingWindows2.IndexOf(window);
+			int index = this.mruDockingWindows.IndexOf(window);
 			if (index == -1) return null;
-			if (index >= this.dockingWindows2.Count - 1) return null;
+			if (index >= this.mruDockingWindows.Count - 1) return null;
 			
-			return this.dockingWindows2[index + 1];
+			return this.mruDockingWindows[index + 1];
 		}
 	}
 }

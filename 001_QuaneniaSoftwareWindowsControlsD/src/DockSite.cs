@@ -385,7 +385,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		private Direction dockDirection;
 		private DependencyObject pointerTarget;
 		private DockHost dockHost;
-		private DockingWindowCollection dockingWindows2;
+		private DockingWindowCollection mruDockingWindows;
 		private global::IMdiHost mdiContainer;
 		private Workspace workspace;
 		private DocumentWindowCollection documentWindows;
