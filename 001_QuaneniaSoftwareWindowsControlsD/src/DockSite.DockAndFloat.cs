@@ -103,20 +103,20 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 						mdiContainer.Remove(dockingWindow);
 						return dockingWindow;
 					}
-					return GetRootContainer(window);
+					return DetachFromLayout(window);
 
 				case DockingWindowState.AutoHide:
 					return ResolveAutoHideTarget(window);
 
 				default:
-					return GetRootContainer(window);
+					return DetachFromLayout(window);
 			}
 		}
 
 		/// <summary>Removes an element from its logical parent.</summary>
 		/// <param name="element">The element to remove.</param>
 		/// <returns>The element that was removed, or <strong>null</strong> if nothing was removed.</returns>
-		internal DependencyObject GetRootContainer(DependencyObject element)
+		internal DependencyObject DetachFromLayout(DependencyObject element)
 		{
 			DependencyObject parent = LogicalTreeHelper.GetParent(element);
 			if (parent == null)
@@ -159,7 +159,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			}
 
 			if (container.RemoveOnEmptyContainer)
-				GetRootContainer(container);
+				DetachFromLayout(container);
 
 			return result;
 		}
@@ -178,7 +178,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			DependencyObject result = ResolveDockingElement(element);
 			if (splitContainer.Children.Count == 0)
 			{
-				GetRootContainer(splitContainer);
+				DetachFromLayout(splitContainer);
 			}
 			else if (splitContainer.Children.Count == 1)
 			{

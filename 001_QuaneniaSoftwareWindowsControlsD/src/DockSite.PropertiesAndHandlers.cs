@@ -1187,7 +1187,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 
 			// Detach the element from its current place, leaving placeholders for moved windows
 			if (LogicalTreeHelper.GetParent(element) != null)
-				element = this.GetRootContainer(element);
+				element = this.DetachFromLayout(element);
 			if (element == null)
 				return null;
 

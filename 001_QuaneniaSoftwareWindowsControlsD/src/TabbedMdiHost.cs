@@ -89,7 +89,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </returns>
 		bool IMdiHost.Remove(DockingWindow window) {
 			DockSite dockSite = DockSite.GetDockSite(this);
-			if ((dockSite != null) && (dockSite.GetRootContainer(window) == window))
+			if ((dockSite != null) && (dockSite.DetachFromLayout(window) == window))
 				dockSite.RebuildWindowList();
 			return false;
 		}
