@@ -125,9 +125,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			DockingUtilities.ClearKeyboardFocus(element);
 			DependencyObject result = null;
 			if (parent is HierarchyRootContainer)
-				result = DetachWindow(element);
+				result = DetachFromRootContainer(element);
 			else if (parent is SplitContainer)
-				result = CollapseSplitContainer2(element);
+				result = DetachFromSplitContainer(element);
 			else if (parent is DockingWindowContainer)
 				result = RemoveWindowFromContainer(element);
 			else
@@ -167,12 +167,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		/// <summary>Removes an element from its parent <see cref="HierarchyRootContainer" />.</summary>
 		/// <param name="element">The element to remove.</param>
 		/// <returns>The element that was removed.</returns>
-		private DependencyObject DetachWindow(DependencyObject element) => ResolveDockingElement(element);
+		private DependencyObject DetachFromRootContainer(DependencyObject element) => ResolveDockingElement(element);
 
 		/// <summary>Removes an element from its parent <see cref="SplitContainer" /> and collapses the container when it is no longer needed.</summary>
 		/// <param name="element">The element to remove.</param>
 		/// <returns>The element that was removed.</returns>
-		private DependencyObject CollapseSplitContainer2(DependencyObject element)
+		private DependencyObject DetachFromSplitContainer(DependencyObject element)
 		{
 			SplitContainer splitContainer = LogicalTreeHelper.GetParent(element) as SplitContainer;
 			DependencyObject result = ResolveDockingElement(element);
