@@ -24,7 +24,7 @@ internal interface IMdiHost {
 	/// Gets the containers of document windows within the host.
 	/// </summary>
 	/// <value>The containers of document windows within the host.</value>
-	DockingWindowContainer2[] Containers { get; }
+	IMdiContainer[] Containers { get; }
 
 	/// <summary>
 	/// Gets a value indicating whether the host has any containers.

@@ -12,7 +12,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	/// <summary>
 	/// Represents the standard MDI host of the <see cref="Workspace"/>: each document is a child window within the host.
 	/// </summary>
-	public class StandardMdiHost : Selector, IMdiHost, DockingWindowContainer2 {
+	public class StandardMdiHost : Selector, IMdiHost, IMdiContainer {
 
 		private const double CascadeOffset = 24;
 
@@ -196,7 +196,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			return true;
 		}
 
-		DockingWindowContainer2[] IMdiHost.Containers => (HasWindows ? new DockingWindowContainer2[] { this } : new DockingWindowContainer2[0]);
+		IMdiContainer[] IMdiHost.Containers => (HasWindows ? new IMdiContainer[] { this } : new IMdiContainer[0]);
 
 		bool IMdiHost.HasContainers => HasWindows;
 

@@ -13,7 +13,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	/// <summary>
 	/// Represents a container that hosts multiple windows allowing one window to be selected at a time based on a tab list.
 	/// </summary>
-	public class TabbedMdiContainer : DockingWindowContainer, IDockTarget, DockingWindowContainer2 {
+	public class TabbedMdiContainer : DockingWindowContainer, IDockTarget, IMdiContainer {
 
 		#region Static Members
 
@@ -170,7 +170,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>
 		/// Gets the windows that are visually hosted by this container.
 		/// </summary>
-		DockingWindow[] DockingWindowContainer2.Windows {
+		DockingWindow[] IMdiContainer.Windows {
 			get {
 				return this.VisualItems;
 			}
@@ -179,7 +179,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>
 		/// Gets a value indicating if this container hosts any windows.
 		/// </summary>
-		bool DockingWindowContainer2.HasWindows {
+		bool IMdiContainer.HasWindows {
 			get {
 				return this.HasWindows;
 			}

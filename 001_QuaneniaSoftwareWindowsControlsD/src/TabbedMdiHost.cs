@@ -95,10 +95,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Gets the array of <see cref="DockingWindowContainer2"/> containers within this <see cref="TabbedMdiHost"/>.
+		/// Gets the array of <see cref="IMdiContainer"/> containers within this <see cref="TabbedMdiHost"/>.
 		/// </summary>
-		/// <value>The array of <see cref="DockingWindowContainer2"/> containers within this <see cref="TabbedMdiHost"/>.</value>
-		DockingWindowContainer2[] IMdiHost.Containers {
+		/// <value>The array of <see cref="IMdiContainer"/> containers within this <see cref="TabbedMdiHost"/>.</value>
+		IMdiContainer[] IMdiHost.Containers {
 			get {
 				return this.Containers;
 			}
@@ -122,18 +122,18 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		/// <summary>
-		/// Gets the array of <see cref="DockingWindowContainer2"/> containers within this <see cref="TabbedMdiHost"/>.
+		/// Gets the array of <see cref="IMdiContainer"/> containers within this <see cref="TabbedMdiHost"/>.
 		/// </summary>
-		/// <value>The array of <see cref="DockingWindowContainer2"/> containers within this <see cref="TabbedMdiHost"/>.</value>
-		private DockingWindowContainer2[] Containers {
+		/// <value>The array of <see cref="IMdiContainer"/> containers within this <see cref="TabbedMdiHost"/>.</value>
+		private IMdiContainer[] Containers {
 			get {
 				// Get a list of all the TabbedMdiContainers
 				if (containerPredicate == null)
 					containerPredicate = IsTabbedMdiContainer;
 				List<DependencyObject> containerList = DockSite.FindVisualDescendants(this, containerPredicate, true);
 
-				// Convert the list to DockingWindowContainer2
-				var containers = new DockingWindowContainer2[containerList.Count];
+				// Convert the list to IMdiContainer
+				var containers = new IMdiContainer[containerList.Count];
 				for (var index = 0; index < containers.Length; index++) containers[index] = (TabbedMdiContainer)containerList[index];
 
 				// Return

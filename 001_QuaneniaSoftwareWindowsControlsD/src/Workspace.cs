@@ -41,12 +41,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.UniqueId = Guid.NewGuid();
 		}
 
-		internal DockingWindowContainer2 ActiveContainer {
+		internal IMdiContainer ActiveContainer {
 			get {
 				if (this.activeContainerRef == null)
 					return null;
 				if (this.activeContainerRef.IsAlive)
-					return this.activeContainerRef.Target as DockingWindowContainer2;
+					return this.activeContainerRef.Target as IMdiContainer;
 				return null;
 			}
 		}
@@ -56,9 +56,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			IMdiHost mdiHost = this.Content as IMdiHost;
 			if (mdiHost != null) {
 				if (mdiHost.HasContainers) {
-					DockingWindowContainer2[] children = mdiHost.Containers;
+					IMdiContainer[] children = mdiHost.Containers;
 					for (int index = 0; index < children.Length; index++) {
-						DockingWindowContainer2 container = children[index];
+						IMdiContainer container = children[index];
 						result.AddRange(container.Windows);
 					}
 				}
@@ -70,7 +70,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			get { return this.Content as IMdiHost; }
 		}
 
-		internal void SetActiveContainer(DockingWindowContainer2 container) {
+		internal void SetActiveContainer(IMdiContainer container) {
 			if (this.activeContainerRef != null) {
 				if (this.activeContainerRef.IsAlive) {
 					DependencyObject existingContainer = this.activeContainerRef.Target as DependencyObject;
@@ -98,7 +98,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		private void addContent(DependencyObject obj) {
 			if ((this.activeContainerRef == null) || (!this.activeContainerRef.IsAlive)) {
-				DockingWindowContainer2 container = (object)obj as DockingWindowContainer2;
+				IMdiContainer container = obj as IMdiContainer;
 				if (container != null)
 					this.SetActiveContainer(container);
 			}
@@ -130,7 +130,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (this.activeContainerRef != null) {
 				if (this.activeContainerRef.IsAlive) {
 					if (this.activeContainerRef.Target == obj) {
-						DockingWindowContainer2 container = null;
+						IMdiContainer container = null;
 						IMdiHost mdiHost = this.MdiHost;
 						if (mdiHost != null) {
 							if (mdiHost.HasContainers)

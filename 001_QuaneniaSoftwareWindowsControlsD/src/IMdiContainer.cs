@@ -3,7 +3,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 	/// <summary>
 	/// Represents a container of document windows within an MDI host.
 	/// </summary>
-	internal interface DockingWindowContainer2 {
+	internal interface IMdiContainer {
 
 		/// <summary>
 		/// Gets the docking windows within the container.
