@@ -253,7 +253,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <returns>A new <see cref="QuaneniaSoftware.Windows.Controls.Docking.Preview.IPreviewWindow"/>.</returns>
 		internal QuaneniaSoftware.Windows.Controls.Docking.Preview.IPreviewWindow CreatePreviewWindow(DependencyObject popupItem) {
 			if (this.UseHostedRaftingWindowsResolved) {
-				return new PreviewWindow2(popupItem);
+				return new HostedPreviewWindow(popupItem);
 			}
 
 			return CreateDefaultPreviewWindow(popupItem);

@@ -6,7 +6,7 @@ using QuaneniaSoftware.Windows.Controls.Docking;
 using QuaneniaSoftware.Windows.Controls.Docking.Preview;
 
 /// <summary>
-/// Represents the translucent preview, in a window of its own, that follows the mouse while a window is dragged (the counterpart of the hosted <see cref="PreviewWindow2"/>).
+/// Represents the translucent preview, in a window of its own, that follows the mouse while a window is dragged (the counterpart of the hosted <see cref="HostedPreviewWindow"/>).
 /// </summary>
 internal class PreviewWindow : Window, IPreviewWindow
 {

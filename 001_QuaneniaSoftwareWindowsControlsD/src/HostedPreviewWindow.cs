@@ -6,15 +6,15 @@ using System.Windows.Input;
 using QuaneniaSoftware.Windows.Controls.Docking;
 using QuaneniaSoftware.Windows.Controls.Docking.Preview;
 
-internal partial class PreviewWindow2 : Decorator, IPreviewWindow
+internal partial class HostedPreviewWindow : Decorator, IPreviewWindow
 {
 	#region Constructor
 
 		/// <summary>
-		/// Initializes a new instance of the PreviewWindow2 class.
+		/// Initializes a new instance of the HostedPreviewWindow class.
 		/// </summary>
 		/// <param name="dependencyObject"></param>
-		public PreviewWindow2(DependencyObject dependencyObject) : base()
+		public HostedPreviewWindow(DependencyObject dependencyObject) : base()
 		{
 			// Get the dock site
 			this.dockSite = DockSite.GetDockSite(dependencyObject);
@@ -128,19 +128,19 @@ internal partial class PreviewWindow2 : Decorator, IPreviewWindow
 
 		private static void OnCursorShiftChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			PreviewWindow2 preview = (PreviewWindow2)d;
+			HostedPreviewWindow preview = (HostedPreviewWindow)d;
 			preview.UpdatePosition();
 		}
 
 		private static void OnPreviewSizeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			PreviewWindow2 preview = (PreviewWindow2)d;
+			HostedPreviewWindow preview = (HostedPreviewWindow)d;
 			preview.UpdatePosition();
 		}
 
 		private static void OnIsActiveChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			PreviewWindow2 preview = (PreviewWindow2)d;
+			HostedPreviewWindow preview = (HostedPreviewWindow)d;
 			preview.UpdateVisibility();
 		}
 
@@ -336,7 +336,7 @@ internal partial class PreviewWindow2 : Decorator, IPreviewWindow
 		/// <summary>
 		/// Represents the dependency property that stores the cursor shift.
 		/// </summary>
-		public static readonly DependencyProperty CursorShiftProperty = DependencyProperty.Register("CursorShift", typeof(Point), typeof(PreviewWindow2), new FrameworkPropertyMetadata(new Point(0, 0), OnCursorShiftChanged));
+		public static readonly DependencyProperty CursorShiftProperty = DependencyProperty.Register("CursorShift", typeof(Point), typeof(HostedPreviewWindow), new FrameworkPropertyMetadata(new Point(0, 0), OnCursorShiftChanged));
 
 		/// <summary>
 		/// Gets or sets the cursor shift.
@@ -386,7 +386,7 @@ internal partial class PreviewWindow2 : Decorator, IPreviewWindow
 		/// <summary>
 		/// Represents the dependency property that stores a value indicating whether the preview window is active.
 		/// </summary>
-		public static readonly DependencyProperty IsActiveProperty = DependencyProperty.Register("IsActive", typeof(bool), typeof(PreviewWindow2), new FrameworkPropertyMetadata(true, OnIsActiveChanged));
+		public static readonly DependencyProperty IsActiveProperty = DependencyProperty.Register("IsActive", typeof(bool), typeof(HostedPreviewWindow), new FrameworkPropertyMetadata(true, OnIsActiveChanged));
 
 		/// <summary>
 		/// Gets or sets a value indicating whether the preview window is active.
@@ -403,7 +403,7 @@ internal partial class PreviewWindow2 : Decorator, IPreviewWindow
 		/// <summary>
 		/// Represents the dependency property that stores the location relative to the dock site.
 		/// </summary>
-		public static readonly DependencyProperty LocationProperty = DependencyProperty.Register("Location", typeof(Point), typeof(PreviewWindow2), new FrameworkPropertyMetadata(new Point(0,0), OnCursorShiftChanged));
+		public static readonly DependencyProperty LocationProperty = DependencyProperty.Register("Location", typeof(Point), typeof(HostedPreviewWindow), new FrameworkPropertyMetadata(new Point(0,0), OnCursorShiftChanged));
 
 		/// <summary>
 		/// Gets or sets the location of the preview window relative to the dock site.
@@ -420,7 +420,7 @@ internal partial class PreviewWindow2 : Decorator, IPreviewWindow
 		/// <summary>
 		/// Represents the dependency property that stores the size of the preview window.
 		/// </summary>
-		public static readonly DependencyProperty PreviewSizeProperty = DependencyProperty.Register("PreviewSize", typeof(Size), typeof(PreviewWindow2), new FrameworkPropertyMetadata(Size.Empty, OnPreviewSizeChanged));
+		public static readonly DependencyProperty PreviewSizeProperty = DependencyProperty.Register("PreviewSize", typeof(Size), typeof(HostedPreviewWindow), new FrameworkPropertyMetadata(Size.Empty, OnPreviewSizeChanged));
 
 		/// <summary>
 		/// Gets or sets the size of the preview window.
