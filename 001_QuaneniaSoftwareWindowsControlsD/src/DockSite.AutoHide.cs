@@ -117,8 +117,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 
 		private static void CollectSplitPath(DependencyObject element, out SplitContainer[] ancestors, out int[] indexRoute)
 		{
-			List<SplitContainer> list1 = new List<SplitContainer>();
-			List<int> list2 = new List<int>();
+			List<SplitContainer> ancestorList = new List<SplitContainer>();
+			List<int> indexList = new List<int>();
 			while (element != null)
 			{
 				DependencyObject logicalParent = LogicalTreeHelper.GetParent(element);
@@ -127,13 +127,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				SplitContainer splitContainer = logicalParent as SplitContainer;
 				if (splitContainer != null)
 				{
-					list1.Insert(0, splitContainer);
-					list2.Insert(0, splitContainer.Children.IndexOf(element as FrameworkElement));
+					ancestorList.Insert(0, splitContainer);
+					indexList.Insert(0, splitContainer.Children.IndexOf(element as FrameworkElement));
 				}
 				element = logicalParent;
 			}
-			ancestors = list1.ToArray();
-			indexRoute = list2.ToArray();
+			ancestors = ancestorList.ToArray();
+			indexRoute = indexList.ToArray();
 		}
 
 		internal DependencyObject DockToNearestSide(DependencyObject element)

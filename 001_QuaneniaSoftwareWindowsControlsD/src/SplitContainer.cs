@@ -692,9 +692,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			}
 			while (splitters.Count > children.Count)
 			{
-				ContainerSplitter containerSplitter2 = splitters[splitters.Count - 1];
-				RemoveVisualChild(containerSplitter2);
-				splitters.Remove(containerSplitter2);
+				ContainerSplitter lastSplitter = splitters[splitters.Count - 1];
+				RemoveVisualChild(lastSplitter);
+				splitters.Remove(lastSplitter);
 			}
 		}
 
