@@ -219,7 +219,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// Identifies the DesiredControlSize attached dependency property.
         /// </summary>
-        private static readonly DependencyProperty DefaultAutoHideAnimationProperty = DependencyProperty.RegisterAttached("DesiredControlSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
+        private static readonly DependencyProperty DesiredControlSizeProperty = DependencyProperty.RegisterAttached("DesiredControlSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
 
         /// <summary>
         /// The identifier for the <see cref="DockHost"/> dependency property.
@@ -229,7 +229,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// Identifies the DockSize attached dependency property.
         /// </summary>
-        private static readonly DependencyProperty DockingSiteWindowProperty = DependencyProperty.RegisterAttached("DockSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
+        private static readonly DependencyProperty DockSizeProperty = DependencyProperty.RegisterAttached("DockSize", typeof(Size), typeof(DockSite), new FrameworkPropertyMetadata(new Size()));
 
         /// <summary>
         /// The identifier for the <see cref="DockSite"/> dependency property.
@@ -244,12 +244,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// Identifies the HasFloatingBorder attached dependency property.
         /// </summary>
-        internal static readonly DependencyProperty SplitterDockProperty = DependencyProperty.RegisterAttached("HasFloatingBorder", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
+        internal static readonly DependencyProperty HasFloatingBorderProperty = DependencyProperty.RegisterAttached("HasFloatingBorder", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(true));
 
         /// <summary>
         /// Identifies the IsFloatingWindow attached dependency property.
         /// </summary>
-        internal static readonly DependencyProperty RaftingHostProperty = DependencyProperty.RegisterAttached("IsFloatingWindow", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false));
+        internal static readonly DependencyProperty IsFloatingWindowProperty = DependencyProperty.RegisterAttached("IsFloatingWindow", typeof(bool), typeof(DockSite), new FrameworkPropertyMetadata(false));
 
         /// <summary>
         /// The identifier for the <see cref="InactiveRaftingWindowFadeDelay"/> dependency property.

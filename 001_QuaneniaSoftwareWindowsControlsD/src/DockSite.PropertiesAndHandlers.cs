@@ -367,7 +367,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		{
 			if (element == null)
 				throw new ArgumentNullException("element");
-			return (bool)element.GetValue(SplitterDockProperty);
+			return (bool)element.GetValue(HasFloatingBorderProperty);
 		}
 
 		/// <summary>
@@ -379,7 +379,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 		{
 			if (element == null)
 				throw new ArgumentNullException("element");
-			element.SetValue(SplitterDockProperty, value);
+			element.SetValue(HasFloatingBorderProperty, value);
 		}
 
     /// <summary>
@@ -393,7 +393,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     {
       if (element == null)
         throw new ArgumentNullException("element");
-      return (bool)element.GetValue(RaftingHostProperty);
+      return (bool)element.GetValue(IsFloatingWindowProperty);
     }
 
     /// <summary>
@@ -405,7 +405,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     {
       if (element == null)
         throw new ArgumentNullException("element");
-      element.SetValue(RaftingHostProperty, value);
+      element.SetValue(IsFloatingWindowProperty, value);
     }
 
     /// <summary>
@@ -1051,12 +1051,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				case DockingWindowState.AutoHide:
 					return AutoHideDockingProperty;
 				case DockingWindowState.Document:
-					return DefaultAutoHideAnimationProperty;
+					return DesiredControlSizeProperty;
 				case DockingWindowState.Undocked:
 				case DockingWindowState.Floating:
 					return ToolWindowTransitionProperty;
 				default:
-					return DockingSiteWindowProperty;
+					return DockSizeProperty;
 			}
 		}
 
@@ -1101,8 +1101,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				return;
 			target.SetValue(ControlSizeProperty, source.GetValue(ControlSizeProperty));
 			target.SetValue(AutoHideDockingProperty, source.GetValue(AutoHideDockingProperty));
-			target.SetValue(DefaultAutoHideAnimationProperty, source.GetValue(DefaultAutoHideAnimationProperty));
-			target.SetValue(DockingSiteWindowProperty, source.GetValue(DockingSiteWindowProperty));
+			target.SetValue(DesiredControlSizeProperty, source.GetValue(DesiredControlSizeProperty));
+			target.SetValue(DockSizeProperty, source.GetValue(DockSizeProperty));
 			target.SetValue(ToolWindowTransitionProperty, source.GetValue(ToolWindowTransitionProperty));
 		}
 

@@ -61,8 +61,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			TabbedMdiHost.IsImageOnTabProperty = DependencyProperty.RegisterAttached("IsImageOnTab", typeof(bool), typeof(TabbedMdiHost), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.Inherits));
 			TabbedMdiHost.TabPlacementProperty = DependencyProperty.RegisterAttached("TabPlacement", typeof(TabPlacement), typeof(TabbedMdiHost), new FrameworkPropertyMetadata(TabPlacement.Top, FrameworkPropertyMetadataOptions.Inherits));
 
-			DockSite.RaftingHostProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(true));
-			DockSite.SplitterDockProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(false));
+			DockSite.IsFloatingWindowProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(true));
+			DockSite.HasFloatingBorderProperty.OverrideMetadata(typeof(TabbedMdiHost), new FrameworkPropertyMetadata(false));
 		}
 
 		/// <summary>Activates the specified window, optionally focusing it.</summary>

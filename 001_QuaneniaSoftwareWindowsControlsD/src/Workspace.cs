@@ -29,8 +29,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 		static Workspace() {
 			Control.IsTabStopProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(false));
-			DockSite.RaftingHostProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(true));
-			DockSite.SplitterDockProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(false));
+			DockSite.IsFloatingWindowProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(true));
+			DockSite.HasFloatingBorderProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(false));
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(typeof(Workspace)));
 			UIElement.FocusableProperty.OverrideMetadata(typeof(Workspace), new FrameworkPropertyMetadata(false));
 		}
