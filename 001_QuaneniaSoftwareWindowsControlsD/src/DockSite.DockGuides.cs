@@ -63,8 +63,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Clears the dock host guides and the dock guide cross.
 		/// </summary>
 		internal void ClearTargets() {
-			this.SetPrimaryHost(null, null);
-			this.UpdateSiteElement(null, null);
+			this.ShowDockHostGuides(null, null);
+			this.ShowDockGuideCross(null, null);
 		}
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 						dockHostGuideAdorners.Add(new Preview.DockGuideBottom());
 
 					if (dockHostGuideAdorners.Count > 0) {
-						this.SetPrimaryHost(host, dockHostGuideAdorners.ToArray());
+						this.ShowDockHostGuides(host, dockHostGuideAdorners.ToArray());
 						dockable = true;
 					}
 
@@ -155,7 +155,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 							IsBottomVisible = bottomEnabled,
 							IsCenterVisible = centerEnabled,
 						};
-						this.UpdateSiteElement(dockTarget, cross);
+						this.ShowDockGuideCross(dockTarget, cross);
 						crossAttached = true;
 						break;
 					}
@@ -164,9 +164,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 
 			if (!dockable)
-				this.SetPrimaryHost(null, null);
+				this.ShowDockHostGuides(null, null);
 			if (!crossAttached)
-				this.UpdateSiteElement(null, null);
+				this.ShowDockGuideCross(null, null);
 
 			// Check the dock host guides
 			if (this.dockHost != null) {
@@ -189,7 +189,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		/// <param name="host">The element to consider.</param>
 		/// <param name="cross">The dock guide cross to show.</param>
-		private void UpdateSiteElement(DependencyObject host, UIElement cross) {
+		private void ShowDockGuideCross(DependencyObject host, UIElement cross) {
 			if (this.pointerTarget == host)
 				return;
 
@@ -213,7 +213,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// </summary>
 		/// <param name="host">The dock host to consider.</param>
 		/// <param name="guides">The dock guides to show.</param>
-		private void SetPrimaryHost(DockHost host, UIElement[] guides) {
+		private void ShowDockHostGuides(DockHost host, UIElement[] guides) {
 			if (this.dockHost == host)
 				return;
 
