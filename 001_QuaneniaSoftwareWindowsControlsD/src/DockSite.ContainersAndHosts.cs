@@ -314,8 +314,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			foreach (DependencyHandler handler in this.guidePreviews.Values) {
 				handler.Destroy();
 			}
-			this.dockHost = null;
-			this.pointerTarget = null;
+			this.guidedDockHost = null;
+			this.crossTarget = null;
 			this.guidePreviews.Clear();
 		}
 

@@ -169,19 +169,19 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				this.ShowDockGuideCross(null, null);
 
 			// Check the dock host guides
-			if (this.dockHost != null) {
-				var direction = this.guidePreviews[this.dockHost].GetDockGuideDirection(e);
+			if (this.guidedDockHost != null) {
+				var direction = this.guidePreviews[this.guidedDockHost].GetDockGuideDirection(e);
 				if ((direction != Direction.None) && (direction != Direction.Content))
-					return new DockTarget(this.dockHost, direction);
+					return new DockTarget(this.guidedDockHost, direction);
 			}
 
 			// Check the dock guide cross
-			if (this.pointerTarget == null)
+			if (this.crossTarget == null)
 				return DockTarget.Empty;
-			var crossDirection = this.guidePreviews[this.pointerTarget].GetDockGuideDirection(e);
+			var crossDirection = this.guidePreviews[this.crossTarget].GetDockGuideDirection(e);
 			if (crossDirection == Direction.None)
 				return DockTarget.Empty;
-			return new DockTarget(this.pointerTarget as UIElement, crossDirection);
+			return new DockTarget(this.crossTarget as UIElement, crossDirection);
 		}
 
 		/// <summary>
@@ -190,12 +190,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="host">The element to consider.</param>
 		/// <param name="cross">The dock guide cross to show.</param>
 		private void ShowDockGuideCross(DependencyObject host, UIElement cross) {
-			if (this.pointerTarget == host)
+			if (this.crossTarget == host)
 				return;
 
 			// Hide the last dock guide cross
-			if (this.pointerTarget != null)
-				this.guidePreviews[this.pointerTarget].ShowDockGuideCross(false);
+			if (this.crossTarget != null)
+				this.guidePreviews[this.crossTarget].ShowDockGuideCross(false);
 
 			// Show the new dock guide cross
 			var element = host as UIElement;
@@ -205,7 +205,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					guide.AttachDockGuideCross(cross);
 				guide.ShowDockGuideCross(true);
 			}
-			this.pointerTarget = host;
+			this.crossTarget = host;
 		}
 
 		/// <summary>
@@ -214,12 +214,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="host">The dock host to consider.</param>
 		/// <param name="guides">The dock guides to show.</param>
 		private void ShowDockHostGuides(DockHost host, UIElement[] guides) {
-			if (this.dockHost == host)
+			if (this.guidedDockHost == host)
 				return;
 
 			// Hide the last dock host guides
-			if (this.dockHost != null)
-				this.guidePreviews[this.dockHost].ShowDockHostGuides(false);
+			if (this.guidedDockHost != null)
+				this.guidePreviews[this.guidedDockHost].ShowDockHostGuides(false);
 
 			// Show the new dock host guides
 			if ((host != null) && (guides != null) && (guides.Length > 0)) {
@@ -228,7 +228,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					guide.AttachDockHostGuides(guides);
 				guide.ShowDockHostGuides(true);
 			}
-			this.dockHost = host;
+			this.guidedDockHost = host;
 		}
 
 		/// <summary>

@@ -383,8 +383,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 		private UIElement activeElement;
 		private Direction dockDirection;
-		private DependencyObject pointerTarget;
-		private DockHost dockHost;
+		private DependencyObject crossTarget;
+		private DockHost guidedDockHost;
 		private DockingWindowCollection mruDockingWindows;
 		private global::IMdiHost mdiContainer;
 		private Workspace workspace;
