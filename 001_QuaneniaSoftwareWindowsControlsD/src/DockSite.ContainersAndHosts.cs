@@ -140,18 +140,18 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			DockHostRegistry registry = new DockHostRegistry();
 			registry.RegisterDockHost(window);
 			DockingWindowContainer parentContainer = window.ParentContainer;
-			int num = parentContainer.Items.IndexOf(window);
-			if ((num < 0) || (num >= parentContainer.Items.Count))
+			int oldIndex = parentContainer.Items.IndexOf(window);
+			if ((oldIndex < 0) || (oldIndex >= parentContainer.Items.Count))
 				throw new ArgumentOutOfRangeException("content");
 
-			if (newIndex == num) {
+			if (newIndex == oldIndex) {
 				return;
 			}
 			
 			try {
 				parentContainer.BeginInit();
 				bool isSelected = window.IsSelected;
-				parentContainer.Items.RemoveAt(num);
+				parentContainer.Items.RemoveAt(oldIndex);
 				parentContainer.Items.Insert(newIndex, window);
 				window.IsSelected = isSelected;
 			}

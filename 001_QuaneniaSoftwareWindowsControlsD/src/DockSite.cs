@@ -263,13 +263,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 		}
 		internal void BringOverlayElementToFront(UIElement element) {
-			int num = 0;
+			int maxZIndex = 0;
 			foreach (UIElement child in this.overlayCanvas.Children) {
 				if ((child is IRaftingWindow)) {
-					num = Math.Max(num, Canvas.GetZIndex(child));
+					maxZIndex = Math.Max(maxZIndex, Canvas.GetZIndex(child));
 				}
 			}
-			Canvas.SetZIndex(element, (num + 1));
+			Canvas.SetZIndex(element, (maxZIndex + 1));
 		}
 		internal void RemoveOverlayElement(UIElement element) {
 			if (this.overlayCanvas.Children.Contains(element)) {

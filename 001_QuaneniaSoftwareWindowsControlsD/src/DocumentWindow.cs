@@ -19,42 +19,42 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
     public class DockingWindowBaseCollection<T> : QuaneniaSoftware.Windows.DeferrableObservableCollection<T> where T : QuaneniaSoftware.Windows.Controls.Docking.DockingWindow {
         public bool Contains(string name) {
-            for (int num = 0; num < Count; num++) {
-                if (this[num].Name == name)
+            for (int index = 0; index < Count; index++) {
+                if (this[index].Name == name)
                     return true;
             }
             return false;
         }
 
         public bool Contains(System.Guid uniqueId) {
-            for (int num = 0; num < Count; num++) {
-                if (this[num].UniqueId == uniqueId)
+            for (int index = 0; index < Count; index++) {
+                if (this[index].UniqueId == uniqueId)
                     return true;
             }
             return false;
         }
 
         public int IndexOf(string name) {
-            for (int num = 0; num < Count; num++) {
-                if (this[num].Name == name)
-                    return num;
+            for (int index = 0; index < Count; index++) {
+                if (this[index].Name == name)
+                    return index;
             }
             return -1;
         }
 
         public int IndexOf(System.Guid uniqueId) {
-            for (int num = 0; num < Count; num++) {
-                if (this[num].UniqueId == uniqueId)
-                    return num;
+            for (int index = 0; index < Count; index++) {
+                if (this[index].UniqueId == uniqueId)
+                    return index;
             }
             return -1;
         }
 
         public T this[string name] {
             get {
-                int num = IndexOf(name);
-                if (num != -1)
-                    return this[num];
+                int index = IndexOf(name);
+                if (index != -1)
+                    return this[index];
                 else
                     return null;
             }
@@ -63,21 +63,21 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         [SuppressMessage("Microsoft.Design", "CA1043:UseIntegralOrStringArgumentForIndexers")]
         public T this[System.Guid uniqueId] {
             get {
-                int num = IndexOf(uniqueId);
-                if (num != -1)
-                    return this[num];
+                int index = IndexOf(uniqueId);
+                if (index != -1)
+                    return this[index];
                 else
                     return null;
             }
         }
      
         public T[] ToArray(bool sortByLastFocusedDateTime) {
-            T[] ts = new T[Count];
-            CopyTo(ts, 0);
+            T[] array = new T[Count];
+            CopyTo(array, 0);
             if (sortByLastFocusedDateTime) {
-                Array.Sort(ts, new DockingWindow.LastFocusedDateTimeComparer(ts));
+                Array.Sort(array, new DockingWindow.LastFocusedDateTimeComparer(array));
             }
-            return ts;
+            return array;
         }
     }
 
