@@ -289,8 +289,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <param name="index">The zero-based index of the requested child element in the collection.</param>
 		/// <returns>The child element at the specified index value.</returns>
 		protected override Visual GetVisualChild(int index) {
-			int num = base.VisualChildrenCount;
-			if ((index < num)) {
+			if ((index < base.VisualChildrenCount)) {
 				return base.GetVisualChild(index);
 			}
 			return this.overlayCanvas;
