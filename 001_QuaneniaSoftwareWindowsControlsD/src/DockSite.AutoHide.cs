@@ -72,7 +72,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			SplitContainer[] workspaceAncestors;
 			int[] workspaceIndexRoute;
 			CollectSplitPath(element, out ancestors, out indexRoute);
-			CollectSplitPath((DependencyObject) this.workspace, out workspaceAncestors, out workspaceIndexRoute);
+			CollectSplitPath(this.workspace, out workspaceAncestors, out workspaceIndexRoute);
 
 			SplitContainer splitContainer = null;
 			int childIndex = 0;
