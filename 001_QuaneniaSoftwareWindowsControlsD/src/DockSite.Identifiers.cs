@@ -84,12 +84,12 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="AutoHidePopupCloseAnimation"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty AutoHidePopupCloseAnimationProperty = DependencyProperty.Register("AutoHidePopupCloseAnimation", typeof(SlideAnimations), typeof(DockSite), new FrameworkPropertyMetadata(SlideAnimations.Slide | SlideAnimations.Fade));
+        public static readonly DependencyProperty AutoHidePopupCloseAnimationProperty = DependencyProperty.Register("AutoHidePopupCloseAnimation", typeof(SlideAnimations), typeof(DockSite), new FrameworkPropertyMetadata(DefaultAutoHideAnimations));
 
         /// <summary>
         /// The identifier for the <see cref="AutoHidePopupCloseAnimationDuration"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty AutoHidePopupCloseAnimationDurationProperty = DependencyProperty.Register("AutoHidePopupCloseAnimationDuration", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromMilliseconds(250d))), ValidationHelper.ValidateDurationIsPositiveTimeSpan);
+        public static readonly DependencyProperty AutoHidePopupCloseAnimationDurationProperty = DependencyProperty.Register("AutoHidePopupCloseAnimationDuration", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromMilliseconds(DefaultAutoHideDuration))), ValidationHelper.ValidateDurationIsPositiveTimeSpan);
 
         /// <summary>
         /// The identifier for the <see cref="AutoHidePopupCloseDelay"/> dependency property.
@@ -99,17 +99,17 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         /// <summary>
         /// The identifier for the <see cref="AutoHidePopupOpenAnimation"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty AutoHidePopupOpenAnimationProperty = DependencyProperty.Register("AutoHidePopupOpenAnimation", typeof(SlideAnimations), typeof(DockSite), new FrameworkPropertyMetadata(SlideAnimations.Slide | SlideAnimations.Fade));
+        public static readonly DependencyProperty AutoHidePopupOpenAnimationProperty = DependencyProperty.Register("AutoHidePopupOpenAnimation", typeof(SlideAnimations), typeof(DockSite), new FrameworkPropertyMetadata(DefaultAutoHideAnimations));
 
         /// <summary>
         /// The identifier for the <see cref="AutoHidePopupOpenAnimationDuration"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty AutoHidePopupOpenAnimationDurationProperty = DependencyProperty.Register("AutoHidePopupOpenAnimationDuration", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromMilliseconds(250d))), ValidationHelper.ValidateDurationIsPositiveTimeSpan);
+        public static readonly DependencyProperty AutoHidePopupOpenAnimationDurationProperty = DependencyProperty.Register("AutoHidePopupOpenAnimationDuration", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromMilliseconds(DefaultAutoHideDuration))), ValidationHelper.ValidateDurationIsPositiveTimeSpan);
 
         /// <summary>
         /// The identifier for the <see cref="AutoHidePopupOpenDelay"/> dependency property.
         /// </summary>
-        public static readonly DependencyProperty AutoHidePopupOpenDelayProperty = DependencyProperty.Register("AutoHidePopupOpenDelay", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromMilliseconds(200d))), ValidationHelper.ValidateDurationIsPositiveTimeSpan);
+        public static readonly DependencyProperty AutoHidePopupOpenDelayProperty = DependencyProperty.Register("AutoHidePopupOpenDelay", typeof(Duration), typeof(DockSite), new FrameworkPropertyMetadata(new Duration(TimeSpan.FromMilliseconds(DefaultAutoHideDelay))), ValidationHelper.ValidateDurationIsPositiveTimeSpan);
 
         /// <summary>
         /// The identifier for the <see cref="AutoHidePopupOpensOnMouseHover"/> dependency property.
