@@ -475,11 +475,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
     }
 
 		/// <summary>
-		/// Occurs when a rafting host is detached.
+		/// Occurs when the layout of a dock host changes.
 		/// </summary>
 		/// <param name="sender">The event sender.</param>
 		/// <param name="e">An <see cref="EventArgs"/> that contains the event data.</param>
-		private void DetachRaftingHost(object sender, RoutedEventArgs e)
+		private void OnDockHostLayoutChanged(object sender, RoutedEventArgs e)
 		{
 			RaftingHost raftingHost = sender as RaftingHost;
 			if (raftingHost != null) {

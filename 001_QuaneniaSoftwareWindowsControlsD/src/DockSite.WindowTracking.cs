@@ -120,7 +120,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// <summary>
 		/// Handles the <c>Activated</c> event of a <see cref="RaftingHost"/>.
 		/// </summary>
-		private void OnHostLayoutChanged(object sender, EventArgs e) {
+		private void OnRaftingHostActivated(object sender, EventArgs e) {
 			// Move to the front of the dock hosts list so that it gets priority
 			RaftingHost raftingHost = (RaftingHost)sender;
 			this.dockHosts.Remove(raftingHost);
@@ -217,8 +217,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (dockHost != null) {
 				RaftingHost raftingHost = dockHost as RaftingHost;
 				this.dockHosts.Add(dockHost);
-				dockHost.LayoutChanged += new RoutedEventHandler(this.DetachRaftingHost);
-				if (raftingHost != null) raftingHost.Activated += new EventHandler(this.OnHostLayoutChanged);
+				dockHost.LayoutChanged += new RoutedEventHandler(this.OnDockHostLayoutChanged);
+				if (raftingHost != null) raftingHost.Activated += new EventHandler(this.OnRaftingHostActivated);
 			} else {
 				Workspace workspace = dependencyObject as Workspace;
 				if (workspace != null) {
@@ -242,8 +242,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			if (dockHost != null) {
 				RaftingHost raftingWindow = dockHost as RaftingHost;
 				this.dockHosts.Remove(dockHost);
-				dockHost.LayoutChanged -= new RoutedEventHandler(this.DetachRaftingHost);
-				if (raftingWindow != null) raftingWindow.Activated -= new EventHandler(this.OnHostLayoutChanged);
+				dockHost.LayoutChanged -= new RoutedEventHandler(this.OnDockHostLayoutChanged);
+				if (raftingWindow != null) raftingWindow.Activated -= new EventHandler(this.OnRaftingHostActivated);
 			} else if (dependencyObject is Workspace) {
 				this.workspace = null;
 			} else {
