@@ -240,10 +240,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			// Record removal of dock hosts
 			DockHost dockHost = dependencyObject as DockHost;
 			if (dockHost != null) {
-				RaftingHost raftingWindow = dockHost as RaftingHost;
+				RaftingHost raftingHost = dockHost as RaftingHost;
 				this.dockHosts.Remove(dockHost);
 				dockHost.LayoutChanged -= new RoutedEventHandler(this.OnDockHostLayoutChanged);
-				if (raftingWindow != null) raftingWindow.Activated -= new EventHandler(this.OnRaftingHostActivated);
+				if (raftingHost != null) raftingHost.Activated -= new EventHandler(this.OnRaftingHostActivated);
 			} else if (dependencyObject is Workspace) {
 				this.workspace = null;
 			} else {
