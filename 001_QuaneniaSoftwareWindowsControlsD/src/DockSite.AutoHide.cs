@@ -222,8 +222,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				registry.RegisterDockHost(entry);
 				RemoveFromParent(entry);
 			}
-			this.dockedToolWindows.Clear();
-			this.floatingRecords.Clear();
+			this.dockedPlaceholders.Clear();
+			this.floatingPlaceholders.Clear();
 			foreach (DockHost dockHost in DockHosts)
 			{
 				RaftingHost raftingHost = dockHost as RaftingHost;

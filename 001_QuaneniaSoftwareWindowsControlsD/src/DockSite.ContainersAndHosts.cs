@@ -123,14 +123,14 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			return content;
 		}
 
-		private Dictionary<Guid, DockItemEntry> GetToolWindowsByState(DockingWindowState state) {
+		private Dictionary<Guid, DockItemEntry> GetPlaceholdersForState(DockingWindowState state) {
 			switch (state) {
 				case DockingWindowState.Docked:
-					return this.dockedToolWindows;
+					return this.dockedPlaceholders;
 				
 				case DockingWindowState.Undocked:
 				case DockingWindowState.Floating:
-					return this.floatingRecords;
+					return this.floatingPlaceholders;
 			}
 
 			return null;
@@ -173,7 +173,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				while (enumerator.MoveNext()) {
 					DockItemEntry entry = (DockItemEntry)enumerator.Current;
 					DockingWindowState state = DockingWindow.GetState(entry);
-					Dictionary<Guid, DockItemEntry> dictionaryForState = this.GetToolWindowsByState(state);
+					Dictionary<Guid, DockItemEntry> dictionaryForState = this.GetPlaceholdersForState(state);
 					if (dictionaryForState != null) {
 						if (!dictionaryForState.ContainsKey(entry.GetId())) {
 							registry.RegisterDockHost(entry);
@@ -216,7 +216,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		}
 
 		internal void RegisterToolWindow(DependencyObject obj, DockingWindowState state) {
-			Dictionary<Guid, DockItemEntry> dictionaryForState = this.GetToolWindowsByState(state);
+			Dictionary<Guid, DockItemEntry> dictionaryForState = this.GetPlaceholdersForState(state);
 			if (dictionaryForState == null) {
 				return;
 			}

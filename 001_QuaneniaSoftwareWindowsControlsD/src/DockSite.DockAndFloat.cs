@@ -366,9 +366,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			foreach (DockingWindow window in windows)
 			{
 				DockItemEntry entry = null;
-				dockedToolWindows.TryGetValue(window.UniqueId, out entry);
+				dockedPlaceholders.TryGetValue(window.UniqueId, out entry);
 				// The placeholder the window returns into, if any, keeps its slot no longer
-				dockedToolWindows.Remove(window.UniqueId);
+				dockedPlaceholders.Remove(window.UniqueId);
 				DependencyObject target = ResolveWindowTarget(window);
 				if (entry != null)
 				{
@@ -412,7 +412,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			if (window != null)
 			{
 				DockItemEntry entry = null;
-				floatingRecords.TryGetValue(window.UniqueId, out entry);
+				floatingPlaceholders.TryGetValue(window.UniqueId, out entry);
 				if (entry != null)
 				{
 					RaftingHost host = RaftingHost.GetRaftingHost(entry);
@@ -422,7 +422,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 						if (element == window || (container != null && container.HasSingleWindow))
 						{
 							// The placeholder the window returns into keeps its slot no longer
-							floatingRecords.Remove(window.UniqueId);
+							floatingPlaceholders.Remove(window.UniqueId);
 							result = ApplyLayoutChange(window);
 							ReplaceInParent(result, entry);
 							if (host.RaftingWindow == null)

@@ -15,8 +15,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 {
   public partial class DockSite : Control, IDockTarget
   {
-		private Dictionary<Guid, global::DockItemEntry> dockedToolWindows = new Dictionary<Guid, global::DockItemEntry>();
-		private Dictionary<Guid, global::DockItemEntry> floatingRecords = new Dictionary<Guid, global::DockItemEntry>();
+		private Dictionary<Guid, global::DockItemEntry> dockedPlaceholders = new Dictionary<Guid, global::DockItemEntry>();
+		private Dictionary<Guid, global::DockItemEntry> floatingPlaceholders = new Dictionary<Guid, global::DockItemEntry>();
     private Dictionary<DependencyObject, global::DependencyHandler> guidePreviews = new Dictionary<DependencyObject, global::DependencyHandler>();
     private List<DockHost> dockHosts = new List<DockHost>();
     /// <summary>
