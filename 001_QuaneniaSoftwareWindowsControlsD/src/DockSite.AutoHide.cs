@@ -146,7 +146,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			DockHostRegistry registry = new DockHostRegistry();
 			registry.RegisterDockHost(element);
 			DependencyObject dockedElement = this.PlaceInAutoHide(element, dock);
-			this.UpdateToolWindows(registry);
+			this.RemoveUnrecordedPlaceholders(registry);
 			registry.RegisterDockHost(dockedElement);
 			registry.RaiseLayoutChanged();
 			ApplyWindowStateTree(dockedElement);

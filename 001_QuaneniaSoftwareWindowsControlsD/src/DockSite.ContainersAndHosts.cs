@@ -162,7 +162,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			registry.RaiseLayoutChanged();
 		}
 
-		private void UpdateToolWindows(DockHostRegistry registry) {
+		private void RemoveUnrecordedPlaceholders(DockHostRegistry registry) {
 			if (DockSite.MdiContainerFilter == null) {
 				DockSite.MdiContainerFilter = new Predicate<DependencyObject>(DockSite.IsDockItemEntry);
 			}

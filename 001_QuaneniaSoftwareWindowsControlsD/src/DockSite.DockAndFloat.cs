@@ -83,7 +83,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			DockHostRegistry registry = new DockHostRegistry();
 			registry.RegisterDockHost(window);
 			window = ResolveWindowTarget(window);
-			UpdateToolWindows(registry);
+			RemoveUnrecordedPlaceholders(registry);
 			registry.RegisterDockHost(window);
 			registry.RaiseLayoutChanged();
 			return window;
@@ -314,7 +314,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 					break;
 			}
 
-			UpdateToolWindows(registry);
+			RemoveUnrecordedPlaceholders(registry);
 			registry.RaiseLayoutChanged();
 			RestoreWindowStates(windows);
 		}

@@ -323,7 +323,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
             element = this.FloatRaftingHostAt(element, isSecondary, location, activate);
 
-            this.UpdateToolWindows(registry);
+            this.RemoveUnrecordedPlaceholders(registry);
             registry.RegisterDockHost(element);
             registry.RaiseLayoutChanged();
             ApplyWindowStateTree(element);

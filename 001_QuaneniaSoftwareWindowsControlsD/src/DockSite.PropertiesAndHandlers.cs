@@ -1221,7 +1221,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 				foreach (DependencyObject window in FindVisualDescendants(dockedElement, IsDockingWindow, true))
 					this.RegisterToolWindow(window, DockingWindow.GetState(window));
 			}
-			this.UpdateToolWindows(registry);
+			this.RemoveUnrecordedPlaceholders(registry);
 			registry.RegisterDockHost(dockedElement);
 			registry.RaiseLayoutChanged();
 			ApplyWindowStateTree(dockedElement);
