@@ -311,7 +311,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		internal void ClearPreviewHosts() {
 			// Forget the last target too: the next drag shows the preview even over the same target
 			this.ResetActiveTarget();
-			foreach (DependencyHandler handler in this.guidePreviews.Values) {
+			foreach (DockGuideHost handler in this.guidePreviews.Values) {
 				handler.Destroy();
 			}
 			this.guidedDockHost = null;
@@ -319,10 +319,10 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			this.guidePreviews.Clear();
 		}
 
-		private DependencyHandler GetPreviewHost(UIElement element) {
-			DependencyHandler handler;
+		private DockGuideHost GetPreviewHost(UIElement element) {
+			DockGuideHost handler;
 			if (!this.guidePreviews.TryGetValue(element, out handler)) {
-				handler = new DependencyHandler(element, !UseHostedPreviewsResolved);
+				handler = new DockGuideHost(element, !UseHostedPreviewsResolved);
 				this.guidePreviews[element] = handler;
 			}
 

@@ -79,7 +79,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 		/// Clears the active dock target.
 		/// </summary>
 		private void ResetActiveTarget() {
-			DependencyHandler guide;
+			DockGuideHost guide;
 			if (this.activeElement != null) {
 				if (this.guidePreviews.TryGetValue(this.activeElement, out guide))
 					guide.ShowSelectedGuide(false);

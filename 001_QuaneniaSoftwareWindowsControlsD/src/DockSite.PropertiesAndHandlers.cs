@@ -17,7 +17,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
   {
 		private Dictionary<Guid, global::DockItemEntry> dockedPlaceholders = new Dictionary<Guid, global::DockItemEntry>();
 		private Dictionary<Guid, global::DockItemEntry> floatingPlaceholders = new Dictionary<Guid, global::DockItemEntry>();
-    private Dictionary<DependencyObject, global::DependencyHandler> guidePreviews = new Dictionary<DependencyObject, global::DependencyHandler>();
+    private Dictionary<DependencyObject, global::DockGuideHost> guidePreviews = new Dictionary<DependencyObject, global::DockGuideHost>();
     private List<DockHost> dockHosts = new List<DockHost>();
     /// <summary>
     /// Initializes a new instance of the DockSite class.

@@ -13,7 +13,7 @@ using QuaneniaSoftware.Windows.Controls.Docking.Preview;
 /// Hosts the dock guides and the dock preview shown over one element while a window is dragged: in an adorner over the element,
 /// or in a popup window when the guides must show above other windows.
 /// </summary>
-internal class DependencyHandler {
+internal class DockGuideHost {
 
 	private UIElement element;
 	private GuidePanel panel;
@@ -24,11 +24,11 @@ internal class DependencyHandler {
 	private UIElement dockPreview;
 
 	/// <summary>
-	/// Initializes a new instance of the <see cref="DependencyHandler"/> class.
+	/// Initializes a new instance of the <see cref="DockGuideHost"/> class.
 	/// </summary>
 	/// <param name="element">The element over which the guides and the preview are shown.</param>
 	/// <param name="useWindows">Whether the guides are shown in a popup window rather than in an adorner.</param>
-	public DependencyHandler(UIElement element, bool useWindows) {
+	public DockGuideHost(UIElement element, bool useWindows) {
 		if (element == null)
 			throw new ArgumentNullException("element");
 		this.element = element;
