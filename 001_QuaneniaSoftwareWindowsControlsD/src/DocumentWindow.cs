@@ -161,7 +161,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         internal static Cursor GetEmbeddedCursor() {
             if (titleEditCursor == null) {
                 if (!BrowserInteropHelper.IsBrowserHosted) {
-                    using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("/QuaneniaSoftware.Docking.Wpf30;component/Resources/TextEditCursor.ani")) {
+                    using (Stream stream = Application.GetResourceStream(new Uri("/QuaneniaSoftware.Docking.Wpf30;component/Resources/TextEditCursor.ani", UriKind.Relative)).Stream) {
                         titleEditCursor = new Cursor(stream);
                     }
                 }
@@ -172,7 +172,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
         internal static Cursor GetAlternateCursor() {
             if (windowTabCursor == null) {
                 if (!BrowserInteropHelper.IsBrowserHosted) {
-                    using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("/QuaneniaSoftware.Docking.Wpf30;component/Resources/WindowCursor.ani")) {
+                    using (Stream stream = Application.GetResourceStream(new Uri("/QuaneniaSoftware.Docking.Wpf30;component/Resources/WindowCursor.ani", UriKind.Relative)).Stream) {
                         windowTabCursor = new Cursor(stream);
                     }
                 }

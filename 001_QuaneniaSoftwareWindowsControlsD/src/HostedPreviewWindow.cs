@@ -219,7 +219,7 @@ internal partial class HostedPreviewWindow : Decorator, IPreviewWindow
 			Canvas.SetLeft(this, this.PreviewLocation.X - this.CursorShift.X);
 			Canvas.SetTop(this, this.PreviewLocation.Y - this.CursorShift.Y);
 	
-			this.dockSite.InvalidateArrange();
+			if (this.dockSite != null) this.dockSite.InvalidateArrange();
 		}
 
 		/// <summary>

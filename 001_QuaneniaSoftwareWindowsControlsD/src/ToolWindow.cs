@@ -636,7 +636,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 							if (CanRaftResolved)
 								Undock();
 						}
-						else if (CanDockLeftResolved && CanDockTopResolved && CanDockRightResolved && CanDockBottomResolved)
+						else if (CanDockLeftResolved || CanDockTopResolved || CanDockRightResolved || CanDockBottomResolved)
 							Dock();
 					}
 					dockSite.ActivateWindow(this);

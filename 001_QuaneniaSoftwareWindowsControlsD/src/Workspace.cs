@@ -104,7 +104,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 			}
 		}
 
-		private void switchMdiHost(IMdiHost mdiHost) {
+		internal void switchMdiHost(IMdiHost mdiHost) {
 			IMdiHost oldMdiHost = this.Content as IMdiHost;
 			DockingWindowCollection windows = this.GetDockingWindows();
 			DockingWindow activeWindow = null;

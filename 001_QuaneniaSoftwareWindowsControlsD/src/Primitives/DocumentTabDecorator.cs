@@ -55,7 +55,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives {
 		/// <summary>
 		/// Identifies the <see cref="IsSelected"/> dependency property.
 		/// </summary>
-		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(bool), typeof(DocumentTabDecorator), new FrameworkPropertyMetadata(false));
+		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(bool), typeof(DocumentTabDecorator), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
 
 		[SuppressMessage("Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline")]
 		static DocumentTabDecorator() {

@@ -399,6 +399,13 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Serialization
 				return null;
 			}
 
+			global::IMdiHost mdiHost = workspace.Content is global::IMdiHost ? this.DeserializeObject(dockSite, xmlWorkspace.Content) as global::IMdiHost : null;
+			if (mdiHost != null)
+			{
+				workspace.switchMdiHost(mdiHost);
+				documentWindowsOpened = true;
+			}
+
 			if (dockSite.Content == workspace)
 			{
 				dockSite.Content = null;

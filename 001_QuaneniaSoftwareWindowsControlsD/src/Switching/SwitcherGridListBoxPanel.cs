@@ -60,8 +60,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching {
 					// top), we need an additional row to make room
 					if (switcherGridListBox.CanScrollUp) offset++;
 
-					int i = offset / switcherGridListBox.MaxRows;
-					int j = offset % switcherGridListBox.MaxRows;
+					int i = offset / this.maximumRows;
+					int j = offset % this.maximumRows;
 
 					x = i * this.itemSize.Width;
 					y = j * this.itemSize.Height;
