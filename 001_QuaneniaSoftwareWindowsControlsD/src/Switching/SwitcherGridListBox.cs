@@ -120,8 +120,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching {
 			// Same code is used in panel arrangement code
 			if (CanScrollUp) offset++;
 
-			int c = offset / this.MaxRows;
-			int r = offset % this.MaxRows;
+			int c = offset / itemsPanel.Rows;
+			int r = offset % itemsPanel.Rows;
 
 			return new Point(c, r);
 		}

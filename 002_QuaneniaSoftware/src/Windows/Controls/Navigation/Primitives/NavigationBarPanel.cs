@@ -56,7 +56,7 @@ namespace QuaneniaSoftware.Windows.Controls.Navigation.Primitives {
 
 				double left = customButtonLeft, currentY = 0;
 				int visibleLargePaneCount = 0;
-				double remainingSmallPaneWidth = finalSize.Width;
+				double remainingSmallPaneWidth = finalSize.Width - (this.visibleChildrenMenu == null ? 0 : this.visibleChildrenMenu.DesiredSize.Width);
 				foreach (UIElement child in this.InternalChildren) {
 					NavigationPane pane = child as NavigationPane;
 					if ((pane != null) && (pane.Visibility == Visibility.Visible)) {

@@ -296,7 +296,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// <param name="e">Event data that is issued by any event that tracks changes to the effective value of this property.</param>
 		private static void OnIsSelectionHighlightVisiblePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
 			GalleryBase galleryBase = (GalleryBase)d;
-			GalleryItem galleryItem = (galleryBase.SelectedItem is DependencyObject) ? galleryBase.ItemContainerGenerator.ContainerFromItem(galleryBase.SelectedItem) as GalleryItem : null;
+			GalleryItem galleryItem = (galleryBase.SelectedItem != null) ? galleryBase.ItemContainerGenerator.ContainerFromItem(galleryBase.SelectedItem) as GalleryItem : null;
 			if (galleryItem == null) return;
 			if (!true.Equals(e.NewValue)) galleryItem.IsSelected = false;
 			else galleryItem.IsSelected = true;
@@ -412,7 +412,6 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			}
 			catch (Exception ex) {
 				parameter.ConversionException = ex;
-				parameter.Value = this.ExtractDataItem(this.SelectedItem);
 			}
 
 			// Synchronize the updated value with the original value

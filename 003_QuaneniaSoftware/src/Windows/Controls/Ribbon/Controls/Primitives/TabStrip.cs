@@ -149,7 +149,7 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 			// Add arrays for tab headers
 			for (int j = 0; j < contentItemCount; j++) {
 				Tab tabHeader = (Tab)Items[j];
-				tabHeader.Measure(new System.Windows.Size((double)(1000 * j), Double.PositiveInfinity));
+				tabHeader.Measure(new System.Windows.Size(Double.PositiveInfinity, Double.PositiveInfinity));
 				tabHeader.UpdateLayout();
 
 				// Tabs before the first contextual tab are regular tabs
