@@ -181,9 +181,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// <param name="galleryItem">The <see cref="GalleryItem"/> associated with the event.</param>
 		/// <param name="executeReason">Represents what caused the execute action to be invoked.</param>
 		internal void DispatchClick(GalleryItem galleryItem, ExecuteReason executeReason) {
-			this.SelectedItem = galleryItem.DataContext;
+			this.SelectedItem = this.ItemContainerGenerator.ItemFromContainer(galleryItem);
 			this.UpdateCommandParameter(ValueCommandParameterAction.Commit, executeReason);
-			this.OnItemClick(new ObjectItemRoutedEventArgs(galleryItem.DataContext));
+			this.OnItemClick(new ObjectItemRoutedEventArgs(this.ItemContainerGenerator.ItemFromContainer(galleryItem)));
 		}
 
 		/// <summary>
@@ -191,8 +191,8 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="galleryItem">The <see cref="GalleryItem"/> to use as the preview item.</param>
 		internal void SetPreviewItem(GalleryItem galleryItem) {
-			if (this.ActiveItem != galleryItem.DataContext) {
-				this.ActiveItem = galleryItem.DataContext;
+			if (this.ActiveItem != this.ItemContainerGenerator.ItemFromContainer(galleryItem)) {
+				this.ActiveItem = this.ItemContainerGenerator.ItemFromContainer(galleryItem);
 				this.UpdateCommandParameter(ValueCommandParameterAction.Preview, ExecuteReason.Mouse);
 			}
 		}
