@@ -1200,6 +1200,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
 			else
 				InsertIntoSplitContainer(element, target, direction);
 
+			this.RebuildWindowList();
 			return element;
 		}
 

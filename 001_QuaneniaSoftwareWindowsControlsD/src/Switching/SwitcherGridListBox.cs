@@ -304,7 +304,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching {
 
 			if ((rowOffset < 0) || (rowOffset >= itemsPanel.Rows)) return false;
 
-			int index = itemsPanel.VisibilityIndex + columnOffset * itemsPanel.Rows + rowOffset;
+			int index = itemsPanel.VisibilityIndex + columnOffset * itemsPanel.Rows + rowOffset - (this.CanScrollUp ? 1 : 0);
 			return this.SelectIndex(index);
 		}
 	}

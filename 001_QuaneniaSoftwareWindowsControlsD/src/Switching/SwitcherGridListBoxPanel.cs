@@ -50,6 +50,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching {
 
 				if ((index < this.visibilityIndex) || (index >= this.visibilityIndex + this.visibleCount)) {
 					child.Opacity = 0;
+					child.Arrange(new Rect());
 				}
 				else {
 					child.Opacity = 1;
