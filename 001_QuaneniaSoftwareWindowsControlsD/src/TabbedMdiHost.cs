@@ -209,8 +209,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				if (newContainer == null) dockSite.DockAtTarget(window, (TabbedMdiContainer)containers[0], Direction.Content);
 				else dockSite.DockAtTarget(window, newContainer, Direction.Content);
 			}
-
-			dockSite.RebuildWindowList();
 		}
 
 		/// <summary>Called whenever the value of the <see cref="ContentControl.Content"/> property changes.</summary>

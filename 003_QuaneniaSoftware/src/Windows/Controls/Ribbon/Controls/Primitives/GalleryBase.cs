@@ -181,9 +181,10 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// <param name="galleryItem">The <see cref="GalleryItem"/> associated with the event.</param>
 		/// <param name="executeReason">Represents what caused the execute action to be invoked.</param>
 		internal void DispatchClick(GalleryItem galleryItem, ExecuteReason executeReason) {
-			this.SelectedItem = this.ItemContainerGenerator.ItemFromContainer(galleryItem);
+			object item = this.ItemContainerGenerator.ItemFromContainer(galleryItem);
+			this.SelectedItem = item;
 			this.UpdateCommandParameter(ValueCommandParameterAction.Commit, executeReason);
-			this.OnItemClick(new ObjectItemRoutedEventArgs(this.ItemContainerGenerator.ItemFromContainer(galleryItem)));
+			this.OnItemClick(new ObjectItemRoutedEventArgs(item));
 		}
 
 		/// <summary>
@@ -191,8 +192,9 @@ namespace QuaneniaSoftware.Windows.Controls.Ribbon.Controls.Primitives {
 		/// </summary>
 		/// <param name="galleryItem">The <see cref="GalleryItem"/> to use as the preview item.</param>
 		internal void SetPreviewItem(GalleryItem galleryItem) {
-			if (this.ActiveItem != this.ItemContainerGenerator.ItemFromContainer(galleryItem)) {
-				this.ActiveItem = this.ItemContainerGenerator.ItemFromContainer(galleryItem);
+			object item = this.ItemContainerGenerator.ItemFromContainer(galleryItem);
+			if (this.ActiveItem != item) {
+				this.ActiveItem = item;
 				this.UpdateCommandParameter(ValueCommandParameterAction.Preview, ExecuteReason.Mouse);
 			}
 		}
